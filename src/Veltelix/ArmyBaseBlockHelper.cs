@@ -1,0 +1,26 @@
+using UnityEngine;
+
+namespace Veltelix
+{
+	public class ArmyBaseBlockHelper : IArmyBaseBlockHelper
+	{
+		/// <summary>
+		/// Width is fixed at 750; height is the content plus 64 plus the hero block.
+		/// </summary>
+		public Point GetPreferableSize(ArmyBaseBlock block)
+		{
+			Bounds contentBound = NGUIMath.CalculateRelativeWidgetBounds(block.ContentTransform);
+			var marchDetalBlock = block as MarchDetailsArmy;
+			var bonus = 0;
+			if (marchDetalBlock != null)
+			{
+				 // March details without info are 15 units shorter.
+				 bonus = marchDetalBlock.NoInfo ? -15 : 0;
+			}
+			var size = new Point(
+					Mathf.RoundToInt(750f),
+					Mathf.RoundToInt(contentBound.size.y + 64f + block.HeroBlockHeight + bonus));
+			return size;
+		}
+	}
+}

@@ -1,0 +1,16 @@
+using Data;
+
+namespace Veltelix {
+    public class EnemyHeroTabControl : global::EnemyHeroTabControl {
+        public EnemyHeroTabControl ( UserStatistic userStatistic) : base (userStatistic){
+        }
+        
+        protected override void AddTopContol () {
+            AddChild (new TopBorderControl (), -1);
+        }
+        
+        protected override void AddBottomSpacing () {
+            //do nothing
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using DictionaryInfo = global::DictionaryInfo;
+
+namespace Veltelix
+{
+    public class MarchInfoBaseHelper : IMarchInfoBaseHelper
+    {
+        public MarchInfoBaseHelper()
+        {
+            DescriptionColor = "6B3005";
+            LocationNameColor = "461E1A";
+        }
+
+        public string DescriptionColor { get; set; }
+
+        public string LocationNameColor { get; set; }
+
+        /// <summary>
+        /// Ignores x and returns only the slider's fixed start: 0 when filling left to right, 416
+        /// otherwise.
+        /// </summary>
+        public int GetProgressSliderPosition(bool leftToRight, float x)
+        {
+            return leftToRight ? 0 : 416;
+        }
+    }
+}

@@ -1,0 +1,32 @@
+namespace Veltelix
+{
+	public class ReportMailAlliance : global::ReportMailAlliance
+	{
+		public ReportMailAlliance(bool attacker, string prefabName = "User")
+			: base(attacker, prefabName)
+		{
+		}
+
+		public override Point PreferableSize
+		{
+			get
+			{
+				// The assault layout is used for the NewTown and AllianceFortress battle types;
+				// the flag is set before the base size is read.
+				_preferableSizeController.SetParameter("isAssault", Mail.Battle.Type == Plarium.Vikings.Server.API.BattleMailType.NewTown
+					|| Mail.Battle.Type == Plarium.Vikings.Server.API.BattleMailType.AllianceFortress);
+                
+				return base.PreferableSize;
+			}
+		}
+		
+		protected override void SetPower(int power)
+		{
+			// Shows the power as a loss only when the party received power; otherwise the delta is
+			// blank.
+			PowerDelta = Party.ReceivePower > 0
+				? "-" + Helper.FormatNumberWithSeparator(power)
+					: string.Empty;
+		}
+	}
+}

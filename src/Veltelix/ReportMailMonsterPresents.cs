@@ -1,0 +1,10 @@
+namespace Veltelix
+{
+    public class ReportMailMonsterPresents : global::ReportMailMonsterPresents
+    {
+        public ReportMailMonsterPresents()
+            : base("ResourceGainPresents")
+        {
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Veltelix
+{
+    public class ReportMailResourcesCome : global::ReportMailResourcesCome
+    {
+        public ReportMailResourcesCome()
+            : base("ResourceGainPresents")
+        {
+        }
+    }
+}

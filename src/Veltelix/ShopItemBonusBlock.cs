@@ -1,0 +1,10 @@
+namespace Veltelix
+{
+	public class ShopItemBonusBlock : global::ShopItemBonusBlock
+	{
+		protected override void AddSeparator()
+		{
+			AddChild(new DynamicControl("ItemShop/ShopItemLineSeparator"));
+		}
+	}
+}

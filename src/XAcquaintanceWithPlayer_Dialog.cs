@@ -1,0 +1,40 @@
+/// <summary>
+/// Facebook sign-in dialog texts; each property is a direct, uncached lookup by key.
+/// </summary>
+public class XAcquaintanceWithPlayer_Dialog
+{
+	public string GetValuablePrizeAndOpportunityToUseYourPhotoInGameWithFacebookConnect
+	{
+		get { return Language.listId["id2380"]; }
+	}
+
+	public string Win_Name
+	{
+		get { return Language.listId["id2376"]; }
+	}
+
+	public string PhotoFromFacebook
+	{
+		get { return Language.listId["id2382"]; }
+	}
+
+	public string Icon
+	{
+		get { return Language.listId["id2378"]; }
+	}
+
+	public string Name
+	{
+		get { return Language.listId["id2377"]; }
+	}
+
+	public string YouSuccessfullyLoggedInFacebookAndActivatedFacebookConnectOpportunities
+	{
+		get { return Language.listId["id2383"]; }
+	}
+
+	public string NameOnFacebook
+	{
+		get { return Language.listId["id2379"]; }
+	}
+}

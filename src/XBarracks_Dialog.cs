@@ -1,0 +1,100 @@
+/// <summary>
+/// Labels for the barracks screen, looked up again on each read.
+/// </summary>
+public class XBarracks_Dialog
+{
+  public string Cost
+  {
+    get {
+      return (string) Language.listId["id1085"];
+    }
+  }
+
+  public string Tab_Info
+  {
+    get {
+      return (string) Language.listId["id892"];
+    }
+  }
+
+  public string NoForcesToTrain
+  {
+    get {
+      return (string) Language.listId["id896"];
+    }
+  }
+
+  public string Tab_Training
+  {
+    get {
+      return (string) Language.listId["id894"];
+    }
+  }
+
+  public string There_Is
+  {
+    get {
+      return (string) Language.listId["id899"];
+    }
+  }
+
+  /// <summary>
+  /// Uses a different key from the Training label of the city screen, so the two screens do not
+  /// share one string.
+  /// </summary>
+  public string Training
+  {
+    get {
+      return (string) Language.listId["id1049"];
+    }
+  }
+
+  public string Tab_Lazaret
+  {
+    get {
+      return (string) Language.listId["id895"];
+    }
+  }
+
+  public string GeneralValueRenewal
+  {
+    get {
+      return (string) Language.listId["id898"];
+    }
+  }
+
+  public string ReachedLimitOnNumberOfTrainedTroops
+  {
+    get {
+      return (string) Language.listId["id6075"];
+    }
+  }
+
+  public string YouCantDemolishBarracksIfItIsLastOneInCityOrIfWarriorTrainingProcessIsRunning
+  {
+    get {
+      return (string) Language.listId["id2683"];
+    }
+  }
+
+  public string Tab_Forces
+  {
+    get {
+      return (string) Language.listId["id893"];
+    }
+  }
+
+  public string NotEnoughFood
+  {
+    get {
+      return (string) Language.listId["id2012"];
+    }
+  }
+
+  public string Discount
+  {
+    get {
+      return (string) Language.listId["id897"];
+    }
+  }
+}

@@ -1,0 +1,257 @@
+using System;
+using Object = UnityEngine.Object;
+using SimpleJson;
+
+/// <summary>
+/// Captions for the tutorial steps. The property names carry a step prefix such as N9_27, but the
+/// keys do not follow that order. Which text a step shows depends only on the key in its getter.
+/// </summary>
+public class XTutorial
+{
+    public XTutorial()
+    {
+    }
+
+    public string N9_27WatchYourArmyMoveOnMap
+    {
+        get
+        {
+            return (string)Language.listId["id2962"];
+        }
+    }
+
+    public string N9_41YouCanWithdrawYourArmy
+    {
+        get
+        {
+            return (string)Language.listId["id2965"];
+        }
+    }
+
+    public string N9_36SuccessfulAttackCollectingResources
+    {
+        get
+        {
+            return (string)Language.listId["id2964"];
+        }
+    }
+
+    public string N2_16TakeYourReward
+    {
+        get
+        {
+            return (string)Language.listId["id2928"];
+        }
+    }
+
+    public string N9_1AttackToGetResources
+    {
+        get
+        {
+            return (string)Language.listId["id2959"];
+        }
+    }
+
+    public string N1_1Greeting
+    {
+        get
+        {
+            return (string)Language.listId["id2924"];
+        }
+    }
+
+    public string N8_17YouCanChooseNumberOfWarriorsToTrain
+    {
+        get
+        {
+            return (string)Language.listId["id2957"];
+        }
+    }
+
+    /// <summary>
+    /// A text whose key, id6380, lies outside the id2924 to id2970 run used by the numbered steps.
+    /// </summary>
+    public string LordGodsFavorYouForSuccessfulCompletionOfInitialTasksYouGetASpecialGiftVIPStatusFor1DayUseItWisely
+    {
+        get
+        {
+            return (string)Language.listId["id6380"];
+        }
+    }
+
+    public string N8_12BlockedWillBeAvailableAfterResearchUpgrade
+    {
+        get
+        {
+            return (string)Language.listId["id2956"];
+        }
+    }
+
+    public string N10_6ReportsAreDisplayedInMail
+    {
+        get
+        {
+            return (string)Language.listId["id2968"];
+        }
+    }
+
+    public string N9_21ChooseWarriorsAndSendAttack
+    {
+        get
+        {
+            return (string)Language.listId["id2961"];
+        }
+    }
+
+    public string N4_7AdvantagesOfResearches
+    {
+        get
+        {
+            return (string)Language.listId["id2952"];
+        }
+    }
+
+    public string N10_26PlunderIsWayToGetResources
+    {
+        get
+        {
+            return (string)Language.listId["id2970"];
+        }
+    }
+
+    public string N9_46ResourcesWillBeAddedAfterReturnOfYourArmy
+    {
+        get
+        {
+            return (string)Language.listId["id2966"];
+        }
+    }
+
+    /// <summary>
+    /// FinalStep and BeforeAcquaintanceWithPlayerDialog read id1799 and id1803, separate from the
+    /// numbered step keys.
+    /// </summary>
+    public string FinalStep
+    {
+        get
+        {
+            return (string)Language.listId["id1799"];
+        }
+    }
+
+    public string N2_23CompleteRecommendedQuests
+    {
+        get
+        {
+            return (string)Language.listId["id2949"];
+        }
+    }
+
+    public string N2_12SpeedUpFarmConstructionForFree
+    {
+        get
+        {
+            return (string)Language.listId["id2926"];
+        }
+    }
+
+    /// <summary>
+    /// N2_1 reads id2925 while N2_23 reads id2949. Step numbers and key numbers rise independently,
+    /// so renumbering a step does not mean changing its key.
+    /// </summary>
+    public string N2_1BuildFarm
+    {
+        get
+        {
+            return (string)Language.listId["id2925"];
+        }
+    }
+
+    public string N3_23ComplimentNowThereIsLumber
+    {
+        get
+        {
+            return (string)Language.listId["id2951"];
+        }
+    }
+
+    public string N8_23WatchProgressOfProcessAndSpeedUpItIfYouWant
+    {
+        get
+        {
+            return (string)Language.listId["id2958"];
+        }
+    }
+
+    public string N9_28SpeedUpYourArmy
+    {
+        get
+        {
+            return (string)Language.listId["id2963"];
+        }
+    }
+
+    public string N8_1TrainWarriors
+    {
+        get
+        {
+            return (string)Language.listId["id2955"];
+        }
+    }
+
+    public string BeforeAcquaintanceWithPlayerDialog
+    {
+        get
+        {
+            return (string)Language.listId["id1803"];
+        }
+    }
+
+    public string N3_14SpeedUpLumberConstructionForFree
+    {
+        get
+        {
+            return (string)Language.listId["id2950"];
+        }
+    }
+
+    public string N10_1YouGetReportRightAwayAfterBattle
+    {
+        get
+        {
+            return (string)Language.listId["id2967"];
+        }
+    }
+
+    public string N9_12TapOnObjectToGetInformation
+    {
+        get
+        {
+            return (string)Language.listId["id2960"];
+        }
+    }
+
+    public string N4_21SpeedUpResearchForFree
+    {
+        get
+        {
+            return (string)Language.listId["id2953"];
+        }
+    }
+
+    public string N7_7BuildBarrack
+    {
+        get
+        {
+            return (string)Language.listId["id2954"];
+        }
+    }
+
+    public string N10_14ExamineAndAnalyseYourReports
+    {
+        get
+        {
+            return (string)Language.listId["id2969"];
+        }
+    }
+}
