@@ -1,0 +1,6 @@
+using UnityEngine;
+
+/// <summary>The game's start: the component of the Main scene's Core object.</summary>
+public class CoreBase : MonoBehaviour
+{
+}

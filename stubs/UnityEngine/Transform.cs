@@ -1,0 +1,47 @@
+using System.Collections;
+using System.Collections.Generic;
+
+// Stand-in for the Unity engine: the place of an object in the scene's tree.
+namespace UnityEngine
+{
+	public class Transform : Component, IEnumerable
+	{
+		private readonly List<Transform> _children = new List<Transform>();
+
+		private Transform _parent;
+
+		public Transform parent
+		{
+			get { return _parent; }
+			set { SetParent(value); }
+		}
+
+		public int childCount
+		{
+			get { return _children.Count; }
+		}
+
+		public void SetParent(Transform value)
+		{
+			if (_parent != null)
+			{
+				_parent._children.Remove(this);
+			}
+			_parent = value;
+			if (value != null)
+			{
+				value._children.Add(this);
+			}
+		}
+
+		public Transform GetChild(int index)
+		{
+			return _children[index];
+		}
+
+		public IEnumerator GetEnumerator()
+		{
+			return new List<Transform>(_children).GetEnumerator();
+		}
+	}
+}
