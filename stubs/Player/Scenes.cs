@@ -9,6 +9,7 @@ namespace Player
 		public static void Start()
 		{
 			Engine.Reset();
+			Resources.Folder = System.IO.Path.Combine(System.AppContext.BaseDirectory, "Resources");
 			Engine.Scenes["Main"] = BuildMain;
 			GameObject camera = new GameObject("GuiHelpCamera");
 			camera.tag = "GuiHelpCamera";

@@ -1,0 +1,7 @@
+using System;
+
+/// <summary>How a symbol of a label is drawn.</summary>
+[Flags]
+public enum UISymbolOptions
+{
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Alliance rename screen captions. Each property reads the current language table on every access.
+/// </summary>
+public class XAlliance_PlayerIn_ChangeName_Screen
+{
+    public string WithHelpOfItemChangeClanNameYouCanChangeTagAndClanName { get { return (string)Language.listId["id12633"]; } }
+}

@@ -1,0 +1,8 @@
+/// <summary>
+/// Invader report captions. Each property reads the current language table on every access.
+/// </summary>
+public class XInvadersReport_Dialog
+{
+    public string ForAttackInvadersPlayerMustJoinClan { get { return (string)Language.listId["id12630"]; } }
+    public string ForAttackNeedKnowledge { get { return (string)Language.listId["id12631"]; } }
+}

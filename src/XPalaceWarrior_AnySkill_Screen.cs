@@ -1,0 +1,7 @@
+/// <summary>
+/// Hero skill screen captions. Each property reads the current language table on every access.
+/// </summary>
+public class XPalaceWarrior_AnySkill_Screen
+{
+    public string Level3Of10 { get { return (string)Language.listId["id12632"]; } }
+}

@@ -1,0 +1,7 @@
+namespace Zigfrid.EasyDynamicPanels
+{
+	/// <summary>A position or size on a panel.</summary>
+	public class Point
+	{
+	}
+}
