@@ -4,7 +4,7 @@ using Braredex.Vikings.Server.API.Dictionary;
 using UnityEngine;
 using Xunit;
 
-namespace Game.Tests
+namespace Tests
 {
 	public class CaptionTests
 	{

@@ -1,12 +1,66 @@
+using System.Collections;
+using Newtonsoft.Json.Linq;
 using UnityEngine;
 
-/// <summary>The game's start: the component of the Main scene's Core object.</summary>
+/// <summary>
+/// The game's start, the component of the Main scene's Core object: loads the language table, logs
+/// in at the server its settings give and builds the game model from the answer.
+/// </summary>
 public class CoreBase : MonoBehaviour
 {
 	public const string DefaultLanguage = "en";
 
+	public static CoreBase Instance { get; private set; }
+
+	public static CoreParams Params { get; private set; }
+
+	public static Server Server { get; private set; }
+
+	public static Game Game { get; private set; }
+
 	protected virtual void Awake()
 	{
+		Instance = this;
+		Params = new CoreParams(CoreParams.Arguments);
+		Game = null;
 		Language.Load(DefaultLanguage);
+	}
+
+	protected virtual IEnumerator Start()
+	{
+		Server = new Server(Params.ServerUrl);
+		yield return null;
+		JObject state = Server.Login();
+		if (state == null)
+		{
+			yield break;
+		}
+		Game = new Game(state);
+		Log("Logged in as {0}", Game.User.Name);
+	}
+
+	public static void Log(string message, params object[] args)
+	{
+		Debug.Log(Format(message, args));
+	}
+
+	public static void LogVerbose(string message, params object[] args)
+	{
+		Debug.Log(Format(message, args));
+	}
+
+	public static void LogWarning(string message, params object[] args)
+	{
+		Debug.LogWarning(Format(message, args));
+	}
+
+	public static void LogError(string message, params object[] args)
+	{
+		Debug.LogError(Format(message, args));
+	}
+
+	private static string Format(string message, object[] args)
+	{
+		return args == null || args.Length == 0 ? message : string.Format(message, args);
 	}
 }

@@ -11,7 +11,7 @@ namespace Player
 
 		public static void Main(string[] args)
 		{
-			Scenes.Start();
+			Scenes.Start(args);
 			Engine.Run(ClickSeconds);
 			string line;
 			while ((line = Console.ReadLine()) != null)

@@ -5,10 +5,14 @@ namespace Player
 {
 	public static class Scenes
 	{
-		/// <summary>Clears the engine, registers the scene Main and builds the first scene.</summary>
-		public static void Start()
+		/// <summary>
+		/// Clears the engine, hands the game its command line, registers the scene Main and builds
+		/// the first scene.
+		/// </summary>
+		public static void Start(params string[] args)
 		{
 			Engine.Reset();
+			CoreParams.Arguments = args;
 			Resources.Folder = System.IO.Path.Combine(System.AppContext.BaseDirectory, "Resources");
 			Engine.Scenes["Main"] = BuildMain;
 			GameObject camera = new GameObject("GuiHelpCamera");

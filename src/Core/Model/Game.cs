@@ -1,0 +1,82 @@
+using Data;
+using Newtonsoft.Json.Linq;
+
+/// <summary>The game model, built from the login answer and kept up to date by the server's answers.</summary>
+public class Game
+{
+	public Game(JObject state)
+	{
+		BuildingManager = new BuildingManager(this);
+		UnitsManager = new UnitsManager(this);
+		AllianceManager = new AllianceManager();
+		JObject user = (JObject)state["user"];
+		User = new UserData
+		{
+			Id = (long)user["id"],
+			Name = (string)user["name"],
+			Avatar = (int)user["avatar"],
+			VipPoints = (long)user["vipPoints"]
+		};
+		foreach (JObject city in state["cities"])
+		{
+			User.Cities.Add(ReadCity(city));
+		}
+		User.CurrentCity = User.GetCity((long)user["currentCityId"]);
+		long allianceId = (long?)user["allianceId"] ?? 0;
+		foreach (JObject alliance in state["alliances"] ?? new JArray())
+		{
+			if ((long)alliance["id"] == allianceId)
+			{
+				User.Alliance = ReadAlliance(alliance);
+			}
+		}
+		ReadItems(user["items"] as JArray);
+	}
+
+	public UserData User { get; }
+
+	public BuildingManager BuildingManager { get; }
+
+	public UnitsManager UnitsManager { get; }
+
+	public AllianceManager AllianceManager { get; }
+
+	public static AllianceData ReadAlliance(JObject alliance)
+	{
+		return new AllianceData { Id = (long)alliance["id"], Name = (string)alliance["name"] };
+	}
+
+	/// <summary>Sets the user's items to the list the server sent.</summary>
+	public void ReadItems(JArray items)
+	{
+		User.Items.Clear();
+		foreach (JObject item in items ?? new JArray())
+		{
+			User.Items[(long)item["itemId"]] = (long)item["count"];
+		}
+	}
+
+	private static CityData ReadCity(JObject state)
+	{
+		JObject point = (JObject)state["point"];
+		CityData city = new CityData
+		{
+			Id = (long)state["id"],
+			Name = (string)state["name"],
+			Point = new Point((int)point["x"], (int)point["y"], (int)point["z"])
+		};
+		foreach (JProperty resource in ((JObject)state["resources"]).Properties())
+		{
+			city.Resources[resource.Name] = (long)resource.Value;
+		}
+		foreach (JObject building in state["buildings"])
+		{
+			city.Buildings.Add(new BuildingData { CityId = city.Id, Key = (long)building["key"], TypeId = (int)building["typeId"], Level = (int)building["level"] });
+		}
+		foreach (JObject recovery in state["recoveryQueue"] ?? new JArray())
+		{
+			city.RecoveryQueue.Add(new RecoveryData { Key = (long)recovery["key"], UnitId = (int)recovery["unitId"], Count = (int)recovery["count"] });
+		}
+		return city;
+	}
+}

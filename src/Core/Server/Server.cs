@@ -1,0 +1,69 @@
+using System;
+using System.IO;
+using System.Net.Http;
+using System.Text;
+using System.Threading.Tasks;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+/// <summary>
+/// The game's client of its server: each request POSTs JSON to SERVER/service/method and its
+/// answer updates CoreBase.Game.
+/// </summary>
+public class Server
+{
+	private static readonly HttpClient _client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
+
+	private readonly string _url;
+
+	public Server(string url)
+	{
+		_url = url.EndsWith("/") ? url : url + "/";
+		Alliance = new AllianceService(this);
+		Bank = new BankService(this);
+		Building = new BuildingService(this);
+		Recovery = new RecoveryService(this);
+	}
+
+	public AllianceService Alliance { get; }
+
+	public BankService Bank { get; }
+
+	public BuildingService Building { get; }
+
+	public RecoveryService Recovery { get; }
+
+	/// <summary>The whole state of the account, or null when the server can't be had.</summary>
+	public JObject Login()
+	{
+		return Post("login/login", new JObject());
+	}
+
+	/// <summary>The answer, or null after the error is logged: a refused request or an unreachable server.</summary>
+	public JObject Post(string path, JObject body)
+	{
+		try
+		{
+			using (HttpRequestMessage request = new HttpRequestMessage(HttpMethod.Post, _url + path))
+			{
+				request.Content = new StringContent(body.ToString(Formatting.None), Encoding.UTF8, "application/json");
+				using (HttpResponseMessage response = _client.Send(request))
+				using (StreamReader reader = new StreamReader(response.Content.ReadAsStream()))
+				{
+					string text = reader.ReadToEnd();
+					if (!response.IsSuccessStatusCode)
+					{
+						CoreBase.LogError("Request {0} refused: {1}", path, text);
+						return null;
+					}
+					return JObject.Parse(text);
+				}
+			}
+		}
+		catch (Exception e) when (e is HttpRequestException || e is TaskCanceledException || e is IOException || e is JsonException)
+		{
+			CoreBase.LogError("Connection to {0} failed: {1}", _url, e.Message);
+			return null;
+		}
+	}
+}

@@ -1,0 +1,370 @@
+// The game server stand-in: serves POST /{service}/{method} on loopback and applies each request's plain effect to a JSON state.
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace GameServer
+{
+	public sealed class StateServer : IDisposable
+	{
+		private readonly object sync = new object();
+		private readonly HttpListener listener = new HttpListener();
+		private Task loop;
+		private volatile bool disposed;
+
+		public StateServer(string statePath, int port)
+		{
+			State = JObject.Parse(File.ReadAllText(statePath));
+			if (port == 0)
+			{
+				port = FreePort();
+			}
+			Url = "http://127.0.0.1:" + port + "/";
+		}
+
+		public JObject State { get; }
+
+		public string Url { get; }
+
+		public void Start()
+		{
+			listener.Prefixes.Add(Url);
+			listener.Start();
+			loop = Task.Factory.StartNew(Serve, TaskCreationOptions.LongRunning);
+		}
+
+		public void Dispose()
+		{
+			if (disposed)
+			{
+				return;
+			}
+			disposed = true;
+			try
+			{
+				listener.Stop();
+				listener.Close();
+			}
+			catch (ObjectDisposedException)
+			{
+			}
+			try
+			{
+				loop?.Wait(TimeSpan.FromSeconds(2));
+			}
+			catch (AggregateException)
+			{
+			}
+		}
+
+		private static int FreePort()
+		{
+			TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+			probe.Start();
+			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+			probe.Stop();
+			return port;
+		}
+
+		private void Serve()
+		{
+			while (!disposed)
+			{
+				HttpListenerContext context;
+				try
+				{
+					context = listener.GetContext();
+				}
+				catch (HttpListenerException)
+				{
+					return;
+				}
+				catch (ObjectDisposedException)
+				{
+					return;
+				}
+				catch (InvalidOperationException)
+				{
+					return;
+				}
+				try
+				{
+					Handle(context);
+				}
+				catch (HttpListenerException)
+				{
+				}
+				catch (IOException)
+				{
+				}
+				catch (ObjectDisposedException)
+				{
+				}
+			}
+		}
+
+		private void Handle(HttpListenerContext context)
+		{
+			int status;
+			string answer;
+			try
+			{
+				if (context.Request.HttpMethod != "POST")
+				{
+					throw new InvalidOperationException("only POST is served");
+				}
+				string path = context.Request.Url.AbsolutePath.Trim('/').ToLowerInvariant();
+				JObject body = ReadBody(context.Request);
+				lock (sync)
+				{
+					answer = Dispatch(path, body).ToString(Formatting.None);
+				}
+				status = 200;
+			}
+			catch (Exception e) when (e is InvalidOperationException || e is JsonException || e is FormatException || e is ArgumentException || e is OverflowException)
+			{
+				status = 400;
+				answer = Error(e.Message);
+			}
+			catch (Exception e)
+			{
+				status = 500;
+				answer = Error(e.Message);
+			}
+			byte[] bytes = Encoding.UTF8.GetBytes(answer);
+			HttpListenerResponse response = context.Response;
+			response.StatusCode = status;
+			response.ContentType = "application/json";
+			response.ContentEncoding = Encoding.UTF8;
+			response.ContentLength64 = bytes.Length;
+			response.OutputStream.Write(bytes, 0, bytes.Length);
+			response.OutputStream.Close();
+		}
+
+		private static string Error(string text)
+		{
+			return new JObject { ["error"] = text }.ToString(Formatting.None);
+		}
+
+		private static JObject ReadBody(HttpListenerRequest request)
+		{
+			string text;
+			using (StreamReader reader = new StreamReader(request.InputStream, request.ContentEncoding ?? Encoding.UTF8))
+			{
+				text = reader.ReadToEnd();
+			}
+			if (string.IsNullOrWhiteSpace(text))
+			{
+				return new JObject();
+			}
+			if (JToken.Parse(text) is JObject body)
+			{
+				return body;
+			}
+			throw new InvalidOperationException("body must be a JSON object");
+		}
+
+		private JToken Dispatch(string path, JObject body)
+		{
+			switch (path)
+			{
+				case "login/login":
+					return Login();
+				case "building/delete":
+					return DeleteBuilding(body);
+				case "recovery/cancelrecover":
+					return CancelRecover(body);
+				case "bank/freeoffertransaction":
+					return FreeOfferTransaction(body);
+				case "bank/buy":
+					return Buy();
+				case "alliance/info":
+					return AllianceInfo(body);
+				case "alliance/leave":
+					return LeaveAlliance();
+				case "alliance/join":
+					return JoinAlliance(body);
+				case "alliance/expel":
+					return Expel(body);
+				default:
+					throw new InvalidOperationException("unknown path /" + path);
+			}
+		}
+
+		private JToken Login()
+		{
+			return State;
+		}
+
+		private JToken DeleteBuilding(JObject body)
+		{
+			long cityId = Number(body, "cityId");
+			long key = Number(body, "key");
+			JObject city = Find(State["cities"], "id", cityId) ?? throw new InvalidOperationException("no such city");
+			JObject building = Find(city["buildings"], "key", key) ?? throw new InvalidOperationException("no such building");
+			building.Remove();
+			return new JObject { ["cityId"] = cityId, ["key"] = key };
+		}
+
+		private JToken CancelRecover(JObject body)
+		{
+			long cityId = Number(body, "cityId");
+			long queueKey = Number(body, "queueKey");
+			JObject city = Find(State["cities"], "id", cityId) ?? throw new InvalidOperationException("no such city");
+			JObject entry = Find(city["recoveryQueue"], "key", queueKey) ?? throw new InvalidOperationException("no such recovery entry");
+			entry.Remove();
+			return new JObject { ["cityId"] = cityId, ["queueKey"] = queueKey };
+		}
+
+		private JToken FreeOfferTransaction(JObject body)
+		{
+			long proposalId = Number(body, "proposalId");
+			JObject user = User();
+			JObject proposal = Find(user["proposals"], "proposalId", proposalId) ?? throw new InvalidOperationException("no such proposal");
+			if (!proposal.Value<bool>("free"))
+			{
+				throw new InvalidOperationException("not free");
+			}
+			if (proposal.Value<bool>("taken"))
+			{
+				throw new InvalidOperationException("already taken");
+			}
+			proposal["taken"] = true;
+			if (!(user["items"] is JArray items))
+			{
+				items = new JArray();
+				user["items"] = items;
+			}
+			if (proposal["items"] is JArray gained)
+			{
+				foreach (JToken gain in gained)
+				{
+					long itemId = gain.Value<long>("itemId");
+					long count = gain.Value<long>("count");
+					JObject owned = Find(items, "itemId", itemId);
+					if (owned == null)
+					{
+						items.Add(new JObject { ["itemId"] = itemId, ["count"] = count });
+					}
+					else
+					{
+						owned["count"] = owned.Value<long>("count") + count;
+					}
+				}
+			}
+			return new JObject { ["proposalId"] = proposalId, ["items"] = items.DeepClone() };
+		}
+
+		private JToken Buy()
+		{
+			throw new InvalidOperationException("payment not completed");
+		}
+
+		private JToken AllianceInfo(JObject body)
+		{
+			long allianceId = Number(body, "allianceId");
+			return Alliance(allianceId);
+		}
+
+		private JToken LeaveAlliance()
+		{
+			JObject user = User();
+			long allianceId = user.Value<long>("allianceId");
+			if (allianceId == 0)
+			{
+				throw new InvalidOperationException("not in an alliance");
+			}
+			JObject alliance = Alliance(allianceId);
+			long userId = user.Value<long>("id");
+			Find(alliance["members"], "id", userId)?.Remove();
+			user["allianceId"] = 0;
+			return new JObject { ["allianceId"] = allianceId, ["userId"] = userId };
+		}
+
+		private JToken JoinAlliance(JObject body)
+		{
+			long allianceId = Number(body, "allianceId");
+			JObject user = User();
+			if (user.Value<long>("allianceId") != 0)
+			{
+				throw new InvalidOperationException("already in an alliance");
+			}
+			JObject alliance = Alliance(allianceId);
+			if (!(alliance["members"] is JArray members))
+			{
+				members = new JArray();
+				alliance["members"] = members;
+			}
+			members.Add(new JObject
+			{
+				["id"] = user.Value<long>("id"),
+				["name"] = user.Value<string>("name"),
+				["role"] = 0,
+				["power"] = user.Value<long>("power")
+			});
+			user["allianceId"] = allianceId;
+			return alliance;
+		}
+
+		private JToken Expel(JObject body)
+		{
+			long userId = Number(body, "userId");
+			JObject user = User();
+			long allianceId = user.Value<long>("allianceId");
+			if (allianceId == 0)
+			{
+				throw new InvalidOperationException("not in an alliance");
+			}
+			JObject alliance = Alliance(allianceId);
+			JObject member = Find(alliance["members"], "id", userId) ?? throw new InvalidOperationException("no such member");
+			member.Remove();
+			if (userId == user.Value<long>("id"))
+			{
+				user["allianceId"] = 0;
+			}
+			return new JObject { ["allianceId"] = allianceId, ["userId"] = userId };
+		}
+
+		private JObject User()
+		{
+			return State["user"] as JObject ?? throw new InvalidOperationException("no user in state");
+		}
+
+		private JObject Alliance(long allianceId)
+		{
+			return Find(State["alliances"], "id", allianceId) ?? throw new InvalidOperationException("no such alliance");
+		}
+
+		private static long Number(JObject body, string name)
+		{
+			JToken token = body[name];
+			if (token == null || token.Type == JTokenType.Null)
+			{
+				throw new InvalidOperationException("missing " + name);
+			}
+			return (long)token;
+		}
+
+		/// <summary>The first object in the array whose numeric field <paramref name="field"/> equals <paramref name="value"/>, or null.</summary>
+		private static JObject Find(JToken array, string field, long value)
+		{
+			if (!(array is JArray items))
+			{
+				return null;
+			}
+			foreach (JToken item in items)
+			{
+				if (item is JObject entry && entry[field] != null && entry[field].Type == JTokenType.Integer && (long)entry[field] == value)
+				{
+					return entry;
+				}
+			}
+			return null;
+		}
+	}
+}

@@ -1,0 +1,75 @@
+using System;
+using System.IO;
+using System.Linq;
+using Data;
+using GameServer;
+using Newtonsoft.Json.Linq;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+	public class LoginTests : IDisposable
+	{
+		private readonly StateServer _server = new StateServer(Path.Combine(AppContext.BaseDirectory, "state.json"), 0);
+
+		private readonly StringWriter _log = new StringWriter();
+
+		private readonly TextWriter _error = Console.Error;
+
+		public LoginTests()
+		{
+			_server.Start();
+			Console.SetError(_log);
+		}
+
+		public void Dispose()
+		{
+			Console.SetError(_error);
+			_server.Dispose();
+		}
+
+		private void Boot(string url)
+		{
+			Player.Scenes.Start("-server", url);
+			Engine.Run(0.5f);
+		}
+
+		[Fact]
+		public void TheStartLogsInAndBuildsTheModelFromTheState()
+		{
+			Boot(_server.Url);
+			Assert.Equal((string)_server.State["user"]["name"], CoreBase.Game.User.Name);
+			Assert.Equal((string)_server.State["cities"][0]["name"], CoreBase.Game.User.CurrentCity.Name);
+			Assert.Equal(5, CoreBase.Game.User.CurrentCity.Buildings.Count);
+		}
+
+		[Fact]
+		public void DeletingABuildingChangesTheServerAndTheModel()
+		{
+			Boot(_server.Url);
+			BuildingData changed = null;
+			CoreBase.Game.BuildingManager.Changed += b => changed = b;
+			CoreBase.Server.Building.Delete(10, 3);
+			Assert.Equal(3, changed.Key);
+			Assert.DoesNotContain(CoreBase.Game.User.GetCity(10).Buildings, b => b.Key == 3);
+			Assert.DoesNotContain(_server.State["cities"][0]["buildings"], b => (long)b["key"] == 3);
+
+			changed = null;
+			CoreBase.Server.Building.Delete(10, 3);
+			Assert.Null(changed);
+			Assert.Contains("refused", _log.ToString());
+		}
+
+		[Fact]
+		public void AnUnreachableServerIsLoggedAndTheStartGoesOn()
+		{
+			string url = _server.Url;
+			_server.Dispose();
+			Boot(url);
+			Assert.Null(CoreBase.Game);
+			Assert.Contains("Connection to " + url + " failed", _log.ToString());
+			Assert.Single(GameObject.FindGameObjectsWithTag("Core"));
+		}
+	}
+}
