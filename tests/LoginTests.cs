@@ -70,6 +70,8 @@ namespace Tests
 			Assert.Null(CoreBase.Game);
 			Assert.Contains("Connection to " + url + " failed", _log.ToString());
 			Assert.Single(GameObject.FindGameObjectsWithTag("Core"));
+			Assert.IsType<Veltelix.ConnectionErrorDialog>(PanelManager.Instance.GetPanel<ConnectionErrorDialog>());
+			Assert.True(Ngui.gui.LoadScreenPanel.Visible);
 		}
 	}
 }

@@ -1,10 +1,13 @@
 using System.Collections;
+using Assets.Code.CoreBase;
+using EZData;
 using Newtonsoft.Json.Linq;
 using UnityEngine;
 
 /// <summary>
-/// The game's start, the component of the Main scene's Core object: loads the language table, logs
-/// in at the server its settings give and builds the game model from the answer.
+/// The game's start, the component of the Main scene's Core object: loads the language table,
+/// makes the main screen, logs in at the server its settings give, builds the game model from the
+/// answer and fills the main screen from it.
 /// </summary>
 public class CoreBase : MonoBehaviour
 {
@@ -23,7 +26,14 @@ public class CoreBase : MonoBehaviour
 		Instance = this;
 		Params = new CoreParams(CoreParams.Arguments);
 		Game = null;
+		IoCSetup.Setup();
 		Language.Load(DefaultLanguage);
+		GameObject root = new GameObject("Ngui");
+		root.AddComponent<Ngui>();
+		root.AddComponent<PanelManager>();
+		root.AddComponent(IoCSetup.ResolveType<SoundManager>());
+		Ngui.gui = new Ui();
+		root.AddComponent<ContextHolder>().Context = Ngui.gui;
 	}
 
 	protected virtual IEnumerator Start()
@@ -37,6 +47,8 @@ public class CoreBase : MonoBehaviour
 		}
 		Game = new Game(state);
 		Log("Logged in as {0}", Game.User.Name);
+		yield return Ngui.gui.Init();
+		Ngui.gui.LoadScreenPanel.Visible = false;
 	}
 
 	public static void Log(string message, params object[] args)

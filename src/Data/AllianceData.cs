@@ -5,5 +5,10 @@ namespace Data
 		public long Id { get; set; }
 
 		public string Name { get; set; }
+
+		public string Tag { get; set; }
+
+		/// <summary>The crest: icon, form and colour indexes, separated by ';'.</summary>
+		public string Gerb { get; set; }
 	}
 }

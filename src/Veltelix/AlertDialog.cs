@@ -31,7 +31,7 @@ namespace Veltelix
 	            }
 
                 // The enum default counts as "no dignity".
-                if (Data.Get<Plarium.Vikings.Server.API.Dictionary.DignityId>("dignityId") != default(Plarium.Vikings.Server.API.Dictionary.DignityId))
+                if (Data.Get<Braredex.Vikings.Server.API.Dictionary.DignityId>("dignityId") != default(Braredex.Vikings.Server.API.Dictionary.DignityId))
                 {
                     return 500;
                 }

@@ -1,8 +1,5 @@
 using UnityEngine;
 using Data;
-using Plarium.Common.Configuration;
-using Plarium.Common.Localization;
-using Plarium.Common.OverwatchLogger.Logging;
 
 namespace Veltelix
 {

@@ -1,6 +1,9 @@
 using UnityEngine;
 
-// Stand-in for NGUI: the base of what draws on screen; it draws nothing.
-public class UIWidget : MonoBehaviour
+// Stand-in for NGUI: the base of what draws on screen; it keeps what it would draw.
+public class UIWidget : UIRect
 {
+	public Color color { get; set; } = Color.white;
+
+	public float alpha { get; set; } = 1f;
 }

@@ -3,7 +3,10 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Reflection;
 using System.Text;
+using EZData;
 using UnityEngine;
+using Zigfrid.EasyDynamicPanels;
+using Object = UnityEngine.Object;
 
 // Part of the Player, the stand-in for the engine's player: the commands read from standard input.
 namespace Player
@@ -46,24 +49,36 @@ namespace Player
 			}
 		}
 
-		/// <summary>The shown scene objects, one a line, indented by depth.</summary>
+		/// <summary>
+		/// The shown controls, one a line, indented by depth: the type's short name, then each
+		/// bindable property as Name=value.
+		/// </summary>
 		public static string Screen()
 		{
 			StringBuilder text = new StringBuilder();
-			foreach (KeyValuePair<int, object> shown in Shown())
+			foreach (KeyValuePair<int, Context> shown in Shown())
 			{
-				if (shown.Value is GameObject gameObject)
+				text.Append(' ', shown.Key * 2).Append(shown.Value.GetType().Name);
+				foreach (PropertyInfo property in shown.Value.GetType().GetProperties())
 				{
-					text.Append(' ', shown.Key * 2).AppendLine(gameObject.name);
+					if (property.Name.EndsWith("Property") && property.PropertyType.IsGenericType && property.PropertyType.GetGenericTypeDefinition() == typeof(Property<>))
+					{
+						object value = property.PropertyType.GetMethod("GetValue").Invoke(property.GetValue(shown.Value), null);
+						text.Append(' ').Append(property.Name, 0, property.Name.Length - "Property".Length).Append('=').Append(Show(value));
+					}
 				}
+				text.AppendLine();
 			}
 			return text.ToString();
 		}
 
-		/// <summary>Every active object and its components, in scene order, with their depth.</summary>
-		public static List<KeyValuePair<int, object>> Shown()
+		/// <summary>
+		/// The shown controls in screen order with their depth: the contexts bound to the active
+		/// scene objects, each followed by its visible sub-contexts (the main screen's panels).
+		/// </summary>
+		public static List<KeyValuePair<int, Context>> Shown()
 		{
-			List<KeyValuePair<int, object>> shown = new List<KeyValuePair<int, object>>();
+			List<KeyValuePair<int, Context>> shown = new List<KeyValuePair<int, Context>>();
 			foreach (GameObject root in Engine.Roots)
 			{
 				Walk(root, 0, shown);
@@ -71,26 +86,49 @@ namespace Player
 			return shown;
 		}
 
-		private static void Walk(GameObject gameObject, int depth, List<KeyValuePair<int, object>> shown)
+		private static void Walk(GameObject gameObject, int depth, List<KeyValuePair<int, Context>> shown)
 		{
 			if (!gameObject.activeInHierarchy)
 			{
 				return;
 			}
-			shown.Add(new KeyValuePair<int, object>(depth, gameObject));
-			foreach (MonoBehaviour behaviour in gameObject.GetComponents<MonoBehaviour>())
+			ContextHolder holder = gameObject.GetComponent<ContextHolder>();
+			if (holder != null && holder.Context != null)
 			{
-				shown.Add(new KeyValuePair<int, object>(depth + 1, behaviour));
+				Walk(holder.Context, depth, shown);
+				depth++;
 			}
 			foreach (Transform child in gameObject.transform)
 			{
-				Walk(child.gameObject, depth + 1, shown);
+				Walk(child.gameObject, depth, shown);
 			}
+		}
+
+		private static void Walk(Context context, int depth, List<KeyValuePair<int, Context>> shown)
+		{
+			shown.Add(new KeyValuePair<int, Context>(depth, context));
+			foreach (PropertyInfo property in context.GetType().GetProperties())
+			{
+				if (typeof(Context).IsAssignableFrom(property.PropertyType) && !typeof(DynamicControl).IsAssignableFrom(property.PropertyType) && property.GetIndexParameters().Length == 0)
+				{
+					Context child = (Context)property.GetValue(context);
+					PropertyInfo visible = child == null ? null : child.GetType().GetProperty("Visible");
+					if (child != null && (visible == null || (bool)visible.GetValue(child)))
+					{
+						Walk(child, depth + 1, shown);
+					}
+				}
+			}
+		}
+
+		private static string Show(object value)
+		{
+			return value is Object unityObject ? (unityObject ? unityObject.name : "") : Convert.ToString(value, CultureInfo.InvariantCulture);
 		}
 
 		private static object Find(string type, int number)
 		{
-			List<object> found = Shown().ConvertAll(s => s.Value).FindAll(o => o.GetType().Name == type);
+			List<Context> found = Shown().ConvertAll(s => s.Value).FindAll(o => o.GetType().Name == type);
 			if (number < 1 || number > found.Count)
 			{
 				throw new ArgumentException("no shown " + type + " number " + number);

@@ -1,3 +1,4 @@
+using Assets.Code.CoreBase;
 using UnityEngine;
 
 // Part of the Player, the stand-in for the engine's player: the scenes it knows, built in code.

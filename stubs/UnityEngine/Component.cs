@@ -27,6 +27,11 @@ namespace UnityEngine
 			return gameObject.GetComponent<T>();
 		}
 
+		public T GetComponentInChildren<T>() where T : class
+		{
+			return gameObject.GetComponentInChildren<T>();
+		}
+
 		public void SendMessage(string methodName, object value = null)
 		{
 			gameObject.SendMessage(methodName, value);

@@ -17,16 +17,28 @@ namespace UnityEngine
 		}
 
 		public GameObject(string name, params Type[] components)
+			: this(name, true)
 		{
-			this.name = name;
-			tag = "Untagged";
-			transform = (Transform)AddComponent(typeof(Transform));
-			Engine.Objects.Add(this);
 			foreach (Type type in components)
 			{
 				AddComponent(type);
 			}
 		}
+
+		/// <summary>A scene object, or a prefab: an asset outside the scene that Instantiate copies.</summary>
+		internal GameObject(string name, bool inScene)
+		{
+			this.name = name;
+			tag = "Untagged";
+			transform = (Transform)AddComponent(typeof(Transform));
+			if (inScene)
+			{
+				Engine.Objects.Add(this);
+			}
+			IsPrefab = !inScene;
+		}
+
+		internal bool IsPrefab { get; }
 
 		public string tag { get; set; }
 
@@ -66,7 +78,7 @@ namespace UnityEngine
 			Component component = (Component)Activator.CreateInstance(componentType, true);
 			component.gameObject = this;
 			_components.Add(component);
-			if (component is MonoBehaviour behaviour && activeInHierarchy)
+			if (component is MonoBehaviour behaviour && activeInHierarchy && !IsPrefab)
 			{
 				Awake(behaviour);
 			}
@@ -142,6 +154,46 @@ namespace UnityEngine
 		public static GameObject[] FindGameObjectsWithTag(string tag)
 		{
 			return Engine.Objects.FindAll(o => o.tag == tag && o.activeInHierarchy).ToArray();
+		}
+
+		/// <summary>A scene copy of the object, its components with their public fields, and its children.</summary>
+		internal GameObject Copy(Transform parent)
+		{
+			GameObject copy = new GameObject(name, true);
+			copy.tag = tag;
+			copy._active = _active;
+			copy.transform.parent = parent;
+			copy.transform.localPosition = transform.localPosition;
+			copy.transform.localScale = transform.localScale;
+			foreach (Component component in _components)
+			{
+				if (component is Transform)
+				{
+					continue;
+				}
+				Component added = (Component)Activator.CreateInstance(component.GetType(), true);
+				added.gameObject = copy;
+				for (Type type = component.GetType(); type != typeof(Component); type = type.BaseType)
+				{
+					foreach (FieldInfo field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly))
+					{
+						if (!field.IsInitOnly)
+						{
+							field.SetValue(added, field.GetValue(component));
+						}
+					}
+				}
+				copy._components.Add(added);
+			}
+			foreach (Transform child in transform)
+			{
+				child.gameObject.Copy(copy.transform);
+			}
+			if (copy.activeInHierarchy)
+			{
+				copy.AwakeAll();
+			}
+			return copy;
 		}
 
 		internal IEnumerable<Component> Components

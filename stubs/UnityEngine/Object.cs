@@ -49,6 +49,11 @@ namespace UnityEngine
 			return name + " (" + GetType().Name + ")";
 		}
 
+		public static Object Instantiate(Object original)
+		{
+			return ((GameObject)original).Copy(null);
+		}
+
 		public static void Destroy(Object obj)
 		{
 			if (!obj)

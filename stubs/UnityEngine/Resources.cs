@@ -1,6 +1,12 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
+using Newtonsoft.Json.Linq;
 
-// Stand-in for the Unity engine: assets loaded by path from the resources folder the Player sets.
+// Stand-in for the Unity engine: assets loaded by path from the resources folder the Player sets;
+// art is not shipped, so an image is a blank placeholder named by its path; a prefab is read from
+// its plain description in a .json file.
 namespace UnityEngine
 {
 	public static class Resources
@@ -21,7 +27,65 @@ namespace UnityEngine
 					}
 				}
 			}
+			if (typeof(T) == typeof(GameObject))
+			{
+				string file = Path.Combine(Folder, path + ".json");
+				return File.Exists(file) ? Prefab(Path.GetFileName(path), JObject.Parse(File.ReadAllText(file))) as T : null;
+			}
+			if (typeof(T) == typeof(Texture2D))
+			{
+				return new Texture2D { name = path } as T;
+			}
 			return null;
+		}
+
+		/// <summary>
+		/// A prefab from its description: {"components": [type names], "children": [{"name": ..., ...}]}.
+		/// </summary>
+		private static GameObject Prefab(string name, JObject description)
+		{
+			GameObject prefab = new GameObject(name, false);
+			foreach (JToken component in description["components"] ?? new JArray())
+			{
+				prefab.AddComponent(FindType((string)component));
+			}
+			foreach (JObject child in description["children"] ?? new JArray())
+			{
+				Prefab((string)child["name"], child).transform.parent = prefab.transform;
+			}
+			return prefab;
+		}
+
+		private static Type FindType(string name)
+		{
+			foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+			{
+				foreach (Type type in assembly.GetTypes())
+				{
+					if (type.Name == name && typeof(Component).IsAssignableFrom(type))
+					{
+						return type;
+					}
+				}
+			}
+			throw new ArgumentException("No component type " + name);
+		}
+
+		/// <summary>The text assets in the folder at the path, by file name.</summary>
+		public static T[] LoadAll<T>(string path) where T : Object
+		{
+			List<T> assets = new List<T>();
+			string folder = Path.Combine(Folder, path);
+			if (typeof(T) == typeof(TextAsset) && Directory.Exists(folder))
+			{
+				string[] files = Directory.GetFiles(folder);
+				Array.Sort(files);
+				foreach (string file in files)
+				{
+					assets.Add(new TextAsset(File.ReadAllText(file)) { name = Path.GetFileNameWithoutExtension(file) } as T);
+				}
+			}
+			return assets.ToArray();
 		}
 	}
 }

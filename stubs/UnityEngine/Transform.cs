@@ -16,6 +16,10 @@ namespace UnityEngine
 			set { SetParent(value); }
 		}
 
+		public Vector3 localPosition { get; set; }
+
+		public Vector3 localScale { get; set; } = Vector3.one;
+
 		public int childCount
 		{
 			get { return _children.Count; }
@@ -37,6 +41,21 @@ namespace UnityEngine
 		public Transform GetChild(int index)
 		{
 			return _children[index];
+		}
+
+		/// <summary>The descendant at a path of child names such as "Panel/content".</summary>
+		public Transform Find(string path)
+		{
+			Transform found = this;
+			foreach (string name in path.Split('/'))
+			{
+				found = found._children.Find(c => c.name == name);
+				if (found == null)
+				{
+					return null;
+				}
+			}
+			return found;
 		}
 
 		public IEnumerator GetEnumerator()

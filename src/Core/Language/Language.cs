@@ -85,6 +85,11 @@ public static class Language
 		get { return Table<XBoosts>(); }
 	}
 
+	public static XBottomPanel BottomPanel
+	{
+		get { return Table<XBottomPanel>(); }
+	}
+
 	public static XBuildingInfo BuildingInfo
 	{
 		get { return Table<XBuildingInfo>(); }
@@ -185,6 +190,11 @@ public static class Language
 		get { return Table<XLocations_Dialog>(); }
 	}
 
+	public static XMaintenanceAndForcedUpdate_Dialog MaintenanceAndForcedUpdate_Dialog
+	{
+		get { return Table<XMaintenanceAndForcedUpdate_Dialog>(); }
+	}
+
 	public static XMessage Message
 	{
 		get { return Table<XMessage>(); }
@@ -238,6 +248,11 @@ public static class Language
 	public static XResearches_Dialog Researches_Dialog
 	{
 		get { return Table<XResearches_Dialog>(); }
+	}
+
+	public static XSettings_Dialog Settings_Dialog
+	{
+		get { return Table<XSettings_Dialog>(); }
 	}
 
 	public static XStronghold_Dialog Stronghold_Dialog

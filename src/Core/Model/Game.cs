@@ -9,6 +9,7 @@ public class Game
 		BuildingManager = new BuildingManager(this);
 		UnitsManager = new UnitsManager(this);
 		AllianceManager = new AllianceManager();
+		Dictionary = new ClientDictionary((JObject)state["dictionary"]);
 		JObject user = (JObject)state["user"];
 		User = new UserData
 		{
@@ -35,6 +36,8 @@ public class Game
 
 	public UserData User { get; }
 
+	public ClientDictionary Dictionary { get; }
+
 	public BuildingManager BuildingManager { get; }
 
 	public UnitsManager UnitsManager { get; }
@@ -43,7 +46,7 @@ public class Game
 
 	public static AllianceData ReadAlliance(JObject alliance)
 	{
-		return new AllianceData { Id = (long)alliance["id"], Name = (string)alliance["name"] };
+		return new AllianceData { Id = (long)alliance["id"], Name = (string)alliance["name"], Tag = (string)alliance["tag"], Gerb = (string)alliance["gerb"] };
 	}
 
 	/// <summary>Sets the user's items to the list the server sent.</summary>

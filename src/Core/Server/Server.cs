@@ -39,7 +39,10 @@ public class Server
 		return Post("login/login", new JObject());
 	}
 
-	/// <summary>The answer, or null after the error is logged: a refused request or an unreachable server.</summary>
+	/// <summary>
+	/// The answer, or null after the error path: a refused request or an unreachable server is
+	/// logged and the connection error dialog shown.
+	/// </summary>
 	public JObject Post(string path, JObject body)
 	{
 		try
@@ -54,6 +57,7 @@ public class Server
 					if (!response.IsSuccessStatusCode)
 					{
 						CoreBase.LogError("Request {0} refused: {1}", path, text);
+						ShowConnectionError();
 						return null;
 					}
 					return JObject.Parse(text);
@@ -63,7 +67,17 @@ public class Server
 		catch (Exception e) when (e is HttpRequestException || e is TaskCanceledException || e is IOException || e is JsonException)
 		{
 			CoreBase.LogError("Connection to {0} failed: {1}", _url, e.Message);
+			ShowConnectionError();
 			return null;
+		}
+	}
+
+	/// <summary>Opens the connection error dialog, once, where the panels exist.</summary>
+	private static void ShowConnectionError()
+	{
+		if (PanelManager.Instance && PanelManager.Instance.GetPanel<ConnectionErrorDialog>() == null)
+		{
+			PanelManager.Instance.OpenPanel(IoCSetup.Resolve<ConnectionErrorDialog>());
 		}
 	}
 }

@@ -1,0 +1,27 @@
+using System;
+
+namespace Assets.Code.CoreBase
+{
+	/// <summary>The settings the game starts with, read from its command line.</summary>
+	public class CoreParams
+	{
+		public const string DefaultServerUrl = "http://127.0.0.1:8080/";
+
+		/// <summary>The command line; the host that starts the game may hand in its own.</summary>
+		public static string[] Arguments { get; set; } = Environment.GetCommandLineArgs();
+
+		public CoreParams(string[] arguments)
+		{
+			ServerUrl = DefaultServerUrl;
+			for (int i = 0; i + 1 < arguments.Length; i++)
+			{
+				if (arguments[i] == "-server")
+				{
+					ServerUrl = arguments[i + 1];
+				}
+			}
+		}
+
+		public string ServerUrl { get; }
+	}
+}

@@ -1,0 +1,4 @@
+/// <summary>The main screen's bank offers.</summary>
+public class BankPanelHelper : Control
+{
+}

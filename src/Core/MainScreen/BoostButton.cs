@@ -1,0 +1,4 @@
+/// <summary>The main screen's button of active boosts.</summary>
+public class BoostButton : Control
+{
+}

@@ -1,0 +1,4 @@
+/// <summary>The main screen's common layer.</summary>
+public class CommonPanel : Control
+{
+}

@@ -1,0 +1,4 @@
+/// <summary>The main screen's items panel.</summary>
+public class ItemsPanel : Control
+{
+}

@@ -1,0 +1,4 @@
+/// <summary>The main screen's left panel.</summary>
+public class LeftPanel : Control
+{
+}

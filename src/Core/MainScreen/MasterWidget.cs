@@ -1,0 +1,4 @@
+/// <summary>The main screen's tutorial master.</summary>
+public class MasterWidget : Control
+{
+}

@@ -1,0 +1,4 @@
+/// <summary>The main screen's notifications.</summary>
+public class NotificationsWidget : Control
+{
+}

@@ -1,0 +1,4 @@
+/// <summary>The main screen's progress of current work.</summary>
+public class ProgressWidget : Control
+{
+}

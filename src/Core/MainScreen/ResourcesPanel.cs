@@ -1,0 +1,4 @@
+/// <summary>The main screen's resources strip.</summary>
+public class ResourcesPanel : Control
+{
+}

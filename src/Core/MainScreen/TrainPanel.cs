@@ -1,0 +1,4 @@
+/// <summary>The main screen's training panel.</summary>
+public class TrainPanel : Control
+{
+}

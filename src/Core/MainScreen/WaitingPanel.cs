@@ -1,0 +1,4 @@
+/// <summary>Shown while the game waits for the server.</summary>
+public class WaitingPanel : Control
+{
+}

@@ -1,0 +1,168 @@
+using System;
+using System.Collections.Generic;
+using EZData;
+using UnityEngine;
+using Object = UnityEngine.Object;
+
+namespace Zigfrid.EasyDynamicPanels
+{
+	/// <summary>
+	/// A control of a panel: a data context with child controls. Added to a parent that is shown, it
+	/// makes its object from its prefab (a blank placeholder), binds itself to it and creates its
+	/// controls.
+	/// </summary>
+	public class DynamicControl : Context
+	{
+		public const string PrefabFolder = "Prefabs/";
+
+		private readonly List<DynamicControl> _children = new List<DynamicControl>();
+
+		protected LayoutType _layoutType = LayoutType.Vertical;
+
+		public DynamicControl(string prefabName = null)
+		{
+			PrefabName = prefabName;
+			RequireContextBinding = true;
+		}
+
+		public event Action Cleaned;
+
+		public string PrefabName { get; }
+
+		public PanelData Data { get; set; }
+
+		public DynamicControl Parent { get; private set; }
+
+		public IList<DynamicControl> Children
+		{
+			get { return _children; }
+		}
+
+		public GameObject Instance { get; private set; }
+
+		public UIWidget UIWidget { get; private set; }
+
+		public bool IsFlexibleWidth { get; set; }
+
+		public bool IsFlexibleHeight { get; set; }
+
+		/// <summary>Whether the control's object is bound to it as its data context.</summary>
+		public bool RequireContextBinding { get; set; }
+
+		public int Width { get; set; }
+
+		public int Height { get; set; }
+
+		public virtual Transform ContentTransform
+		{
+			get { return Instance ? Instance.transform : null; }
+		}
+
+		/// <summary>Its own size, or else its children's laid out along its layout.</summary>
+		public virtual Point PreferableSize
+		{
+			get
+			{
+				Point size = new Point(Width, Height);
+				if (Width != 0 || Height != 0)
+				{
+					return size;
+				}
+				foreach (DynamicControl child in _children)
+				{
+					Point childSize = child.PreferableSize;
+					bool horizontal = _layoutType == LayoutType.Horizontal;
+					size.X = horizontal ? size.X + childSize.X : Math.Max(size.X, childSize.X);
+					size.Y = horizontal ? Math.Max(size.Y, childSize.Y) : size.Y + childSize.Y;
+				}
+				return size;
+			}
+		}
+
+		/// <summary>
+		/// Makes the control's object under the parent from its prefab, or a blank one where there is
+		/// none, and creates its controls.
+		/// </summary>
+		public void Create(Transform parent)
+		{
+			GameObject prefab = PrefabName == null ? null : Resources.Load<GameObject>(PrefabFolder + PrefabName);
+			Instance = prefab ? (GameObject)Object.Instantiate(prefab) : new GameObject(PrefabName ?? GetType().Name);
+			Instance.transform.parent = parent;
+			UIWidget = Instance.GetComponent<UIWidget>() ?? Instance.AddComponent<UIWidget>();
+			if (RequireContextBinding)
+			{
+				Instance.AddComponent<ContextHolder>().Context = this;
+			}
+			List<DynamicControl> added = new List<DynamicControl>(_children);
+			CreateControls();
+			foreach (DynamicControl child in added)
+			{
+				child.Create(ChildTransform());
+			}
+			UpdateLayout();
+		}
+
+		public virtual DynamicControl AddChild(DynamicControl control, int beforePosition = -1)
+		{
+			control.Parent = this;
+			if (beforePosition < 0 || beforePosition >= _children.Count)
+			{
+				_children.Add(control);
+			}
+			else
+			{
+				_children.Insert(beforePosition, control);
+			}
+			if (Instance)
+			{
+				control.Create(ChildTransform());
+			}
+			return control;
+		}
+
+		public T AddChild<T>() where T : DynamicControl
+		{
+			return (T)AddChild(IoCSetup.Resolve<T>());
+		}
+
+		/// <summary>Takes the control and its children off the screen.</summary>
+		public virtual void Clean()
+		{
+			foreach (DynamicControl child in _children.ToArray())
+			{
+				child.Clean();
+			}
+			_children.Clear();
+			if (Instance)
+			{
+				Object.Destroy(Instance);
+			}
+			Instance = null;
+			Cleaned?.Invoke();
+		}
+
+		public void UpdateLayout()
+		{
+			PostUpdateLayout();
+		}
+
+		/// <summary>Shows the image of the asset in the bound property.</summary>
+		protected void SetImage(Property<Texture2D> property, string assetId)
+		{
+			property.SetValue(Resources.Load<Texture2D>(assetId));
+		}
+
+		protected virtual void CreateControls()
+		{
+		}
+
+		protected virtual void PostUpdateLayout()
+		{
+		}
+
+		private Transform ChildTransform()
+		{
+			return ContentTransform ?? Instance.transform;
+		}
+	}
+}

@@ -1,0 +1,34 @@
+using UnityEngine;
+
+// Stand-in for NGUI: the base of its widgets, with the hooks its subclasses override.
+public abstract class UIRect : MonoBehaviour
+{
+	/// <summary>The UIRect of the parent object, if any.</summary>
+	public UIRect parent
+	{
+		get { return transform.parent == null ? null : transform.parent.gameObject.GetComponent<UIRect>(); }
+	}
+
+	protected void Start()
+	{
+		OnStart();
+		OnAnchor();
+	}
+
+	protected void Update()
+	{
+		OnUpdate();
+	}
+
+	protected virtual void OnStart()
+	{
+	}
+
+	protected virtual void OnAnchor()
+	{
+	}
+
+	protected virtual void OnUpdate()
+	{
+	}
+}
