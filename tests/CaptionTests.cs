@@ -17,7 +17,7 @@ namespace Tests
 		[Fact]
 		public void TablesReadTheTableTheStartLoaded()
 		{
-			Assert.Equal("en", Language.Code);
+			Assert.Equal("en", LanguageInitializer.currentLang);
 			Assert.Equal("Done", Language.Common.Done);
 			Assert.Equal("Go on", Language.Common.GoOn);
 			Assert.Equal("Periods 2", Language.Ranking_Dialog.Periods[2].Value);

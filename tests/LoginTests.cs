@@ -2,37 +2,28 @@ using System;
 using System.IO;
 using System.Linq;
 using Data;
-using GameServer;
 using Newtonsoft.Json.Linq;
 using UnityEngine;
 using Xunit;
 
 namespace Tests
 {
-	public class LoginTests : IDisposable
+	public class LoginTests : BootedGame
 	{
-		private readonly StateServer _server = new StateServer(Path.Combine(AppContext.BaseDirectory, "state.json"), 0);
-
 		private readonly StringWriter _log = new StringWriter();
 
 		private readonly TextWriter _error = Console.Error;
 
 		public LoginTests()
+			: base(false)
 		{
-			_server.Start();
 			Console.SetError(_log);
 		}
 
-		public void Dispose()
+		public override void Dispose()
 		{
 			Console.SetError(_error);
-			_server.Dispose();
-		}
-
-		private void Boot(string url)
-		{
-			Player.Scenes.Start("-server", url);
-			Engine.Run(0.5f);
+			base.Dispose();
 		}
 
 		[Fact]

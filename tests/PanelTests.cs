@@ -1,30 +1,14 @@
 using System;
-using System.IO;
 using System.Linq;
 using Braredex.Vikings.Server.API.Dictionary;
-using GameServer;
 using UnityEngine;
 using Xunit;
 using Zigfrid.EasyDynamicPanels;
 
 namespace Tests
 {
-	public class PanelTests : IDisposable
+	public class PanelTests : BootedGame
 	{
-		private readonly StateServer _server = new StateServer(Path.Combine(AppContext.BaseDirectory, "state.json"), 0);
-
-		public PanelTests()
-		{
-			_server.Start();
-			Player.Scenes.Start("-server", _server.Url);
-			Engine.Run(1f);
-		}
-
-		public void Dispose()
-		{
-			_server.Dispose();
-		}
-
 		private static string[] Screen()
 		{
 			return Player.Commands.Screen().Split('\n');
@@ -133,7 +117,7 @@ namespace Tests
 			Assert.Contains(Screen(), l => l.Contains("LanguageListItem Name=English Selected=True"));
 			Language.Load("en");
 			Player.Commands.Run("click LanguageListItem Choose");
-			Assert.Equal("en", Language.Code);
+			Assert.Equal("en", LanguageInitializer.currentLang);
 			Assert.Null(PanelManager.Instance.GetPanel<LanguageListDialog>());
 		}
 	}

@@ -27,11 +27,12 @@ public class CoreBase : MonoBehaviour
 		Params = new CoreParams(CoreParams.Arguments);
 		Game = null;
 		IoCSetup.Setup();
-		Language.Load(DefaultLanguage);
 		GameObject root = new GameObject("Ngui");
 		root.AddComponent<Ngui>();
 		root.AddComponent<PanelManager>();
 		root.AddComponent(IoCSetup.ResolveType<SoundManager>());
+		PoolManager.Create();
+		LanguageInitializer.Load(DefaultLanguage);
 		Ngui.gui = new Ui();
 		root.AddComponent<ContextHolder>().Context = Ngui.gui;
 	}
@@ -48,7 +49,35 @@ public class CoreBase : MonoBehaviour
 		Game = new Game(state);
 		Log("Logged in as {0}", Game.User.Name);
 		yield return Ngui.gui.Init();
+		ViewSwitcher switcher = CreateViews();
+		Ngui.gui.MapButton.Init();
+		switcher.Switch(GUILocationType.City);
+		while (switcher.IsSwitching)
+		{
+			yield return null;
+		}
 		Ngui.gui.LoadScreenPanel.Visible = false;
+	}
+
+	/// <summary>The view switcher and its views: the city built from the model, the world, the kingdoms.</summary>
+	private static ViewSwitcher CreateViews()
+	{
+		ViewSwitcher switcher = new GameObject("Views").AddComponent<ViewSwitcherImpl>();
+		CityViewImpl city = View<CityViewImpl>(switcher);
+		city.Init();
+		View<WorldView>(switcher);
+		View<KingdomsView>(switcher);
+		return switcher;
+	}
+
+	private static T View<T>(ViewSwitcher switcher) where T : MapView
+	{
+		GameObject view = new GameObject(typeof(T).Name);
+		view.transform.parent = switcher.transform;
+		view.SetActive(false);
+		T mapView = view.AddComponent<T>();
+		switcher.Register(mapView);
+		return mapView;
 	}
 
 	public static void Log(string message, params object[] args)

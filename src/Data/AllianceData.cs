@@ -8,6 +8,8 @@ namespace Data
 
 		public string Tag { get; set; }
 
+		public UserData Leader { get; set; }
+
 		/// <summary>The crest: icon, form and colour indexes, separated by ';'.</summary>
 		public string Gerb { get; set; }
 	}

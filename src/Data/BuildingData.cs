@@ -7,8 +7,12 @@ namespace Data
 
 		public long Key { get; set; }
 
-		public int TypeId { get; set; }
+		/// <summary>The building's type, its id in the dictionary.</summary>
+		public int Id { get; set; }
 
 		public int Level { get; set; }
+
+		/// <summary>Its place in the city skin's grid.</summary>
+		public int PlacementId { get; set; }
 	}
 }

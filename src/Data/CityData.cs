@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using City.Skins;
 
 namespace Data
 {
@@ -13,7 +14,12 @@ namespace Data
 		/// <summary>Amounts by resource name: wood, stone, iron, food, gold.</summary>
 		public Dictionary<string, long> Resources { get; } = new Dictionary<string, long>();
 
-		public List<BuildingData> Buildings { get; } = new List<BuildingData>();
+		/// <summary>The buildings by key.</summary>
+		public Dictionary<long, BuildingData> Buildings { get; } = new Dictionary<long, BuildingData>();
+
+		public CitySkin Skin { get; } = new CitySkin();
+
+		public List<MarchData> Marches { get; } = new List<MarchData>();
 
 		public List<RecoveryData> RecoveryQueue { get; } = new List<RecoveryData>();
 	}

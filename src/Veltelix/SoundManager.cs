@@ -9,7 +9,6 @@ using Data;
 using Messages.Responses.Alliance;
 using Social;
 
-using Ngui;
 
 namespace Veltelix {
 

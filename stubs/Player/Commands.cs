@@ -51,14 +51,22 @@ namespace Player
 
 		/// <summary>
 		/// The shown controls, one a line, indented by depth: the type's short name, then each
-		/// bindable property as Name=value.
+		/// bindable property as Name=value; then the sounds that play.
 		/// </summary>
 		public static string Screen()
 		{
 			StringBuilder text = new StringBuilder();
-			foreach (KeyValuePair<int, Context> shown in Shown())
+			foreach (KeyValuePair<int, object> shown in Shown())
 			{
-				text.Append(' ', shown.Key * 2).Append(shown.Value.GetType().Name);
+				text.Append(' ', shown.Key * 2);
+				if (shown.Value is GameObject gameObject)
+				{
+					Animation animation = gameObject.GetComponent<Animation>();
+					text.Append(gameObject.name).Append(" Position=").Append(gameObject.transform.position);
+					text.AppendLine(animation == null ? "" : " Playing=" + animation.Playing);
+					continue;
+				}
+				text.Append(shown.Value.GetType().Name);
 				foreach (PropertyInfo property in shown.Value.GetType().GetProperties())
 				{
 					if (property.Name.EndsWith("Property") && property.PropertyType.IsGenericType && property.PropertyType.GetGenericTypeDefinition() == typeof(Property<>))
@@ -69,16 +77,28 @@ namespace Player
 				}
 				text.AppendLine();
 			}
-			return text.ToString();
+			List<string> sounds = new List<string>();
+			foreach (GameObject root in Engine.Roots)
+			{
+				foreach (AudioSource source in root.GetComponentsInChildren<AudioSource>())
+				{
+					if (source.isPlaying)
+					{
+						sounds.Add(source.clip.name);
+					}
+				}
+			}
+			return text.Append("Sounds playing: ").AppendLine(string.Join(", ", sounds)).ToString();
 		}
 
 		/// <summary>
-		/// The shown controls in screen order with their depth: the contexts bound to the active
-		/// scene objects, each followed by its visible sub-contexts (the main screen's panels).
+		/// What shows, in screen order with its depth: the contexts bound to the active scene
+		/// objects, each followed by its visible sub-contexts (the main screen's panels), and the
+		/// active objects that draw or animate (the view's buildings, gate and walkers).
 		/// </summary>
-		public static List<KeyValuePair<int, Context>> Shown()
+		public static List<KeyValuePair<int, object>> Shown()
 		{
-			List<KeyValuePair<int, Context>> shown = new List<KeyValuePair<int, Context>>();
+			List<KeyValuePair<int, object>> shown = new List<KeyValuePair<int, object>>();
 			foreach (GameObject root in Engine.Roots)
 			{
 				Walk(root, 0, shown);
@@ -86,7 +106,7 @@ namespace Player
 			return shown;
 		}
 
-		private static void Walk(GameObject gameObject, int depth, List<KeyValuePair<int, Context>> shown)
+		private static void Walk(GameObject gameObject, int depth, List<KeyValuePair<int, object>> shown)
 		{
 			if (!gameObject.activeInHierarchy)
 			{
@@ -98,15 +118,19 @@ namespace Player
 				Walk(holder.Context, depth, shown);
 				depth++;
 			}
+			else if (gameObject.GetComponent<Renderer>() != null || gameObject.GetComponent<Animation>() != null)
+			{
+				shown.Add(new KeyValuePair<int, object>(depth, gameObject));
+			}
 			foreach (Transform child in gameObject.transform)
 			{
 				Walk(child.gameObject, depth, shown);
 			}
 		}
 
-		private static void Walk(Context context, int depth, List<KeyValuePair<int, Context>> shown)
+		private static void Walk(Context context, int depth, List<KeyValuePair<int, object>> shown)
 		{
-			shown.Add(new KeyValuePair<int, Context>(depth, context));
+			shown.Add(new KeyValuePair<int, object>(depth, context));
 			foreach (PropertyInfo property in context.GetType().GetProperties())
 			{
 				if (typeof(Context).IsAssignableFrom(property.PropertyType) && !typeof(DynamicControl).IsAssignableFrom(property.PropertyType) && property.GetIndexParameters().Length == 0)
@@ -128,7 +152,7 @@ namespace Player
 
 		private static object Find(string type, int number)
 		{
-			List<Context> found = Shown().ConvertAll(s => s.Value).FindAll(o => o.GetType().Name == type);
+			List<object> found = Shown().ConvertAll(s => s.Value).FindAll(o => o is Context && o.GetType().Name == type);
 			if (number < 1 || number > found.Count)
 			{
 				throw new ArgumentException("no shown " + type + " number " + number);

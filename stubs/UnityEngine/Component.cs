@@ -32,6 +32,11 @@ namespace UnityEngine
 			return gameObject.GetComponentInChildren<T>();
 		}
 
+		public T[] GetComponentsInChildren<T>(bool includeInactive = false) where T : class
+		{
+			return gameObject.GetComponentsInChildren<T>(includeInactive);
+		}
+
 		public void SendMessage(string methodName, object value = null)
 		{
 			gameObject.SendMessage(methodName, value);

@@ -48,18 +48,18 @@ namespace UnityEngine
 			}
 		}
 
-		/// <summary>One frame: pending scene loads, Start and Update, then the coroutines.</summary>
+		/// <summary>One frame: pending loads, Start and Update, then the coroutines.</summary>
 		public static void Frame()
 		{
 			foreach (KeyValuePair<string, AsyncOperation> load in _loads.ToArray())
 			{
 				_loads.Remove(load);
 				Action build;
-				if (Scenes.TryGetValue(load.Key, out build))
+				if (load.Key != null && Scenes.TryGetValue(load.Key, out build))
 				{
 					build();
 				}
-				else
+				else if (load.Key != null)
 				{
 					Debug.LogError("Scene '" + load.Key + "' couldn't be loaded");
 				}
@@ -110,12 +110,23 @@ namespace UnityEngine
 			return operation;
 		}
 
+		/// <summary>Marks an operation done at the start of the next frame.</summary>
+		internal static void Complete(AsyncOperation operation)
+		{
+			_loads.Add(new KeyValuePair<string, AsyncOperation>(null, operation));
+		}
+
 		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
 		{
 			Coroutine coroutine = new Coroutine(owner, routine);
 			_coroutines.Add(coroutine);
 			Step(coroutine);
 			return coroutine;
+		}
+
+		internal static void StopCoroutine(Coroutine coroutine)
+		{
+			coroutine.Done = true;
 		}
 
 		internal static void StopCoroutines(MonoBehaviour owner)

@@ -61,10 +61,15 @@ namespace UnityEngine
 
 		public void SetActive(bool value)
 		{
+			bool was = activeInHierarchy;
 			_active = value;
-			if (activeInHierarchy)
+			if (!was && activeInHierarchy)
 			{
-				AwakeAll();
+				Enable();
+			}
+			else if (was && !activeInHierarchy)
+			{
+				Disable();
 			}
 		}
 
@@ -81,6 +86,7 @@ namespace UnityEngine
 			if (component is MonoBehaviour behaviour && activeInHierarchy && !IsPrefab)
 			{
 				Awake(behaviour);
+				Engine.Call(behaviour, "OnEnable");
 			}
 			return component;
 		}
@@ -116,6 +122,20 @@ namespace UnityEngine
 				}
 			}
 			return null;
+		}
+
+		public T[] GetComponentsInChildren<T>(bool includeInactive = false) where T : class
+		{
+			List<T> found = new List<T>();
+			if (includeInactive || activeInHierarchy)
+			{
+				found.AddRange(GetComponents<T>());
+				foreach (Transform child in transform)
+				{
+					found.AddRange(child.gameObject.GetComponentsInChildren<T>(includeInactive));
+				}
+			}
+			return found.ToArray();
 		}
 
 		/// <summary>Calls the method of that name on every component that has one.</summary>
@@ -191,7 +211,7 @@ namespace UnityEngine
 			}
 			if (copy.activeInHierarchy)
 			{
-				copy.AwakeAll();
+				copy.Enable();
 			}
 			return copy;
 		}
@@ -226,20 +246,40 @@ namespace UnityEngine
 			Engine.Objects.Remove(this);
 		}
 
-		private void AwakeAll()
+		/// <summary>Awake where not yet run, then OnEnable, here and in the active children.</summary>
+		private void Enable()
 		{
 			foreach (Component component in _components.ToArray())
 			{
 				if (component is MonoBehaviour behaviour)
 				{
 					Awake(behaviour);
+					Engine.Call(behaviour, "OnEnable");
 				}
 			}
 			foreach (Transform child in transform)
 			{
-				if (child.gameObject.activeInHierarchy)
+				if (child.gameObject.activeSelf)
 				{
-					child.gameObject.AwakeAll();
+					child.gameObject.Enable();
+				}
+			}
+		}
+
+		private void Disable()
+		{
+			foreach (Component component in _components.ToArray())
+			{
+				if (component is MonoBehaviour behaviour)
+				{
+					Engine.Call(behaviour, "OnDisable");
+				}
+			}
+			foreach (Transform child in transform)
+			{
+				if (child.gameObject.activeSelf)
+				{
+					child.gameObject.Disable();
 				}
 			}
 		}

@@ -15,6 +15,21 @@ namespace UnityEngine
 			return value >= 0f ? 1f : -1f;
 		}
 
+		public static float Clamp01(float value)
+		{
+			return value < 0f ? 0f : (value > 1f ? 1f : value);
+		}
+
+		public static float Lerp(float a, float b, float t)
+		{
+			return a + (b - a) * Clamp01(t);
+		}
+
+		public static bool Approximately(float a, float b)
+		{
+			return Math.Abs(a - b) < 1e-6f;
+		}
+
 		public static float Floor(float value)
 		{
 			return (float)Math.Floor(value);

@@ -14,6 +14,11 @@ namespace UnityEngine
 			return Engine.StartCoroutine(this, routine);
 		}
 
+		public void StopCoroutine(Coroutine routine)
+		{
+			Engine.StopCoroutine(routine);
+		}
+
 		public void StopAllCoroutines()
 		{
 			Engine.StopCoroutines(this);

@@ -4,9 +4,9 @@ using System.IO;
 using System.Reflection;
 using Newtonsoft.Json.Linq;
 
-// Stand-in for the Unity engine: assets loaded by path from the resources folder the Player sets;
-// art is not shipped, so an image is a blank placeholder named by its path; a prefab is read from
-// its plain description in a .json file.
+// Stand-in for the Unity engine: assets loaded by path from the resources folder the Player sets.
+// Art, sound and scenes are not shipped: any other asset is a blank placeholder named by its path,
+// and a prefab is read from its plain description in a .json file, or is a blank object.
 namespace UnityEngine
 {
 	public static class Resources
@@ -30,13 +30,34 @@ namespace UnityEngine
 			if (typeof(T) == typeof(GameObject))
 			{
 				string file = Path.Combine(Folder, path + ".json");
-				return File.Exists(file) ? Prefab(Path.GetFileName(path), JObject.Parse(File.ReadAllText(file))) as T : null;
+				return Prefab(Path.GetFileName(path), File.Exists(file) ? JObject.Parse(File.ReadAllText(file)) : new JObject()) as T;
 			}
-			if (typeof(T) == typeof(Texture2D))
+			if (typeof(T) == typeof(TextAsset))
 			{
-				return new Texture2D { name = path } as T;
+				return null;
 			}
-			return null;
+			T placeholder = (T)Activator.CreateInstance(typeof(T), true);
+			placeholder.name = Path.GetFileName(path);
+			return placeholder;
+		}
+
+		/// <summary>Loads as Load does; the request is done on the next frame.</summary>
+		public static ResourceRequest LoadAsync<T>(string path) where T : Object
+		{
+			ResourceRequest request = new ResourceRequest { asset = Load<T>(path) };
+			Engine.Complete(request);
+			return request;
+		}
+
+		public static AsyncOperation UnloadUnusedAssets()
+		{
+			AsyncOperation operation = new AsyncOperation();
+			Engine.Complete(operation);
+			return operation;
+		}
+
+		public static void UnloadAsset(Object assetToUnload)
+		{
 		}
 
 		/// <summary>

@@ -20,6 +20,40 @@ namespace UnityEngine
 
 		public Vector3 localScale { get; set; } = Vector3.one;
 
+		/// <summary>The world position: the local positions of the object and its parents added.</summary>
+		public Vector3 position
+		{
+			get
+			{
+				Vector3 local = localPosition;
+				if (_parent == null)
+				{
+					return local;
+				}
+				Vector3 origin = _parent.position;
+				return new Vector3(origin.x + local.x, origin.y + local.y, origin.z + local.z);
+			}
+			set
+			{
+				Vector3 origin = _parent == null ? Vector3.zero : _parent.position;
+				localPosition = new Vector3(value.x - origin.x, value.y - origin.y, value.z - origin.z);
+			}
+		}
+
+		public Vector3 lossyScale
+		{
+			get
+			{
+				Vector3 scale = _parent == null ? Vector3.one : _parent.lossyScale;
+				return new Vector3(scale.x * localScale.x, scale.y * localScale.y, scale.z * localScale.z);
+			}
+		}
+
+		/// <summary>Turns toward the target: the stand-in keeps no rotation.</summary>
+		public void LookAt(Transform target)
+		{
+		}
+
 		public int childCount
 		{
 			get { return _children.Count; }

@@ -13,8 +13,6 @@ public static class Language
 
 	public static JSONNode listId { get; private set; }
 
-	public static string Code { get; private set; }
-
 	/// <summary>Loads Resources/Language/CODE; a missing table leaves the loaded one in place.</summary>
 	public static bool Load(string code)
 	{
@@ -25,7 +23,6 @@ public static class Language
 			return false;
 		}
 		listId = JSONNode.Parse(asset.text);
-		Code = code;
 		_tables.Clear();
 		return true;
 	}

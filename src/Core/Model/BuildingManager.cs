@@ -17,12 +17,11 @@ public class BuildingManager
 	public void Remove(long cityId, long key)
 	{
 		CityData city = _game.User.GetCity(cityId);
-		BuildingData building = city == null ? null : city.Buildings.Find(b => b.Key == key);
-		if (building == null)
+		BuildingData building;
+		if (city != null && city.Buildings.TryGetValue(key, out building))
 		{
-			return;
+			city.Buildings.Remove(key);
+			Changed?.Invoke(building);
 		}
-		city.Buildings.Remove(building);
-		Changed?.Invoke(building);
 	}
 }

@@ -9,6 +9,7 @@ public class Game
 		BuildingManager = new BuildingManager(this);
 		UnitsManager = new UnitsManager(this);
 		AllianceManager = new AllianceManager();
+		KingdomManager = new KingdomManager();
 		Dictionary = new ClientDictionary((JObject)state["dictionary"]);
 		JObject user = (JObject)state["user"];
 		User = new UserData
@@ -32,6 +33,7 @@ public class Game
 			}
 		}
 		ReadItems(user["items"] as JArray);
+		KingdomManager.ReadKingdoms(state["kingdoms"] as JArray);
 	}
 
 	public UserData User { get; }
@@ -44,9 +46,20 @@ public class Game
 
 	public AllianceManager AllianceManager { get; }
 
+	public KingdomManager KingdomManager { get; }
+
 	public static AllianceData ReadAlliance(JObject alliance)
 	{
-		return new AllianceData { Id = (long)alliance["id"], Name = (string)alliance["name"], Tag = (string)alliance["tag"], Gerb = (string)alliance["gerb"] };
+		long leaderId = (long)alliance["leaderId"];
+		UserData leader = new UserData { Id = leaderId };
+		foreach (JObject member in alliance["members"] ?? new JArray())
+		{
+			if ((long)member["id"] == leaderId)
+			{
+				leader.Name = (string)member["name"];
+			}
+		}
+		return new AllianceData { Id = (long)alliance["id"], Name = (string)alliance["name"], Tag = (string)alliance["tag"], Gerb = (string)alliance["gerb"], Leader = leader };
 	}
 
 	/// <summary>Sets the user's items to the list the server sent.</summary>
@@ -74,7 +87,16 @@ public class Game
 		}
 		foreach (JObject building in state["buildings"])
 		{
-			city.Buildings.Add(new BuildingData { CityId = city.Id, Key = (long)building["key"], TypeId = (int)building["typeId"], Level = (int)building["level"] });
+			BuildingData data = new BuildingData { CityId = city.Id, Key = (long)building["key"], Id = (int)building["id"], Level = (int)building["level"], PlacementId = (int)building["placementId"] };
+			city.Buildings[data.Key] = data;
+		}
+		foreach (JObject place in state["skin"]["grid"])
+		{
+			city.Skin.Grid[(int)place["placementId"]] = new Point((int)place["x"], (int)place["y"]);
+		}
+		foreach (JObject march in state["marches"] ?? new JArray())
+		{
+			city.Marches.Add(new MarchData { Id = (long)march["id"], IsOut = (string)march["type"] == "out", UnitId = (int)march["unitId"], Count = (int)march["count"], Walkers = (int)march["walkers"] });
 		}
 		foreach (JObject recovery in state["recoveryQueue"] ?? new JArray())
 		{

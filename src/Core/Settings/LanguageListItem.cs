@@ -12,7 +12,7 @@ public class LanguageListItem : DynamicControl
 	{
 		_code = code;
 		Name = name;
-		Selected = code == Language.Code;
+		Selected = code == LanguageInitializer.currentLang;
 	}
 
 	public Property<string> NameProperty
@@ -39,7 +39,7 @@ public class LanguageListItem : DynamicControl
 
 	public void Choose()
 	{
-		Language.Load(_code);
+		LanguageInitializer.Load(_code);
 		PanelManager.Back();
 	}
 }

@@ -53,6 +53,19 @@ namespace Zigfrid.EasyDynamicPanels
 
 		public int Height { get; set; }
 
+		/// <summary>Whether its object is shown.</summary>
+		public bool Visible
+		{
+			get { return Instance && Instance.activeSelf; }
+			set
+			{
+				if (Instance)
+				{
+					Instance.SetActive(value);
+				}
+			}
+		}
+
 		public virtual Transform ContentTransform
 		{
 			get { return Instance ? Instance.transform : null; }
@@ -113,11 +126,54 @@ namespace Zigfrid.EasyDynamicPanels
 			{
 				_children.Insert(beforePosition, control);
 			}
-			if (Instance)
+			if (Instance && control.Instance)
+			{
+				control.Instance.transform.parent = ChildTransform();
+			}
+			else if (Instance)
 			{
 				control.Create(ChildTransform());
 			}
 			return control;
+		}
+
+		/// <summary>Takes the child off this control; its object leaves this one's.</summary>
+		public void RemoveChild(DynamicControl control)
+		{
+			_children.Remove(control);
+			control.Parent = null;
+			if (control.Instance)
+			{
+				control.Instance.transform.parent = null;
+			}
+		}
+
+		/// <summary>Makes the control's object on its own, ready to be added later.</summary>
+		public void InitializeResource()
+		{
+			if (!Instance)
+			{
+				Create(null);
+			}
+		}
+
+		/// <summary>Puts its object back at the place its parent gives it.</summary>
+		public void SetPositionAndRect()
+		{
+			if (Instance)
+			{
+				Instance.transform.localPosition = Vector3.zero;
+			}
+		}
+
+		/// <summary>Called when a pool takes the control in.</summary>
+		public virtual void Pooled()
+		{
+		}
+
+		/// <summary>Called when a pool hands the control out.</summary>
+		public virtual void Unpooled()
+		{
 		}
 
 		public T AddChild<T>() where T : DynamicControl

@@ -20,8 +20,12 @@ namespace Assets.Code.CoreBase
 					ServerUrl = arguments[i + 1];
 				}
 			}
+			LowMemoryConfig = Array.IndexOf(arguments, "-lowmemory") >= 0;
 		}
 
 		public string ServerUrl { get; }
+
+		/// <summary>Set by -lowmemory: keep fewer assets and controls loaded.</summary>
+		public bool LowMemoryConfig { get; }
 	}
 }

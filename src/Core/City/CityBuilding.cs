@@ -1,0 +1,14 @@
+using Data;
+using DictionaryInfo;
+using UnityEngine;
+
+/// <summary>A building shown in the city; a tap on it plays its type's sound.</summary>
+public class CityBuilding : MonoBehaviour
+{
+	public BuildingData Building;
+
+	private void OnClick()
+	{
+		SoundManager.Instance.PlayBuildingSound((BuildingType)Building.Id);
+	}
+}

@@ -1,0 +1,183 @@
+using System.Collections;
+using System.Collections.Generic;
+using City.Walkers;
+using Data;
+using UnityEngine;
+
+/// <summary>
+/// The city: its map, the current city's buildings from the model, the gate, and walkers going out
+/// of and into the city for its marches.
+/// </summary>
+public class CityView_v2 : MapView
+{
+	protected const string IS_WATER_KEY = "IsWater";
+
+	private static readonly Vector3 YardPosition = new Vector3(1000f, 0f, 0f);
+	private static readonly Vector3 GatePosition = new Vector3(1500f, 0f, 0f);
+	private static readonly Vector3 RoadPosition = new Vector3(2500f, 0f, 0f);
+
+	protected Material _mapPartMaterial;
+	protected List<SpriteRenderer> _mapSpriteRenderers = new List<SpriteRenderer>();
+	protected Renderer _citySkinMaterial;
+	protected float currentCameraZoom;
+	protected float _maximumZoom = 2f;
+	protected bool _showWater;
+
+	private Camera _camera;
+
+	public override GUILocationType LocationType
+	{
+		get { return GUILocationType.City; }
+	}
+
+	protected Vector3 CurrentCameraPosition
+	{
+		get { return _camera.transform.localPosition; }
+	}
+
+	protected virtual bool IsSpritesExist
+	{
+		get { return false; }
+	}
+
+	/// <summary>Builds the city of the model under this object, zoomed out.</summary>
+	public virtual void Init()
+	{
+		currentCameraZoom = _maximumZoom;
+		_camera = Child("CityCamera").AddComponent<Camera>();
+		_citySkinMaterial = Child("CitySkin").AddComponent<Renderer>();
+		CityData city = CoreBase.Game.User.CurrentCity;
+		foreach (BuildingData building in city.Buildings.Values)
+		{
+			GameObject shown = Child("Building_" + building.Key);
+			Point place = city.Skin.Grid[building.PlacementId];
+			shown.transform.localPosition = new Vector3(place.X, -place.Y, 0f);
+			shown.AddComponent<SpriteRenderer>();
+			shown.AddComponent<CityBuilding>().Building = building;
+		}
+		GameObject gate = Child("Gate");
+		gate.transform.localPosition = GatePosition;
+		AddClips(gate.AddComponent<Animation>(), "Open", "Close");
+		gate.AddComponent<GateHelper>();
+		foreach (MarchData march in city.Marches)
+		{
+			CreateMarch(march);
+		}
+	}
+
+	/// <summary>Shows the city with its map sprites, or hides it and lets them go.</summary>
+	public override IEnumerator ChangeActiveState(bool active)
+	{
+		if (!active)
+		{
+			UnloadMapSprites();
+			ClearMapRenderersOptional();
+		}
+		gameObject.SetActive(active);
+		if (active)
+		{
+			if (!IsSpritesExist)
+			{
+				yield return LoadMapSprites();
+			}
+			CreateMapSpritesOptional();
+			AssignSprites();
+		}
+		yield return null;
+	}
+
+	protected virtual IEnumerator LoadMapSprites()
+	{
+		yield break;
+	}
+
+	protected virtual void CreateMapSprites()
+	{
+	}
+
+	protected virtual void CreateMapSpritesOptional()
+	{
+	}
+
+	protected virtual void ClearMapRenderersOptional()
+	{
+	}
+
+	protected virtual void AssignSprites()
+	{
+	}
+
+	protected virtual void UnloadMapSprites()
+	{
+		foreach (SpriteRenderer renderer in _mapSpriteRenderers)
+		{
+			renderer.sprite = null;
+		}
+	}
+
+	/// <summary>Plays the waterfall's sound while the camera is near it.</summary>
+	protected virtual void CheckWaterfallSound()
+	{
+	}
+
+	/// <summary>Plays the barracks' sound while the camera is near one.</summary>
+	protected virtual void CheckBarracksSound()
+	{
+	}
+
+	protected virtual void Update()
+	{
+		CheckWaterfallSound();
+		CheckBarracksSound();
+	}
+
+	/// <summary>
+	/// The walkers of a march: an outgoing one waits in the yard and walks out through the gate to
+	/// the road; an incoming one waits on the road and walks in to the yard.
+	/// </summary>
+	private void CreateMarch(MarchData march)
+	{
+		GameObject marchObject = Child("March_" + march.Id);
+		CityMarchController controller = marchObject.AddComponent<CityMarchController>();
+		TravelState gate = State(marchObject, "GatePass", GatePosition);
+		TravelState yard = State(marchObject, "Yard", YardPosition);
+		TravelState road = State(marchObject, "Road", RoadPosition);
+		for (int i = 1; i <= march.Walkers; i++)
+		{
+			GameObject walker = new GameObject("Walker_" + march.Id + "_" + i);
+			walker.transform.parent = marchObject.transform;
+			AddClips(walker.AddComponent<Animation>(), controller.IdleAnimation, gate.WalkAnimation);
+			CityMarchController.WalkerConfig config = new CityMarchController.WalkerConfig
+			{
+				Walker = walker.AddComponent<Walker>(),
+				IdleToMarchState = gate,
+				MarchToIdleState = march.IsOut ? yard : road
+			};
+			config.MarchStates.Add(march.IsOut ? road : yard);
+			controller.Walkers.Add(config);
+		}
+	}
+
+	private GameObject Child(string name)
+	{
+		GameObject child = new GameObject(name);
+		child.transform.parent = transform;
+		return child;
+	}
+
+	private static TravelState State(GameObject parent, string name, Vector3 position)
+	{
+		GameObject state = new GameObject(name);
+		state.transform.parent = parent.transform;
+		state.transform.localPosition = position;
+		return state.AddComponent<TravelState>();
+	}
+
+	private static void AddClips(Animation animation, params string[] names)
+	{
+		foreach (string name in names)
+		{
+			animation.AddClip(new AnimationClip(), name);
+		}
+	}
+}

@@ -1,0 +1,29 @@
+// Namespaces the files import whose types are not in the build yet; an empty namespace is known
+// only to the compilation that declares it.
+namespace Css
+{
+}
+
+namespace Lib.Math
+{
+}
+
+namespace Data.DisplayData.Impl.Root
+{
+}
+
+namespace Data.DisplayData.Impl.Battle
+{
+}
+
+namespace Data.DisplayData.Impl.Walking
+{
+}
+
+namespace Displayers.Walkers
+{
+}
+
+namespace Social
+{
+}

@@ -1,0 +1,8 @@
+/// <summary>The world map.</summary>
+public class WorldView : MapView
+{
+	public override GUILocationType LocationType
+	{
+		get { return GUILocationType.World; }
+	}
+}

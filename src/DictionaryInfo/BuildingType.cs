@@ -1,0 +1,20 @@
+namespace DictionaryInfo
+{
+	/// <summary>A type of building; its value is the building's id in the dictionary.</summary>
+	public enum BuildingType
+	{
+		Storage,
+		Food,
+		Metal,
+		Stone,
+		Wood,
+		Manor,
+		Academy,
+		Wall,
+		Forge,
+		PalaceWarrior,
+		Jewelry,
+		Watchtower,
+		Market
+	}
+}

@@ -1,0 +1,33 @@
+using System;
+using System.IO;
+using GameServer;
+using UnityEngine;
+
+namespace Tests
+{
+	/// <summary>The server stand-in on a loopback port, and the game started through the Player's scenes.</summary>
+	public abstract class BootedGame : IDisposable
+	{
+		protected readonly StateServer _server = new StateServer(Path.Combine(AppContext.BaseDirectory, "state.json"), 0);
+
+		protected BootedGame(bool boot = true)
+		{
+			_server.Start();
+			if (boot)
+			{
+				Boot(_server.Url);
+			}
+		}
+
+		public virtual void Dispose()
+		{
+			_server.Dispose();
+		}
+
+		protected static void Boot(string url)
+		{
+			Player.Scenes.Start("-server", url);
+			Engine.Run(2f);
+		}
+	}
+}
