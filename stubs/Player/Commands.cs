@@ -50,12 +50,21 @@ namespace Player
 		}
 
 		/// <summary>
-		/// The shown controls, one a line, indented by depth: the type's short name, then each
-		/// bindable property as Name=value; then the sounds that play.
+		/// The active scene objects at the top of the scene; then the shown controls, one a line,
+		/// indented by depth: the type's short name, then each bindable property as Name=value; then
+		/// the sounds that play.
 		/// </summary>
 		public static string Screen()
 		{
-			StringBuilder text = new StringBuilder();
+			StringBuilder text = new StringBuilder("Objects:");
+			foreach (GameObject root in Engine.Roots)
+			{
+				if (root.activeInHierarchy)
+				{
+					text.Append(' ').Append(root.name);
+				}
+			}
+			text.AppendLine();
 			foreach (KeyValuePair<int, object> shown in Shown())
 			{
 				text.Append(' ', shown.Key * 2);
