@@ -10,11 +10,6 @@ namespace BundleCaching
 
 		public static BundleCache Instance { get; } = new BundleCache();
 
-		public int Count
-		{
-			get { return _assets.Count; }
-		}
-
 		public T Load<T>(string path) where T : Object
 		{
 			Object asset;

@@ -1,4 +1,3 @@
-using System.Collections;
 using EZData;
 using UnityEngine;
 
@@ -113,31 +112,6 @@ public class UpPanel : Control
 		PlayerClickSound();
 	}
 
-	/// <summary>Shows or hides the distance to home as the city's point on screen is in sight or not.</summary>
-	public void UpdateHome(Vector2 globalCityPoint)
-	{
-		if (IsHomeVisible(globalCityPoint))
-		{
-			HideDistance();
-		}
-		else
-		{
-			CoreBase.Instance.StartCoroutine(ShowDistanceCoroutine());
-		}
-	}
-
-	/// <summary>Fades the distance out at once, back to the city icon.</summary>
-	public IEnumerator QuickHideDistanceCoroutine()
-	{
-		QuickHideDistanceCoroutine_ResetObjects();
-		for (int i = 0; i < FadeSteps; i++)
-		{
-			yield return null;
-			QuickHideDistanceCoroutine_ChangeObjects();
-		}
-		HideDistance();
-	}
-
 	protected virtual void PlayerClickSound()
 	{
 	}
@@ -181,16 +155,6 @@ public class UpPanel : Control
 	protected virtual void QuickHideDistanceCoroutine_ChangeObjects()
 	{
 		DistanceGameObject.GetComponent<UIWidget>().alpha -= 1f / FadeSteps;
-	}
-
-	private IEnumerator ShowDistanceCoroutine()
-	{
-		ShowDistanceCoroutine_ResetObjects();
-		for (int i = 0; i < FadeSteps; i++)
-		{
-			yield return null;
-			ShowDistanceCoroutine_ChangeObjects();
-		}
 	}
 
 	private static long Resource(Data.CityData city, string name)

@@ -14,23 +14,11 @@ public class PanelManager : MonoBehaviour
 
 	public float Scale { get; set; } = 1f;
 
-	/// <summary>The open panels, the top one last.</summary>
-	public IList<DynamicControl> Panels
-	{
-		get { return _panels; }
-	}
-
 	private void Awake()
 	{
 		Instance = this;
 		PanelsRoot = new GameObject("Panels").transform;
 		PanelsRoot.parent = transform;
-	}
-
-	/// <summary>Opens a panel of the type, built through the constructor that takes no arguments.</summary>
-	public DynamicControl OpenPanel(Type type, PanelData data = null)
-	{
-		return OpenPanel((DynamicControl)SimpleIoC.Container.CreateInstance(type), data);
 	}
 
 	public DynamicControl OpenPanel(DynamicControl panel, PanelData data = null)
