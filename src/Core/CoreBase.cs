@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using Assets.Code.CoreBase;
 using EZData;
@@ -48,6 +49,13 @@ public class CoreBase : MonoBehaviour
 		}
 		Game = new Game(state);
 		Log("Logged in as {0}", Game.User.Name);
+		if (Game.Maintenance || new Version(Application.version) < new Version(Game.MinClientVersion ?? Application.version))
+		{
+			PanelManager.Instance.OpenPanel(Game.Maintenance ? (DynamicControl)IoCSetup.Resolve<MaintenanceContent>() : IoCSetup.Resolve<UpdateContent>());
+			yield break;
+		}
+		Game.ResourcesChanged += Ngui.gui.UpPanel.Init;
+		LanguageInitializer.LanguageChanged += Ngui.gui.BottomPanel.Init;
 		yield return Ngui.gui.Init();
 		ViewSwitcher switcher = CreateViews();
 		Ngui.gui.MapButton.Init();

@@ -24,6 +24,6 @@ namespace Displayers.Walkers
 {
 }
 
-namespace Social
+namespace Network
 {
 }

@@ -8,7 +8,8 @@ namespace Data
 
 		public string Name { get; set; }
 
-		public int Avatar { get; set; }
+		/// <summary>The avatar's image url.</summary>
+		public string Avatar { get; set; }
 
 		public long VipPoints { get; set; }
 
@@ -20,6 +21,9 @@ namespace Data
 
 		/// <summary>Counts of the items owned, by item id.</summary>
 		public Dictionary<long, long> Items { get; } = new Dictionary<long, long>();
+
+		/// <summary>Which push notifications are on, in the order of Language.Message.PushNotifications.</summary>
+		public List<bool> PushNotifications { get; } = new List<bool>();
 
 		public CityData GetCity(long cityId)
 		{

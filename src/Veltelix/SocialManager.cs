@@ -5,7 +5,6 @@ using Social;
 using Network;
 using Messages.Responses.Alliance;
 
-using Ngui;
 
 namespace Veltelix {
 	public class SocialManager : Social.SocialManager {

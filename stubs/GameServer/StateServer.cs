@@ -10,7 +10,7 @@ using Newtonsoft.Json.Linq;
 
 namespace GameServer
 {
-	public sealed class StateServer : IDisposable
+	public sealed partial class StateServer : IDisposable
 	{
 		private readonly object sync = new object();
 		private readonly HttpListener listener = new HttpListener();
@@ -191,6 +191,18 @@ namespace GameServer
 					return JoinAlliance(body);
 				case "alliance/expel":
 					return Expel(body);
+				case "account/rename":
+					return Rename(body);
+				case "account/renamecity":
+					return RenameCity(body);
+				case "account/setavatar":
+					return SetAvatar(body);
+				case "account/news":
+					return new JObject { ["news"] = State["news"]?.DeepClone() ?? new JArray() };
+				case "account/support":
+					return SupportTicket(body);
+				case "account/pushnotification":
+					return PushNotification(body);
 				default:
 					throw new InvalidOperationException("unknown path /" + path);
 			}
@@ -338,6 +350,16 @@ namespace GameServer
 		private JObject Alliance(long allianceId)
 		{
 			return Find(State["alliances"], "id", allianceId) ?? throw new InvalidOperationException("no such alliance");
+		}
+
+		private static string Text(JObject body, string name)
+		{
+			string text = body.Value<string>(name);
+			if (string.IsNullOrWhiteSpace(text))
+			{
+				throw new InvalidOperationException("empty " + name);
+			}
+			return text.Trim();
 		}
 
 		private static long Number(JObject body, string name)

@@ -10,6 +10,11 @@ namespace UnityEngine
 			return Math.Abs(value);
 		}
 
+		public static int RoundToInt(float value)
+		{
+			return (int)Math.Round(value, MidpointRounding.ToEven);
+		}
+
 		public static float Sign(float value)
 		{
 			return value >= 0f ? 1f : -1f;

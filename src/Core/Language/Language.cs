@@ -142,9 +142,19 @@ public static class Language
 		get { return Table<XGooglePlay_Dialog>(); }
 	}
 
+	public static XHelp_Dialog Help_Dialog
+	{
+		get { return Table<XHelp_Dialog>(); }
+	}
+
 	public static XHero_Skills Hero_Skills
 	{
 		get { return Table<XHero_Skills>(); }
+	}
+
+	public static XHints Hints
+	{
+		get { return Table<XHints>(); }
 	}
 
 	public static XInformation_AboutOtherPlayers_Dialog Information_AboutOtherPlayers_Dialog
@@ -192,9 +202,19 @@ public static class Language
 		get { return Table<XMaintenanceAndForcedUpdate_Dialog>(); }
 	}
 
+	public static XMenu_Dialog Menu_Dialog
+	{
+		get { return Table<XMenu_Dialog>(); }
+	}
+
 	public static XMessage Message
 	{
 		get { return Table<XMessage>(); }
+	}
+
+	public static XNews News
+	{
+		get { return Table<XNews>(); }
 	}
 
 	public static XOnslaughtMoreDetailed_Dialog OnslaughtMoreDetailed_Dialog

@@ -99,4 +99,9 @@ public class BottomPanel : Control
 		City = Language.BottomPanel.City;
 		Menu = Language.BottomPanel.Menu;
 	}
+
+	public void OpenMenu()
+	{
+		MainMenuPanel.Open<MainMenuPanel>();
+	}
 }

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using Braredex.Vikings.Server.API.Dictionary;
 using DictionaryInfo;
 using Newtonsoft.Json.Linq;
 
@@ -20,7 +22,22 @@ public class ClientDictionary
 			}
 			AllianceCrestsColors[(int)color["id"]] = crestColor;
 		}
+		foreach (JObject item in state["items"] ?? new JArray())
+		{
+			ItemType type;
+			Enum.TryParse((string)item["type"], out type);
+			Items[(int)item["id"]] = new Item { Id = (int)item["id"], Type = type, IconURL = (string)item["iconUrl"], RealMoney = (int?)item["realMoney"] ?? 0 };
+		}
+		foreach (JToken avatar in state["avatars"] ?? new JArray())
+		{
+			Avatars.Add((string)avatar);
+		}
 	}
+
+	public Dictionary<int, Item> Items { get; } = new Dictionary<int, Item>();
+
+	/// <summary>The urls of the avatars a player may choose.</summary>
+	public List<string> Avatars { get; } = new List<string>();
 
 	public Dictionary<int, AllianceCrest> AllianceCrestsIcons { get; } = new Dictionary<int, AllianceCrest>();
 

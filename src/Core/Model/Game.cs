@@ -1,3 +1,4 @@
+using System;
 using Data;
 using Newtonsoft.Json.Linq;
 
@@ -16,7 +17,7 @@ public class Game
 		{
 			Id = (long)user["id"],
 			Name = (string)user["name"],
-			Avatar = (int)user["avatar"],
+			Avatar = (string)user["avatar"],
 			VipPoints = (long)user["vipPoints"]
 		};
 		foreach (JObject city in state["cities"])
@@ -32,11 +33,30 @@ public class Game
 				User.Alliance = ReadAlliance(alliance);
 			}
 		}
+		foreach (JToken enabled in user["pushNotifications"] ?? new JArray())
+		{
+			User.PushNotifications.Add((bool)enabled);
+		}
 		ReadItems(user["items"] as JArray);
+		JObject server = state["server"] as JObject ?? new JObject();
+		Maintenance = (bool?)server["maintenance"] ?? false;
+		MinClientVersion = (string)server["minClientVersion"];
+		FacebookManager = new FacebookManager();
 		KingdomManager.ReadKingdoms(state["kingdoms"] as JArray);
 	}
 
+	/// <summary>Raised when a city's resources change.</summary>
+	public event Action ResourcesChanged;
+
 	public UserData User { get; }
+
+	/// <summary>Whether the server is closed for maintenance.</summary>
+	public bool Maintenance { get; }
+
+	/// <summary>The oldest client version the server serves.</summary>
+	public string MinClientVersion { get; }
+
+	public FacebookManager FacebookManager { get; }
 
 	public ClientDictionary Dictionary { get; }
 
@@ -70,6 +90,17 @@ public class Game
 		{
 			User.Items[(long)item["itemId"]] = (long)item["count"];
 		}
+	}
+
+	/// <summary>Sets the city's resources to what the server sent.</summary>
+	public void ReadResources(long cityId, JObject resources)
+	{
+		CityData city = User.GetCity(cityId);
+		foreach (JProperty resource in resources.Properties())
+		{
+			city.Resources[resource.Name] = (long)resource.Value;
+		}
+		ResourcesChanged?.Invoke();
 	}
 
 	private static CityData ReadCity(JObject state)

@@ -1,11 +1,11 @@
 /// <summary>Empty room of a fixed size between controls.</summary>
 public class SpacingControl : DynamicControl
 {
-	public SpacingControl(int width, int height, string prefabName = "SpacingControl")
+	public SpacingControl(int x = 0, int y = 0, string prefabName = "SpacingControl")
 		: base(prefabName)
 	{
-		Width = width;
-		Height = height;
+		Width = x;
+		Height = y;
 		RequireContextBinding = false;
 	}
 }

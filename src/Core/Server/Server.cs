@@ -19,11 +19,14 @@ public class Server
 	public Server(string url)
 	{
 		_url = url.EndsWith("/") ? url : url + "/";
+		Account = new AccountService(this);
 		Alliance = new AllianceService(this);
 		Bank = new BankService(this);
 		Building = new BuildingService(this);
 		Recovery = new RecoveryService(this);
 	}
+
+	public AccountService Account { get; }
 
 	public AllianceService Alliance { get; }
 

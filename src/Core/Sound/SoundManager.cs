@@ -42,11 +42,22 @@ public class SoundManager : MonoBehaviour
 	public bool IsSoundOn
 	{
 		get { return _isSoundOn; }
+		set { _isSoundOn = value; }
 	}
 
+	/// <summary>Whether music plays; switched off, the music playing stops.</summary>
 	public bool IsMusicOn
 	{
 		get { return _isMusicOn; }
+		set
+		{
+			_isMusicOn = value;
+			if (!value && _music != null)
+			{
+				_music.Stop();
+				_insertionMusic.Stop();
+			}
+		}
 	}
 
 	public void PlaySoundByName(string name, bool fadeInOut = false)

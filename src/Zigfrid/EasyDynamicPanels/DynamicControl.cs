@@ -137,6 +137,12 @@ namespace Zigfrid.EasyDynamicPanels
 			return control;
 		}
 
+		/// <summary>Adds the control before the sibling, or last where the sibling is not a child.</summary>
+		public DynamicControl AddChild(DynamicControl control, DynamicControl before)
+		{
+			return AddChild(control, _children.IndexOf(before));
+		}
+
 		/// <summary>Takes the child off this control; its object leaves this one's.</summary>
 		public void RemoveChild(DynamicControl control)
 		{

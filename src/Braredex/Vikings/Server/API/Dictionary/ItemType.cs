@@ -1,0 +1,9 @@
+namespace Braredex.Vikings.Server.API.Dictionary
+{
+	/// <summary>What an item does; the dictionary names each item's type.</summary>
+	public enum ItemType
+	{
+		None,
+		RenameUser
+	}
+}

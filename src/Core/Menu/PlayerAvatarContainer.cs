@@ -1,0 +1,50 @@
+using EZData;
+
+/// <summary>The avatars a player may choose, the Facebook picture first while signed in to it.</summary>
+public class PlayerAvatarContainer : DynamicControl
+{
+	private AvatarHorizontalListBox _listBox;
+
+	public PlayerAvatarContainer(bool withFacebook)
+		: base("PlayerAvatarContainer")
+	{
+		RequireContextBinding = false;
+		WithFacebook = withFacebook;
+	}
+
+	public event Parameter2Handler<int, string> ItemSelected;
+
+	private bool WithFacebook { get; set; }
+
+	/// <summary>Fills the list anew.</summary>
+	public void RefillAvatars(bool withFacebook)
+	{
+		WithFacebook = withFacebook;
+		foreach (DynamicControl item in new System.Collections.Generic.List<DynamicControl>(_listBox.Children))
+		{
+			_listBox.RemoveChild(item);
+			item.Clean();
+		}
+		Fill();
+	}
+
+	protected override void CreateControls()
+	{
+		_listBox = AddChild<AvatarHorizontalListBox>();
+		_listBox.ItemSelected += (id, url) => ItemSelected?.Invoke(id, url);
+		Fill();
+	}
+
+	private void Fill()
+	{
+		System.Collections.Generic.List<string> avatars = new System.Collections.Generic.List<string>(CoreBase.Game.Dictionary.Avatars);
+		if (WithFacebook && CoreBase.Game.FacebookManager.UserAvatarURL != null)
+		{
+			avatars.Insert(0, CoreBase.Game.FacebookManager.UserAvatarURL);
+		}
+		for (int i = 0; i < avatars.Count; i++)
+		{
+			_listBox.AddChild(new AvatarItem(_listBox, i, avatars[i]));
+		}
+	}
+}

@@ -1,0 +1,34 @@
+using Braredex.Vikings.Server.API.Dictionary;
+using Data;
+using DictionaryInfo;
+
+/// <summary>Looks up the model: the dictionary's entries and what the user owns.</summary>
+public static class DataHelper
+{
+	/// <summary>The dictionary's first item of the type, or null.</summary>
+	public static Item GetItemInfo(ItemType type)
+	{
+		foreach (Item item in CoreBase.Game.Dictionary.Items.Values)
+		{
+			if (item.Type == type)
+			{
+				return item;
+			}
+		}
+		return null;
+	}
+
+	/// <summary>The user's items of the type, or null when the user has none.</summary>
+	public static ItemData GetUserItem(ItemType type)
+	{
+		foreach (Item item in CoreBase.Game.Dictionary.Items.Values)
+		{
+			long count;
+			if (item.Type == type && CoreBase.Game.User.Items.TryGetValue(item.Id, out count) && count > 0)
+			{
+				return new ItemData { Id = item.Id, Count = (int)count };
+			}
+		}
+		return null;
+	}
+}

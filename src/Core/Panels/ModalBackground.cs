@@ -1,0 +1,9 @@
+/// <summary>A background that keeps the screen under a dialog from being touched.</summary>
+public class ModalBackground : DynamicControl
+{
+	public ModalBackground()
+		: base("ModalBackground")
+	{
+		RequireContextBinding = false;
+	}
+}
