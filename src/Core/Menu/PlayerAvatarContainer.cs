@@ -1,26 +1,25 @@
-using EZData;
+using System.Collections.Generic;
 
 /// <summary>The avatars a player may choose, the Facebook picture first while signed in to it.</summary>
 public class PlayerAvatarContainer : DynamicControl
 {
 	private AvatarHorizontalListBox _listBox;
+	private bool _withFacebook;
 
 	public PlayerAvatarContainer(bool withFacebook)
 		: base("PlayerAvatarContainer")
 	{
 		RequireContextBinding = false;
-		WithFacebook = withFacebook;
+		_withFacebook = withFacebook;
 	}
 
 	public event Parameter2Handler<int, string> ItemSelected;
 
-	private bool WithFacebook { get; set; }
-
 	/// <summary>Fills the list anew.</summary>
 	public void RefillAvatars(bool withFacebook)
 	{
-		WithFacebook = withFacebook;
-		foreach (DynamicControl item in new System.Collections.Generic.List<DynamicControl>(_listBox.Children))
+		_withFacebook = withFacebook;
+		foreach (DynamicControl item in new List<DynamicControl>(_listBox.Children))
 		{
 			_listBox.RemoveChild(item);
 			item.Clean();
@@ -37,8 +36,8 @@ public class PlayerAvatarContainer : DynamicControl
 
 	private void Fill()
 	{
-		System.Collections.Generic.List<string> avatars = new System.Collections.Generic.List<string>(CoreBase.Game.Dictionary.Avatars);
-		if (WithFacebook && CoreBase.Game.FacebookManager.UserAvatarURL != null)
+		List<string> avatars = new List<string>(CoreBase.Game.Dictionary.Avatars);
+		if (_withFacebook && CoreBase.Game.FacebookManager.UserAvatarURL != null)
 		{
 			avatars.Insert(0, CoreBase.Game.FacebookManager.UserAvatarURL);
 		}
