@@ -130,5 +130,6 @@ public class IoCSetup
 	{
 		SimpleIoC.Container @default = SimpleIoC.Container.Default;
 		@default.Register<IAllianceListBox, HorizontalListBox>();
+		@default.Register<IColorsHelper, ColorsHelper>();
 	}
 }

@@ -32,7 +32,7 @@ namespace Tests
 			Boot(_server.Url);
 			Assert.Equal((string)_server.State["user"]["name"], CoreBase.Game.User.Name);
 			Assert.Equal((string)_server.State["cities"][0]["name"], CoreBase.Game.User.CurrentCity.Name);
-			Assert.Equal(5, CoreBase.Game.User.CurrentCity.Buildings.Count);
+			Assert.Equal(_server.State["cities"][0]["buildings"].Count(), CoreBase.Game.User.CurrentCity.Buildings.Count);
 		}
 
 		[Fact]

@@ -55,6 +55,7 @@ public class CoreBase : MonoBehaviour
 			yield break;
 		}
 		Game.ResourcesChanged += Ngui.gui.UpPanel.Init;
+		Game.BuildingManager.StartWorks();
 		LanguageInitializer.LanguageChanged += Ngui.gui.BottomPanel.Init;
 		yield return Ngui.gui.Init();
 		ViewSwitcher switcher = CreateViews();

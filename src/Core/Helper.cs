@@ -34,6 +34,20 @@ public static class Helper
 		return forceSign && value > 0 ? "+" + text : text;
 	}
 
+	/// <summary>The time as days, hours, minutes and seconds with their captions, parted by the separator; zero parts left out.</summary>
+	public static string SecondsToString(double seconds, string separator = " ")
+	{
+		TimeSpan time = TimeSpan.FromSeconds(Math.Max(0, Math.Round(seconds)));
+		string[] parts =
+		{
+			time.Days > 0 ? time.Days + Language.Common.Timer_Day : null,
+			time.Hours > 0 ? time.Hours + Language.Common.Timer_Hour : null,
+			time.Minutes > 0 ? time.Minutes + Language.Common.Timer_Minute : null,
+			time.Seconds > 0 || time.TotalSeconds < 1 ? time.Seconds + Language.Common.Timer_Second : null
+		};
+		return string.Join(separator, Array.FindAll(parts, p => p != null));
+	}
+
 	private static IEnumerator Later(YieldInstruction wait, Action action)
 	{
 		yield return wait;

@@ -27,3 +27,7 @@ namespace Displayers.Walkers
 namespace Network
 {
 }
+
+namespace Braredex.Vikings.Server.API.Primitives
+{
+}

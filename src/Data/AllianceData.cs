@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Data
 {
 	public class AllianceData
@@ -12,5 +14,7 @@ namespace Data
 
 		/// <summary>The crest: icon, form and colour indexes, separated by ';'.</summary>
 		public string Gerb { get; set; }
+
+		public List<AllianceMemberData> Members { get; } = new List<AllianceMemberData>();
 	}
 }

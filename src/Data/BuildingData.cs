@@ -14,5 +14,8 @@ namespace Data
 
 		/// <summary>Its place in the city skin's grid.</summary>
 		public int PlacementId { get; set; }
+
+		/// <summary>Its type in the game's dictionary.</summary>
+		public DictionaryInfo.Building Building { get; set; }
 	}
 }

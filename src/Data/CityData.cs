@@ -22,5 +22,15 @@ namespace Data
 		public List<MarchData> Marches { get; } = new List<MarchData>();
 
 		public List<RecoveryData> RecoveryQueue { get; } = new List<RecoveryData>();
+
+		/// <summary>The buildings' works running.</summary>
+		public List<WorkData> BuildQueue { get; } = new List<WorkData>();
+
+		/// <summary>The amounts the storehouse keeps from plunder, by resource name.</summary>
+		public Dictionary<string, long> ProtectedResources { get; } = new Dictionary<string, long>();
+
+		public List<IncomingMarchData> IncomingMarches { get; } = new List<IncomingMarchData>();
+
+		public HeroData Hero { get; set; }
 	}
 }

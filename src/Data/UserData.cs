@@ -25,6 +25,18 @@ namespace Data
 		/// <summary>Which push notifications are on, in the order of Language.Message.PushNotifications.</summary>
 		public List<bool> PushNotifications { get; } = new List<bool>();
 
+		/// <summary>How many buildings' and researches' works may run at once.</summary>
+		public int Builders { get; set; }
+
+		public int Researchers { get; set; }
+
+		/// <summary>The researches' levels by id.</summary>
+		public Dictionary<int, int> Researches { get; } = new Dictionary<int, int>();
+
+		public List<WorkData> ResearchQueue { get; } = new List<WorkData>();
+
+		public List<ArmorData> Armors { get; } = new List<ArmorData>();
+
 		public CityData GetCity(long cityId)
 		{
 			return Cities.Find(c => c.Id == cityId);

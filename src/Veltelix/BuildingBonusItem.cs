@@ -3,6 +3,7 @@ namespace Veltelix
     using DictionaryInfo;
     using EZData;
     using Braredex.Vikings.Server.API;
+    using Braredex.Vikings.Server.API.Dictionary;
 
     /// <inheritdoc />
     public class BuildingBonusItem : global::BuildingBonusItem

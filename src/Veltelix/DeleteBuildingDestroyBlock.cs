@@ -1,13 +1,11 @@
 using EZData;
 using UnityEngine;
-using Data = global::Data;
 using ClientDictionary = global::ClientDictionary;
 using DictionaryInfo = global::DictionaryInfo;
 using Zigfrid.EasyDynamicPanels;
-using PanelManager = global::PanelManager;
-using Plarium.Vikings.Server.API;
-using Plarium.Vikings.Server.API.Dictionary;
-using Plarium.Vikings.Server.API.Primitives;
+using Braredex.Vikings.Server.API;
+using Braredex.Vikings.Server.API.Dictionary;
+using Braredex.Vikings.Server.API.Primitives;
 
 namespace Veltelix
 {

@@ -1,7 +1,6 @@
 using DictionaryInfo = global::DictionaryInfo;
-using PanelData = global::PanelData;
 using Language = global::Language;
-using Plarium.Vikings.Server.API.Dictionary;
+using Braredex.Vikings.Server.API.Dictionary;
 using ColorsHelper = global::ColorsHelper;
 
 namespace Veltelix

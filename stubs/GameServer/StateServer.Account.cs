@@ -40,25 +40,9 @@ namespace GameServer
 			{
 				throw new InvalidOperationException("no such avatar");
 			}
-			JObject info = null;
-			foreach (JToken item in State["dictionary"]["items"])
-			{
-				if (item.Value<string>("type") == "RenameUser")
-				{
-					info = (JObject)item;
-				}
-			}
-			JObject owned = info == null ? null : Find(user["items"], "itemId", info.Value<long>("id"));
+			JObject info = ItemOfType("RenameUser");
 			JObject city = Find(State["cities"], "id", user.Value<long>("currentCityId")) ?? throw new InvalidOperationException("no current city");
-			if (owned != null && owned.Value<long>("count") > 0)
-			{
-				owned["count"] = owned.Value<long>("count") - 1;
-				if (owned.Value<long>("count") == 0)
-				{
-					owned.Remove();
-				}
-			}
-			else
+			if (!UseItem("RenameUser"))
 			{
 				long price = info?.Value<long>("realMoney") ?? 0;
 				long gold = city["resources"].Value<long>("gold");
@@ -70,6 +54,35 @@ namespace GameServer
 			}
 			user["avatar"] = avatar;
 			return new JObject { ["avatar"] = avatar, ["items"] = user["items"].DeepClone(), ["cityId"] = city["id"], ["resources"] = city["resources"].DeepClone() };
+		}
+
+		private JObject ItemOfType(string type)
+		{
+			foreach (JToken item in State["dictionary"]["items"])
+			{
+				if (item.Value<string>("type") == type)
+				{
+					return (JObject)item;
+				}
+			}
+			return null;
+		}
+
+		/// <summary>Spends one of the user's items of the type; false when the user has none.</summary>
+		private bool UseItem(string type)
+		{
+			JObject info = ItemOfType(type);
+			JObject owned = info == null ? null : Find(User()["items"], "itemId", info.Value<long>("id"));
+			if (owned == null || owned.Value<long>("count") <= 0)
+			{
+				return false;
+			}
+			owned["count"] = owned.Value<long>("count") - 1;
+			if (owned.Value<long>("count") == 0)
+			{
+				owned.Remove();
+			}
+			return true;
 		}
 
 		private JToken SupportTicket(JObject body)

@@ -177,6 +177,20 @@ namespace GameServer
 					return Login();
 				case "building/delete":
 					return DeleteBuilding(body);
+				case "building/upgrade":
+					return UpgradeBuilding(body);
+				case "building/build":
+					return Build(body);
+				case "building/finish":
+					return FinishBuilding(body);
+				case "building/hiresecondbuilder":
+					return HireSecond("builders", "secondBuilderPrice");
+				case "research/start":
+					return StartResearch(body);
+				case "research/finish":
+					return FinishResearch(body);
+				case "research/hiresecondresearcher":
+					return HireSecond("researchers", "secondResearcherPrice");
 				case "recovery/cancelrecover":
 					return CancelRecover(body);
 				case "bank/freeoffertransaction":
@@ -219,8 +233,17 @@ namespace GameServer
 			long key = Number(body, "key");
 			JObject city = Find(State["cities"], "id", cityId) ?? throw new InvalidOperationException("no such city");
 			JObject building = Find(city["buildings"], "key", key) ?? throw new InvalidOperationException("no such building");
+			JObject answer = new JObject { ["cityId"] = cityId, ["key"] = key };
+			if (body.Value<bool>("useTorch"))
+			{
+				if (!UseItem("Torch"))
+				{
+					throw new InvalidOperationException("no torch");
+				}
+				answer["items"] = User()["items"].DeepClone();
+			}
 			building.Remove();
-			return new JObject { ["cityId"] = cityId, ["key"] = key };
+			return answer;
 		}
 
 		private JToken CancelRecover(JObject body)

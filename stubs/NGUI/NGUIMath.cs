@@ -3,6 +3,12 @@ using UnityEngine;
 
 public static class NGUIMath
 {
+	/// <summary>The box of the widgets under the root: empty, at its place.</summary>
+	public static Bounds CalculateRelativeWidgetBounds(Transform root)
+	{
+		return CalculateRelativeWidgetBounds(root, root);
+	}
+
 	/// <summary>The box of the widgets under the content: empty, at the content's place under its parent.</summary>
 	public static Bounds CalculateRelativeWidgetBounds(Transform relativeTo, Transform content)
 	{

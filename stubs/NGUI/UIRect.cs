@@ -20,6 +20,17 @@ public abstract class UIRect : MonoBehaviour
 		OnUpdate();
 	}
 
+	/// <summary>Lets the anchors go, to be set again from the layout.</summary>
+	public void ResetAnchors()
+	{
+	}
+
+	/// <summary>Places the rect by its anchors now.</summary>
+	public void UpdateAnchors()
+	{
+		OnAnchor();
+	}
+
 	protected virtual void OnStart()
 	{
 	}

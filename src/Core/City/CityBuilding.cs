@@ -2,7 +2,7 @@ using Data;
 using DictionaryInfo;
 using UnityEngine;
 
-/// <summary>A building shown in the city; a tap on it plays its type's sound.</summary>
+/// <summary>A building shown in the city; a tap on it plays its type's sound and opens its panel.</summary>
 public class CityBuilding : MonoBehaviour
 {
 	public BuildingData Building;
@@ -10,5 +10,6 @@ public class CityBuilding : MonoBehaviour
 	private void OnClick()
 	{
 		SoundManager.Instance.PlayBuildingSound((BuildingType)Building.Id);
+		BuildingPanel.Open(Building);
 	}
 }

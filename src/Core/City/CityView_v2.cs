@@ -23,6 +23,8 @@ public class CityView_v2 : MapView
 	protected float _maximumZoom = 2f;
 	protected bool _showWater;
 
+	private readonly Dictionary<int, GameObject> _placements = new Dictionary<int, GameObject>();
+
 	private Camera _camera;
 
 	public override GUILocationType LocationType
@@ -47,14 +49,11 @@ public class CityView_v2 : MapView
 		_camera = Child("CityCamera").AddComponent<Camera>();
 		_citySkinMaterial = Child("CitySkin").AddComponent<Renderer>();
 		CityData city = CoreBase.Game.User.CurrentCity;
-		foreach (BuildingData building in city.Buildings.Values)
+		foreach (int placementId in city.Skin.Grid.Keys)
 		{
-			GameObject shown = Child("Building_" + building.Key);
-			Point place = city.Skin.Grid[building.PlacementId];
-			shown.transform.localPosition = new Vector3(place.X, -place.Y, 0f);
-			shown.AddComponent<SpriteRenderer>();
-			shown.AddComponent<CityBuilding>().Building = building;
+			ShowPlacement(placementId);
 		}
+		CoreBase.Game.BuildingManager.Changed += building => ShowPlacement(building.PlacementId);
 		GameObject gate = Child("Gate");
 		gate.transform.localPosition = GatePosition;
 		AddClips(gate.AddComponent<Animation>(), "Open", "Close");
@@ -156,6 +155,35 @@ public class CityView_v2 : MapView
 			config.MarchStates.Add(march.IsOut ? road : yard);
 			controller.Walkers.Add(config);
 		}
+	}
+
+	/// <summary>Shows the building standing on the placement, or the empty placement, in place of what was there.</summary>
+	private void ShowPlacement(int placementId)
+	{
+		CityData city = CoreBase.Game.User.CurrentCity;
+		GameObject old;
+		if (_placements.TryGetValue(placementId, out old))
+		{
+			Destroy(old);
+		}
+		BuildingData building = null;
+		foreach (BuildingData standing in city.Buildings.Values)
+		{
+			building = standing.PlacementId == placementId ? standing : building;
+		}
+		GameObject shown = Child(building == null ? "Placement_" + placementId : "Building_" + building.Key);
+		Point place = city.Skin.Grid[placementId];
+		shown.transform.localPosition = new Vector3(place.X, -place.Y, 0f);
+		shown.AddComponent<SpriteRenderer>();
+		if (building == null)
+		{
+			shown.AddComponent<CityPlacement>().PlacementId = placementId;
+		}
+		else
+		{
+			shown.AddComponent<CityBuilding>().Building = building;
+		}
+		_placements[placementId] = shown;
 	}
 
 	private GameObject Child(string name)

@@ -97,6 +97,11 @@ public static class Language
 		get { return Table<XBuildings>(); }
 	}
 
+	public static XBuildings_Store_Dialog Buildings_Store_Dialog
+	{
+		get { return Table<XBuildings_Store_Dialog>(); }
+	}
+
 	public static XChat_Dialog Chat_Dialog
 	{
 		get { return Table<XChat_Dialog>(); }
@@ -202,6 +207,11 @@ public static class Language
 		get { return Table<XMaintenanceAndForcedUpdate_Dialog>(); }
 	}
 
+	public static XMarket_Dialog Market_Dialog
+	{
+		get { return Table<XMarket_Dialog>(); }
+	}
+
 	public static XMenu_Dialog Menu_Dialog
 	{
 		get { return Table<XMenu_Dialog>(); }
@@ -262,6 +272,11 @@ public static class Language
 		get { return Table<XReportsMoreDetailed_Dialogs>(); }
 	}
 
+	public static XResearches Researches
+	{
+		get { return Table<XResearches>(); }
+	}
+
 	public static XResearches_Dialog Researches_Dialog
 	{
 		get { return Table<XResearches_Dialog>(); }
@@ -270,6 +285,11 @@ public static class Language
 	public static XSettings_Dialog Settings_Dialog
 	{
 		get { return Table<XSettings_Dialog>(); }
+	}
+
+	public static XStorage_Dialog Storage_Dialog
+	{
+		get { return Table<XStorage_Dialog>(); }
 	}
 
 	public static XStronghold_Dialog Stronghold_Dialog

@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using Data;
+using Newtonsoft.Json.Linq;
 
-/// <summary>The buildings of the user's cities.</summary>
+/// <summary>The buildings of the user's cities and the works of builders and researchers.</summary>
 public class BuildingManager
 {
 	private readonly Game _game;
@@ -13,6 +15,9 @@ public class BuildingManager
 
 	public event Action<BuildingData> Changed;
 
+	/// <summary>Raised when a work starts or ends.</summary>
+	public event Action WorksChanged;
+
 	/// <summary>Takes a building the server deleted out of its city.</summary>
 	public void Remove(long cityId, long key)
 	{
@@ -23,5 +28,121 @@ public class BuildingManager
 			city.Buildings.Remove(key);
 			Changed?.Invoke(building);
 		}
+	}
+
+	/// <summary>Fills the building from what the server sent.</summary>
+	public void Read(BuildingData data, JToken building)
+	{
+		data.Key = (long)building["key"];
+		data.Id = (int)building["id"];
+		data.Level = (int)building["level"];
+		data.PlacementId = (int)building["placementId"];
+		data.Building = _game.Dictionary.Buildings[data.Id];
+	}
+
+	/// <summary>Sets the city's building to what the server sent, adding a new one.</summary>
+	public void Update(long cityId, JToken building)
+	{
+		CityData city = _game.User.GetCity(cityId);
+		BuildingData data;
+		if (!city.Buildings.TryGetValue((long)building["key"], out data))
+		{
+			data = new BuildingData { CityId = cityId };
+		}
+		Read(data, building);
+		city.Buildings[data.Key] = data;
+		Changed?.Invoke(data);
+	}
+
+	/// <summary>Sets the city's works to what the server sent; a new work's end is awaited.</summary>
+	public void ReadBuildQueue(long cityId, JArray queue)
+	{
+		CityData city = _game.User.GetCity(cityId);
+		List<WorkData> before = new List<WorkData>(city.BuildQueue);
+		Game.ReadWorks(queue, city.BuildQueue, "key");
+		foreach (WorkData work in city.BuildQueue)
+		{
+			if (!before.Exists(w => w.Key == work.Key))
+			{
+				Helper.Wait(work.Time, () => CoreBase.Server.Building.Finish(cityId, work.Key));
+			}
+		}
+		WorksChanged?.Invoke();
+	}
+
+	public void ReadResearchQueue(JArray queue)
+	{
+		List<WorkData> before = new List<WorkData>(_game.User.ResearchQueue);
+		Game.ReadWorks(queue, _game.User.ResearchQueue, "id");
+		foreach (WorkData work in _game.User.ResearchQueue)
+		{
+			if (!before.Exists(w => w.Key == work.Key))
+			{
+				Helper.Wait(work.Time, () => CoreBase.Server.Building.FinishResearch((int)work.Key));
+			}
+		}
+		WorksChanged?.Invoke();
+	}
+
+	/// <summary>Awaits the ends of the works the login answer gave.</summary>
+	public void StartWorks()
+	{
+		foreach (CityData city in _game.User.Cities)
+		{
+			foreach (WorkData work in city.BuildQueue)
+			{
+				long cityId = city.Id;
+				Helper.Wait(work.Time, () => CoreBase.Server.Building.Finish(cityId, work.Key));
+			}
+		}
+		foreach (WorkData work in _game.User.ResearchQueue)
+		{
+			Helper.Wait(work.Time, () => CoreBase.Server.Building.FinishResearch((int)work.Key));
+		}
+	}
+
+	/// <summary>Ends a building's work: the building is what the server sent.</summary>
+	public void FinishWork(long cityId, JToken building)
+	{
+		_game.User.GetCity(cityId).BuildQueue.RemoveAll(w => w.Key == (long)building["key"]);
+		Update(cityId, building);
+		WorksChanged?.Invoke();
+	}
+
+	/// <summary>Ends a work: the research's level is the one the server sent.</summary>
+	public void FinishResearch(int researchId, int level)
+	{
+		_game.User.Researches[researchId] = level;
+		_game.User.ResearchQueue.RemoveAll(w => w.Key == researchId);
+		WorksChanged?.Invoke();
+	}
+
+	/// <summary>Whether a builder of the city is free; if not, offers a second one, or says so.</summary>
+	public bool CheckBuildingTask(long cityId)
+	{
+		return CheckWorker(_game.User.GetCity(cityId).BuildQueue.Count, _game.User.Builders, Language.Message.AtThisMomentThereAreAlreadyRunningProcessesYouCanPerformAnotherActionForGoldOrSpeedUpCurrentProcess, MainMenuPanel.Open<HireSecondBuilderPanel>);
+	}
+
+	/// <summary>Whether a researcher is free; if not, offers a second one, or says so.</summary>
+	public bool CheckResearchTask()
+	{
+		return CheckWorker(_game.User.ResearchQueue.Count, _game.User.Researchers, Language.Researches_Dialog.YouCantResearchNowAnotherOneIsInProgress, MainMenuPanel.Open<HireSecondResearcherPanel>);
+	}
+
+	private static bool CheckWorker(int working, int workers, string busy, Action<object[]> hire)
+	{
+		if (working < workers)
+		{
+			return true;
+		}
+		if (workers < 2)
+		{
+			hire(new object[0]);
+		}
+		else
+		{
+			PanelManager.OpenAlertDialog(Language.Message.Attention, busy, null, null);
+		}
+		return false;
 	}
 }

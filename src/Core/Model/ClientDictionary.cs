@@ -32,6 +32,53 @@ public class ClientDictionary
 		{
 			Avatars.Add((string)avatar);
 		}
+		ReadLevels(state["buildings"], Buildings);
+		ReadLevels(state["researches"], Researches);
+		foreach (JObject armor in state["armors"] ?? new JArray())
+		{
+			Armors[(int)armor["id"]] = new Armor { Id = (int)armor["id"], MinHeroLevel = (int)armor["minHeroLevel"] };
+		}
+		JObject settings = state["clientSettings"] as JObject ?? new JObject();
+		SecondBuilderPrice = (long?)settings["secondBuilderPrice"] ?? 0;
+		SecondResearcherPrice = (long?)settings["secondResearcherPrice"] ?? 0;
+	}
+
+	public Dictionary<int, Building> Buildings { get; } = new Dictionary<int, Building>();
+
+	/// <summary>The researches, with their levels as buildings have them.</summary>
+	public Dictionary<int, Building> Researches { get; } = new Dictionary<int, Building>();
+
+	public Dictionary<int, Armor> Armors { get; } = new Dictionary<int, Armor>();
+
+	/// <summary>The gold a second builder costs.</summary>
+	public long SecondBuilderPrice { get; }
+
+	public long SecondResearcherPrice { get; }
+
+	private static void ReadLevels(JToken entries, Dictionary<int, Building> read)
+	{
+		foreach (JObject entry in entries ?? new JArray())
+		{
+			Building building = new Building { Id = (int)entry["id"], MaxLevel = (int)entry["maxLevel"] };
+			foreach (JObject level in entry["levels"] ?? new JArray())
+			{
+				Level data = new Level { Number = (int)level["level"], Time = (int)level["time"] };
+				foreach (JProperty cost in ((JObject)level["resources"]).Properties())
+				{
+					data.Resources[cost.Name] = (long)cost.Value;
+				}
+				foreach (JObject requirement in level["requirements"] ?? new JArray())
+				{
+					data.Requirements.Add(new Requirement { BuildingId = (int)requirement["buildingId"], Level = (int)requirement["level"] });
+				}
+				foreach (JProperty bonus in (level["bonuses"] as JObject ?? new JObject()).Properties())
+				{
+					data.Bonuses[(BuildingBonusType)Enum.Parse(typeof(BuildingBonusType), bonus.Name)] = (float)bonus.Value;
+				}
+				building.Levels[data.Number] = data;
+			}
+			read[building.Id] = building;
+		}
 	}
 
 	public Dictionary<int, Item> Items { get; } = new Dictionary<int, Item>();

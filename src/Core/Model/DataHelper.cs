@@ -18,6 +18,13 @@ public static class DataHelper
 		return null;
 	}
 
+	/// <summary>The seconds of game time the building's work up to the level takes; 0 where the dictionary has no such level.</summary>
+	public static int GetUpgradeTime(Building building, int level)
+	{
+		Level found;
+		return building.Levels.TryGetValue(level, out found) ? found.Time : 0;
+	}
+
 	/// <summary>The user's items of the type, or null when the user has none.</summary>
 	public static ItemData GetUserItem(ItemType type)
 	{

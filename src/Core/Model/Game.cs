@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Data;
 using Newtonsoft.Json.Linq;
 
@@ -32,6 +33,17 @@ public class Game
 			{
 				User.Alliance = ReadAlliance(alliance);
 			}
+		}
+		User.Builders = (int?)user["builders"] ?? 1;
+		User.Researchers = (int?)user["researchers"] ?? 1;
+		foreach (JObject research in user["researches"] ?? new JArray())
+		{
+			User.Researches[(int)research["id"]] = (int)research["level"];
+		}
+		ReadWorks(user["researchQueue"] as JArray, User.ResearchQueue, "id");
+		foreach (JObject armor in user["armors"] ?? new JArray())
+		{
+			User.Armors.Add(new ArmorData { Key = (long)armor["key"], Id = (int)armor["id"], Equipped = (bool)armor["equipped"] });
 		}
 		foreach (JToken enabled in user["pushNotifications"] ?? new JArray())
 		{
@@ -79,7 +91,12 @@ public class Game
 				leader.Name = (string)member["name"];
 			}
 		}
-		return new AllianceData { Id = (long)alliance["id"], Name = (string)alliance["name"], Tag = (string)alliance["tag"], Gerb = (string)alliance["gerb"], Leader = leader };
+		AllianceData data = new AllianceData { Id = (long)alliance["id"], Name = (string)alliance["name"], Tag = (string)alliance["tag"], Gerb = (string)alliance["gerb"], Leader = leader };
+		foreach (JObject member in alliance["members"] ?? new JArray())
+		{
+			data.Members.Add(new AllianceMemberData { Id = (long)member["id"], Name = (string)member["name"], Role = (int)member["role"], Power = (long?)member["power"] ?? 0 });
+		}
+		return data;
 	}
 
 	/// <summary>Sets the user's items to the list the server sent.</summary>
@@ -103,7 +120,17 @@ public class Game
 		ResourcesChanged?.Invoke();
 	}
 
-	private static CityData ReadCity(JObject state)
+	/// <summary>Sets the works to the list the server sent; each entry's key is under the name given.</summary>
+	public static void ReadWorks(JArray works, List<WorkData> read, string key)
+	{
+		read.Clear();
+		foreach (JObject work in works ?? new JArray())
+		{
+			read.Add(new WorkData { Key = (long)work[key], Level = (int)work["level"], Time = (int)work["time"] });
+		}
+	}
+
+	private CityData ReadCity(JObject state)
 	{
 		JObject point = (JObject)state["point"];
 		CityData city = new CityData
@@ -118,7 +145,8 @@ public class Game
 		}
 		foreach (JObject building in state["buildings"])
 		{
-			BuildingData data = new BuildingData { CityId = city.Id, Key = (long)building["key"], Id = (int)building["id"], Level = (int)building["level"], PlacementId = (int)building["placementId"] };
+			BuildingData data = new BuildingData { CityId = city.Id };
+			BuildingManager.Read(data, building);
 			city.Buildings[data.Key] = data;
 		}
 		foreach (JObject place in state["skin"]["grid"])
@@ -128,6 +156,25 @@ public class Game
 		foreach (JObject march in state["marches"] ?? new JArray())
 		{
 			city.Marches.Add(new MarchData { Id = (long)march["id"], IsOut = (string)march["type"] == "out", UnitId = (int)march["unitId"], Count = (int)march["count"], Walkers = (int)march["walkers"] });
+		}
+		ReadWorks(state["buildQueue"] as JArray, city.BuildQueue, "key");
+		foreach (JProperty resource in (state["protectedResources"] as JObject ?? new JObject()).Properties())
+		{
+			city.ProtectedResources[resource.Name] = (long)resource.Value;
+		}
+		foreach (JObject march in state["incomingMarches"] ?? new JArray())
+		{
+			IncomingMarchData incoming = new IncomingMarchData { Id = (long)march["id"], Player = (string)march["player"], Type = (string)march["type"], Arrival = (int)march["arrival"] };
+			foreach (JObject unit in march["units"])
+			{
+				incoming.Units[(int)unit["unitId"]] = (int)unit["count"];
+			}
+			city.IncomingMarches.Add(incoming);
+		}
+		JObject hero = state["hero"] as JObject;
+		if (hero != null)
+		{
+			city.Hero = new HeroData { Name = (string)hero["name"], Level = (int)hero["level"], OnMarch = (bool?)hero["onMarch"] ?? false };
 		}
 		foreach (JObject recovery in state["recoveryQueue"] ?? new JArray())
 		{

@@ -3,4 +3,6 @@ using Zigfrid.EasyDynamicPanels;
 /// <summary>The data a panel is opened with.</summary>
 public class PanelData : ControlData
 {
+	/// <summary>The city the panel is about.</summary>
+	public long CityId { get; set; }
 }

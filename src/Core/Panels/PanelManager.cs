@@ -55,6 +55,15 @@ public class PanelManager : MonoBehaviour
 		top.Clean();
 	}
 
+	/// <summary>Closes the panel, wherever it stands among the open ones.</summary>
+	public void Close(DynamicControl panel)
+	{
+		if (_panels.Remove(panel))
+		{
+			panel.Clean();
+		}
+	}
+
 	public static void OpenAlertDialog(string caption, string text, Action yesAction, string yesText, Action noAction = null, string noText = null, bool showCloseXButton = false)
 	{
 		OpenAlertDialog(new AlertDialogData

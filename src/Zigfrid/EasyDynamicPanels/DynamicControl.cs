@@ -137,6 +137,13 @@ namespace Zigfrid.EasyDynamicPanels
 			return control;
 		}
 
+		/// <summary>Adds the control, built from the data given.</summary>
+		public DynamicControl AddChild(DynamicControl control, PanelData data)
+		{
+			control.Data = data;
+			return AddChild(control);
+		}
+
 		/// <summary>Adds the control before the sibling, or last where the sibling is not a child.</summary>
 		public DynamicControl AddChild(DynamicControl control, DynamicControl before)
 		{

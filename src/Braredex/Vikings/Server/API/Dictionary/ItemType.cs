@@ -4,6 +4,7 @@ namespace Braredex.Vikings.Server.API.Dictionary
 	public enum ItemType
 	{
 		None,
-		RenameUser
+		RenameUser,
+		Torch
 	}
 }

@@ -1,0 +1,24 @@
+using Data;
+using DictionaryInfo;
+
+/// <summary>The content a building's type adds to its panel.</summary>
+public static class BuildingContents
+{
+	/// <summary>The content of the building's type, or null where the type has none.</summary>
+	public static DynamicControl Create(BuildingData building)
+	{
+		switch ((BuildingType)building.Id)
+		{
+			case BuildingType.Storage:
+				return IoCSetup.Resolve<StorehouseContent>();
+			case BuildingType.Watchtower:
+				return IoCSetup.Resolve<SentinelContent>();
+			case BuildingType.Market:
+				return IoCSetup.Resolve<MarketContent>();
+			case BuildingType.Academy:
+				return MainMenuPanel.Entry(Language.Researches_Dialog.Window_Name, () => MainMenuPanel.Open<ResearchPanel>());
+			default:
+				return null;
+		}
+	}
+}

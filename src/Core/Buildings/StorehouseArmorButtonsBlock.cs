@@ -1,0 +1,61 @@
+using Data;
+using EZData;
+
+/// <summary>A stored armor, worn or not, and whether it can be put on or destroyed now.</summary>
+public class StorehouseArmorButtonsBlock : DynamicControl
+{
+	private readonly Property<string> _privateNameProperty = new Property<string>();
+	private readonly Property<bool> _privateEquippedProperty = new Property<bool>();
+
+	protected ArmorData _armorData;
+	protected bool _isEquiped;
+
+	public StorehouseArmorButtonsBlock()
+		: base("StorehouseArmorButtonsBlock")
+	{
+	}
+
+	public Property<string> NameProperty
+	{
+		get { return _privateNameProperty; }
+	}
+
+	public string Name
+	{
+		get { return NameProperty.GetValue(); }
+		set { NameProperty.SetValue(value); }
+	}
+
+	public Property<bool> EquippedProperty
+	{
+		get { return _privateEquippedProperty; }
+	}
+
+	public bool Equipped
+	{
+		get { return EquippedProperty.GetValue(); }
+		set { EquippedProperty.SetValue(value); }
+	}
+
+	/// <summary>The armor shown; set before the block is added.</summary>
+	public ArmorData Armor
+	{
+		get { return _armorData; }
+		set
+		{
+			_armorData = value;
+			_isEquiped = value.Equipped;
+		}
+	}
+
+	protected override void CreateControls()
+	{
+		Name = (string)Language.Items.Name[_armorData.Id];
+		Equipped = _isEquiped;
+		UpdateButtons();
+	}
+
+	protected virtual void UpdateButtons()
+	{
+	}
+}

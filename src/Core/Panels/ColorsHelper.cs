@@ -1,0 +1,38 @@
+/// <summary>The colour tags of the classes, from orange for legendary down to grey for simple.</summary>
+public class ColorsHelper : IColorsHelper
+{
+	public string GetLegendaryColor()
+	{
+		return "[ff8000]";
+	}
+
+	public string GetEpicColor()
+	{
+		return "[a335ee]";
+	}
+
+	public string GetMagicColor()
+	{
+		return "[0070dd]";
+	}
+
+	public string GetUnusualColor()
+	{
+		return "[1eff00]";
+	}
+
+	public string GetUsualColor()
+	{
+		return "[ffffff]";
+	}
+
+	public string GetSimpleColor()
+	{
+		return "[9d9d9d]";
+	}
+
+	public string GetWhiteColor()
+	{
+		return "[ffffff]";
+	}
+}

@@ -1,0 +1,9 @@
+/// <summary>A scrolled list of controls.</summary>
+public class Scroll : DynamicControl
+{
+	public Scroll()
+		: base("ScrollList")
+	{
+		RequireContextBinding = false;
+	}
+}
