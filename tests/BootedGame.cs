@@ -24,6 +24,21 @@ namespace Tests
 			_server.Dispose();
 		}
 
+		/// <summary>What the Player's screen command prints, a line each.</summary>
+		protected static string[] Screen()
+		{
+			return Player.Commands.Screen().Split('\n');
+		}
+
+		/// <summary>Runs the Player's commands one after the other.</summary>
+		protected static void Run(params string[] lines)
+		{
+			foreach (string line in lines)
+			{
+				Player.Commands.Run(line);
+			}
+		}
+
 		protected static void Boot(string url)
 		{
 			Player.Scenes.Start("-server", url);

@@ -8,19 +8,6 @@ namespace Tests
 {
 	public class BuildingTests : BootedGame
 	{
-		private static string[] Screen()
-		{
-			return Player.Commands.Screen().Split('\n');
-		}
-
-		private static void Run(params string[] lines)
-		{
-			foreach (string line in lines)
-			{
-				Player.Commands.Run(line);
-			}
-		}
-
 		private JObject Building(long key)
 		{
 			return (JObject)_server.State["cities"][0]["buildings"].FirstOrDefault(b => (long)b["key"] == key);
@@ -57,7 +44,9 @@ namespace Tests
 			Run("click BuildingImproveBlock Improve");
 			Assert.Contains(Screen(), l => l.Contains("AlertDialog Text=" + Language.Message.TownNotHaveRequiredBuilding));
 			Run("click AlertDialog Yes", "click BuildingPanel Close", "send Building_4 OnClick", "click BuildingImproveBlock Improve");
-			Assert.Contains(Screen(), l => l.Contains("AlertDialog Text=" + Language.Message.ImpossibleAction));
+			Assert.Contains(Screen(), l => l.StartsWith("  SimpleResourcesShopPanel "));
+			Assert.Contains(Screen(), l => l.Contains("ShopItem ") && l.Contains("Name=Wood pack"));
+			Assert.DoesNotContain(Screen(), l => l.Contains("ShopItem ") && l.Contains("Name=Stone pack"));
 			Assert.Equal(5200, Resource("wood"));
 			Assert.Empty(CoreBase.Game.User.CurrentCity.BuildQueue);
 			Assert.Equal(3, (int)Building(3)["level"]);

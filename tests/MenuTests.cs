@@ -10,19 +10,6 @@ namespace Tests
 		{
 		}
 
-		private static string[] Screen()
-		{
-			return Player.Commands.Screen().Split('\n');
-		}
-
-		private static void Run(params string[] lines)
-		{
-			foreach (string line in lines)
-			{
-				Player.Commands.Run(line);
-			}
-		}
-
 		private void Start()
 		{
 			Boot(_server.Url);

@@ -9,11 +9,6 @@ namespace Tests
 {
 	public class PanelTests : BootedGame
 	{
-		private static string[] Screen()
-		{
-			return Player.Commands.Screen().Split('\n');
-		}
-
 		[Fact]
 		public void TheMainScreenShowsTheStateAfterTheStart()
 		{

@@ -31,3 +31,7 @@ namespace Network
 namespace Braredex.Vikings.Server.API.Primitives
 {
 }
+
+namespace Messages.Responses.Alliance
+{
+}

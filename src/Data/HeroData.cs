@@ -7,6 +7,10 @@ namespace Data
 
 		public int Level { get; set; }
 
+		public long Xp { get; set; }
+
+		public long SpellPower { get; set; }
+
 		/// <summary>Whether the hero is away on a march.</summary>
 		public bool OnMarch { get; set; }
 

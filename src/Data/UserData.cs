@@ -13,6 +13,12 @@ namespace Data
 
 		public long VipPoints { get; set; }
 
+		public VipStatusData VipStatusData { get; } = new VipStatusData();
+
+		public long Power { get; set; }
+
+		public List<BoostData> Boosts { get; } = new List<BoostData>();
+
 		public CityData CurrentCity { get; set; }
 
 		public List<CityData> Cities { get; } = new List<CityData>();

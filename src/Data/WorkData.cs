@@ -8,5 +8,8 @@ namespace Data
 		public int Level { get; set; }
 
 		public int Time { get; set; }
+
+		/// <summary>The game time it ends at.</summary>
+		public float EndTime { get; set; }
 	}
 }

@@ -13,5 +13,19 @@ namespace DictionaryInfo
 
 		/// <summary>The price in gold.</summary>
 		public int RealMoney { get; set; }
+
+		/// <summary>What a resource item adds to: wood, stone, iron, food, gold.</summary>
+		public string Resource { get; set; }
+
+		/// <summary>How much it gives: the resource's amount, the boost's percent, the seconds a speed-up cuts.</summary>
+		public long Value { get; set; }
+
+		public BoostType BoostType { get; set; }
+
+		/// <summary>The seconds a boost lasts.</summary>
+		public int Time { get; set; }
+
+		/// <summary>The power the user needs to use it.</summary>
+		public long MinPower { get; set; }
 	}
 }

@@ -72,7 +72,13 @@ namespace GameServer
 		private bool UseItem(string type)
 		{
 			JObject info = ItemOfType(type);
-			JObject owned = info == null ? null : Find(User()["items"], "itemId", info.Value<long>("id"));
+			return info != null && Spend(info.Value<long>("id"));
+		}
+
+		/// <summary>Spends one of the user's items; false when the user has none.</summary>
+		private bool Spend(long itemId)
+		{
+			JObject owned = Find(User()["items"], "itemId", itemId);
 			if (owned == null || owned.Value<long>("count") <= 0)
 			{
 				return false;

@@ -205,6 +205,10 @@ namespace GameServer
 					return JoinAlliance(body);
 				case "alliance/expel":
 					return Expel(body);
+				case "item/buy":
+					return BuyItem(body);
+				case "item/use":
+					return UseItem(body);
 				case "account/rename":
 					return Rename(body);
 				case "account/renamecity":

@@ -6,4 +6,8 @@ public class UIWidget : UIRect
 	public Color color { get; set; } = Color.white;
 
 	public float alpha { get; set; } = 1f;
+
+	public int width { get; set; }
+
+	public int height { get; set; }
 }

@@ -57,7 +57,7 @@ public class BuildingImproveBlock : DynamicControl
 		}
 		else if (!IsAffordable(Building.CityId, Next))
 		{
-			PanelManager.OpenAlertDialog(Language.Message.Attention, Language.Message.ImpossibleAction, null, null);
+			OpenShortResourceShop(Building.CityId, Next);
 		}
 		else if (CoreBase.Game.BuildingManager.CheckBuildingTask(Building.CityId))
 		{
@@ -86,6 +86,24 @@ public class BuildingImproveBlock : DynamicControl
 			}
 		}
 		return true;
+	}
+
+	/// <summary>Opens the packs of the first resource the city lacks for the level.</summary>
+	public static void OpenShortResourceShop(long cityId, Level level)
+	{
+		CityData city = CoreBase.Game.User.GetCity(cityId);
+		foreach (KeyValuePair<string, long> cost in level.Resources)
+		{
+			long have;
+			city.Resources.TryGetValue(cost.Key, out have);
+			if (have < cost.Value)
+			{
+				PanelData data = new PanelData { CityId = cityId };
+				data.Set("resource", cost.Key);
+				PanelManager.Instance.OpenPanel(IoCSetup.Resolve<SimpleResourcesShopPanel>(), data);
+				return;
+			}
+		}
 	}
 
 	/// <summary>Adds the level's costs, requirements and time to the control.</summary>

@@ -37,6 +37,12 @@ public class BuildingIsInProcessContainer : DynamicControl
 	/// <summary>Whether the panel that holds it is being taken off the screen.</summary>
 	protected bool IsPanelCleaning { get; private set; }
 
+	/// <summary>Opens the speed-ups of the work.</summary>
+	public void SpeedUp()
+	{
+		PanelManager.Instance.OpenPanel(IoCSetup.Resolve<SpeedupPanel>(), Data);
+	}
+
 	public override void Clean()
 	{
 		IsPanelCleaning = true;

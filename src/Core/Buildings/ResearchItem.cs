@@ -86,7 +86,7 @@ public class ResearchItem : DynamicControl
 		}
 		else if (!BuildingImproveBlock.IsAffordable(cityId, Next))
 		{
-			PanelManager.OpenAlertDialog(Language.Message.Attention, Language.Message.ImpossibleAction, null, null);
+			BuildingImproveBlock.OpenShortResourceShop(cityId, Next);
 		}
 		else if (CoreBase.Game.BuildingManager.CheckResearchTask())
 		{

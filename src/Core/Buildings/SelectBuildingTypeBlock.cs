@@ -18,7 +18,7 @@ public class SelectBuildingTypeBlock : SelectBuildingBlock
 		}
 		else if (!BuildingImproveBlock.IsAffordable(Data.CityId, first))
 		{
-			PanelManager.OpenAlertDialog(Language.Message.Attention, Language.Message.ImpossibleAction, null, null);
+			BuildingImproveBlock.OpenShortResourceShop(Data.CityId, first);
 		}
 		else if (CoreBase.Game.BuildingManager.CheckBuildingTask(Data.CityId))
 		{

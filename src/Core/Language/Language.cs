@@ -287,6 +287,11 @@ public static class Language
 		get { return Table<XSettings_Dialog>(); }
 	}
 
+	public static XSpeedUpProcess_Dialog SpeedUpProcess_Dialog
+	{
+		get { return Table<XSpeedUpProcess_Dialog>(); }
+	}
+
 	public static XStorage_Dialog Storage_Dialog
 	{
 		get { return Table<XStorage_Dialog>(); }

@@ -100,6 +100,11 @@ public class BottomPanel : Control
 		Menu = Language.BottomPanel.Menu;
 	}
 
+	public void OpenItems()
+	{
+		MainMenuPanel.Open<ItemShopPanel>();
+	}
+
 	public void OpenMenu()
 	{
 		MainMenuPanel.Open<MainMenuPanel>();

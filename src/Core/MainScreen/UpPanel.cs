@@ -106,6 +106,13 @@ public class UpPanel : Control
 		Gold = Resource(city, "gold");
 	}
 
+	/// <summary>A tap on a resource: the resources shop.</summary>
+	public void OpenResourcesShop()
+	{
+		PlayerClickSound();
+		MainMenuPanel.Open<ResourcesShopPanel>();
+	}
+
 	/// <summary>A tap on the panel: its sound.</summary>
 	public void Click()
 	{

@@ -62,9 +62,14 @@ public class BuildingManager
 		Game.ReadWorks(queue, city.BuildQueue, "key");
 		foreach (WorkData work in city.BuildQueue)
 		{
-			if (!before.Exists(w => w.Key == work.Key))
+			WorkData was = before.Find(w => w.Key == work.Key);
+			if (was == null || work.EndTime < was.EndTime)
 			{
-				Helper.Wait(work.Time, () => CoreBase.Server.Building.Finish(cityId, work.Key));
+				AwaitWork(city, work);
+			}
+			else
+			{
+				work.EndTime = was.EndTime;
 			}
 		}
 		WorksChanged?.Invoke();
@@ -91,14 +96,26 @@ public class BuildingManager
 		{
 			foreach (WorkData work in city.BuildQueue)
 			{
-				long cityId = city.Id;
-				Helper.Wait(work.Time, () => CoreBase.Server.Building.Finish(cityId, work.Key));
+				AwaitWork(city, work);
 			}
 		}
 		foreach (WorkData work in _game.User.ResearchQueue)
 		{
 			Helper.Wait(work.Time, () => CoreBase.Server.Building.FinishResearch((int)work.Key));
 		}
+	}
+
+	/// <summary>Ends the building's work at its end time, unless a speed-up ended it sooner.</summary>
+	private static void AwaitWork(CityData city, WorkData work)
+	{
+		Helper.Wait(work.EndTime - UnityEngine.Time.time, () =>
+		{
+			WorkData current = city.BuildQueue.Find(w => w.Key == work.Key);
+			if (current != null && current.EndTime <= work.EndTime)
+			{
+				CoreBase.Server.Building.Finish(city.Id, work.Key);
+			}
+		});
 	}
 
 	/// <summary>Ends a building's work: the building is what the server sent.</summary>

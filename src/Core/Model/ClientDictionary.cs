@@ -26,7 +26,9 @@ public class ClientDictionary
 		{
 			ItemType type;
 			Enum.TryParse((string)item["type"], out type);
-			Items[(int)item["id"]] = new Item { Id = (int)item["id"], Type = type, IconURL = (string)item["iconUrl"], RealMoney = (int?)item["realMoney"] ?? 0 };
+			BoostType boostType;
+			Enum.TryParse((string)item["boostType"], out boostType);
+			Items[(int)item["id"]] = new Item { Id = (int)item["id"], Type = type, IconURL = (string)item["iconUrl"], RealMoney = (int?)item["realMoney"] ?? 0, Resource = (string)item["resource"], Value = (long?)item["value"] ?? 0, BoostType = boostType, Time = (int?)item["time"] ?? 0, MinPower = (long?)item["minPower"] ?? 0 };
 		}
 		foreach (JToken avatar in state["avatars"] ?? new JArray())
 		{
@@ -41,7 +43,24 @@ public class ClientDictionary
 		JObject settings = state["clientSettings"] as JObject ?? new JObject();
 		SecondBuilderPrice = (long?)settings["secondBuilderPrice"] ?? 0;
 		SecondResearcherPrice = (long?)settings["secondResearcherPrice"] ?? 0;
+		MaxSpellPower = (long?)settings["maxSpellPower"] ?? 0;
+		foreach (JObject level in state["heroLevels"] ?? new JArray())
+		{
+			HeroLevels[(int)level["level"]] = new HeroLevel { Level = (int)level["level"], Xp = (long)level["experience"] };
+		}
+		foreach (JObject level in state["vipLevels"] ?? new JArray())
+		{
+			VipLevels.Add((int)level["level"]);
+		}
 	}
+
+	/// <summary>The most spell power a hero holds.</summary>
+	public long MaxSpellPower { get; }
+
+	public Dictionary<int, HeroLevel> HeroLevels { get; } = new Dictionary<int, HeroLevel>();
+
+	/// <summary>The VIP levels there are.</summary>
+	public List<int> VipLevels { get; } = new List<int>();
 
 	public Dictionary<int, Building> Buildings { get; } = new Dictionary<int, Building>();
 

@@ -25,6 +25,23 @@ public static class DataHelper
 		return building.Levels.TryGetValue(level, out found) ? found.Time : 0;
 	}
 
+	/// <summary>The highest VIP level there is.</summary>
+	public static int GetMaxVipLevel()
+	{
+		int max = 0;
+		foreach (int level in CoreBase.Game.Dictionary.VipLevels)
+		{
+			max = System.Math.Max(max, level);
+		}
+		return max;
+	}
+
+	/// <summary>Whether the current city's hero can take more spell power.</summary>
+	public static bool IsEnableBuySpellPower()
+	{
+		return CoreBase.Game.User.CurrentCity.Hero.SpellPower < CoreBase.Game.Dictionary.MaxSpellPower;
+	}
+
 	/// <summary>The user's items of the type, or null when the user has none.</summary>
 	public static ItemData GetUserItem(ItemType type)
 	{

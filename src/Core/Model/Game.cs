@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Braredex.Vikings.Server.API.Dictionary;
 using Data;
 using Newtonsoft.Json.Linq;
 
@@ -19,8 +20,11 @@ public class Game
 			Id = (long)user["id"],
 			Name = (string)user["name"],
 			Avatar = (string)user["avatar"],
-			VipPoints = (long)user["vipPoints"]
+			VipPoints = (long)user["vipPoints"],
+			Power = (long?)user["power"] ?? 0
 		};
+		User.VipStatusData.Id = (int?)user["vipLevel"] ?? 0;
+		ReadBoosts(user["boosts"] as JArray);
 		foreach (JObject city in state["cities"])
 		{
 			User.Cities.Add(ReadCity(city));
@@ -56,6 +60,12 @@ public class Game
 		FacebookManager = new FacebookManager();
 		KingdomManager.ReadKingdoms(state["kingdoms"] as JArray);
 	}
+
+	/// <summary>Raised with the ids of the items whose counts changed: Add where the user has some, Remove where none.</summary>
+	public event Action<UpdateTypes, List<int>> ItemsChanged;
+
+	/// <summary>Raised when the active boosts change.</summary>
+	public event Action BoostsChanged;
 
 	/// <summary>Raised when a city's resources change.</summary>
 	public event Action ResourcesChanged;
@@ -102,10 +112,59 @@ public class Game
 	/// <summary>Sets the user's items to the list the server sent.</summary>
 	public void ReadItems(JArray items)
 	{
+		Dictionary<long, long> before = new Dictionary<long, long>(User.Items);
 		User.Items.Clear();
 		foreach (JObject item in items ?? new JArray())
 		{
 			User.Items[(long)item["itemId"]] = (long)item["count"];
+		}
+		List<int> added = new List<int>();
+		List<int> removed = new List<int>();
+		HashSet<long> ids = new HashSet<long>(before.Keys);
+		ids.UnionWith(User.Items.Keys);
+		foreach (long id in ids)
+		{
+			long was;
+			long now;
+			before.TryGetValue(id, out was);
+			User.Items.TryGetValue(id, out now);
+			if (was != now)
+			{
+				(now > 0 ? added : removed).Add((int)id);
+			}
+		}
+		if (added.Count > 0)
+		{
+			ItemsChanged?.Invoke(UpdateTypes.Add, added);
+		}
+		if (removed.Count > 0)
+		{
+			ItemsChanged?.Invoke(UpdateTypes.Remove, removed);
+		}
+	}
+
+	/// <summary>Sets the active boosts to the list the server sent, each with its seconds left.</summary>
+	public void ReadBoosts(JArray boosts)
+	{
+		User.Boosts.Clear();
+		foreach (JObject boost in boosts ?? new JArray())
+		{
+			User.Boosts.Add(new BoostData { Type = (BoostType)Enum.Parse(typeof(BoostType), (string)boost["type"]), EndTime = UnityEngine.Time.time + (int)boost["time"] });
+		}
+		BoostsChanged?.Invoke();
+	}
+
+	/// <summary>Sets the city's hero to what the server sent.</summary>
+	public void ReadHero(CityData city, JObject hero)
+	{
+		if (hero != null)
+		{
+			city.Hero = city.Hero ?? new HeroData();
+			city.Hero.Name = (string)hero["name"];
+			city.Hero.Level = (int)hero["level"];
+			city.Hero.Xp = (long?)hero["experience"] ?? 0;
+			city.Hero.SpellPower = (long?)hero["spellPower"] ?? 0;
+			city.Hero.OnMarch = (bool?)hero["onMarch"] ?? false;
 		}
 	}
 
@@ -126,7 +185,7 @@ public class Game
 		read.Clear();
 		foreach (JObject work in works ?? new JArray())
 		{
-			read.Add(new WorkData { Key = (long)work[key], Level = (int)work["level"], Time = (int)work["time"] });
+			read.Add(new WorkData { Key = (long)work[key], Level = (int)work["level"], Time = (int)work["time"], EndTime = UnityEngine.Time.time + (int)work["time"] });
 		}
 	}
 
@@ -171,11 +230,7 @@ public class Game
 			}
 			city.IncomingMarches.Add(incoming);
 		}
-		JObject hero = state["hero"] as JObject;
-		if (hero != null)
-		{
-			city.Hero = new HeroData { Name = (string)hero["name"], Level = (int)hero["level"], OnMarch = (bool?)hero["onMarch"] ?? false };
-		}
+		ReadHero(city, state["hero"] as JObject);
 		foreach (JObject recovery in state["recoveryQueue"] ?? new JArray())
 		{
 			city.RecoveryQueue.Add(new RecoveryData { Key = (long)recovery["key"], UnitId = (int)recovery["unitId"], Count = (int)recovery["count"] });

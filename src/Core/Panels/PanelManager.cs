@@ -29,6 +29,12 @@ public class PanelManager : MonoBehaviour
 		return panel;
 	}
 
+	/// <summary>Opens a panel of the type, as the skin gives it.</summary>
+	public DynamicControl OpenPanel(Type type)
+	{
+		return OpenPanel((DynamicControl)SimpleIoC.Container.CreateInstance(type));
+	}
+
 	/// <summary>The topmost open panel of the type, or null.</summary>
 	public T GetPanel<T>() where T : class
 	{

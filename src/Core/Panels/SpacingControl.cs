@@ -6,6 +6,15 @@ public class SpacingControl : DynamicControl
 	{
 		Width = x;
 		Height = y;
+		Size = new Point(x, y);
 		RequireContextBinding = false;
+	}
+
+	/// <summary>The room it keeps; changing it changes its size.</summary>
+	public Point Size { get; }
+
+	public override Point PreferableSize
+	{
+		get { return new Point(Size.X, Size.Y); }
 	}
 }

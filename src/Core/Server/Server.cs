@@ -23,6 +23,7 @@ public class Server
 		Alliance = new AllianceService(this);
 		Bank = new BankService(this);
 		Building = new BuildingService(this);
+		Item = new ItemService(this);
 		Recovery = new RecoveryService(this);
 	}
 
@@ -33,6 +34,8 @@ public class Server
 	public BankService Bank { get; }
 
 	public BuildingService Building { get; }
+
+	public ItemService Item { get; }
 
 	public RecoveryService Recovery { get; }
 

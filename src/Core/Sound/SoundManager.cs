@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using DictionaryInfo;
-using Messages.Responses.Alliance;
 using UnityEngine;
 
 /// <summary>

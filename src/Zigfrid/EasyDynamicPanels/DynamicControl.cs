@@ -215,6 +215,12 @@ namespace Zigfrid.EasyDynamicPanels
 			PostUpdateLayout();
 		}
 
+		/// <summary>Lays the control out anew, as its children changed.</summary>
+		public void Update()
+		{
+			UpdateLayout();
+		}
+
 		/// <summary>Shows the image of the asset in the bound property.</summary>
 		protected void SetImage(Property<Texture2D> property, string assetId)
 		{

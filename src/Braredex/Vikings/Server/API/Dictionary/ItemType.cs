@@ -5,6 +5,13 @@ namespace Braredex.Vikings.Server.API.Dictionary
 	{
 		None,
 		RenameUser,
-		Torch
+		Torch,
+		ExpansionSlot,
+		SpellPoint,
+		ExperiencePoint,
+		HeroSkinItem,
+		Resource,
+		Boost,
+		SpeedUp
 	}
 }

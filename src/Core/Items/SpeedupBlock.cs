@@ -1,0 +1,82 @@
+using Data;
+using EZData;
+
+/// <summary>
+/// A work's time left; its timer and progress bar make room for the boost button while a boost is
+/// active.
+/// </summary>
+public class SpeedupBlock : DynamicControl
+{
+	private readonly Property<string> _privateCaptionProperty = new Property<string>();
+	private readonly Property<string> _privateTimeLeftProperty = new Property<string>();
+	private readonly Property<int> _privateTimerPositionProperty = new Property<int>();
+	private readonly Property<int> _privateProgressWidthProperty = new Property<int>();
+	private readonly Property<int> _privateProgressPositionProperty = new Property<int>();
+
+	public SpeedupBlock(BuildingData building)
+		: base("SpeedupBlock")
+	{
+		WorkData work = CoreBase.Game.User.GetCity(building.CityId).BuildQueue.Find(w => w.Key == building.Key);
+		Caption = building.Level == 0 ? Language.SpeedUpProcess_Dialog.ConstructionOfBuildingInProgress : Language.SpeedUpProcess_Dialog.BuildingIsImprovedUpToLevel;
+		TimeLeft = work == null ? "" : Helper.SecondsToString(work.EndTime - UnityEngine.Time.time);
+		bool boost = CoreBase.Game.User.Boosts.Count > 0;
+		TimerPosition = boost ? Veltelix.SpeedupBlockConst.TimerPositionBoostEnabled : Veltelix.SpeedupBlockConst.TimerPositionBoostDisabled;
+		ProgressWidth = boost ? Veltelix.SpeedupBlockConst.ProgressWidthBoostEnabled : Veltelix.SpeedupBlockConst.ProgressWidthBoostDisabled;
+		ProgressPosition = boost ? Veltelix.SpeedupBlockConst.ProgressPositionBoostEnabled : Veltelix.SpeedupBlockConst.ProgressPositionBoostDisabled;
+	}
+
+	public Property<string> CaptionProperty
+	{
+		get { return _privateCaptionProperty; }
+	}
+
+	public string Caption
+	{
+		get { return CaptionProperty.GetValue(); }
+		set { CaptionProperty.SetValue(value); }
+	}
+
+	public Property<string> TimeLeftProperty
+	{
+		get { return _privateTimeLeftProperty; }
+	}
+
+	public string TimeLeft
+	{
+		get { return TimeLeftProperty.GetValue(); }
+		set { TimeLeftProperty.SetValue(value); }
+	}
+
+	public Property<int> TimerPositionProperty
+	{
+		get { return _privateTimerPositionProperty; }
+	}
+
+	public int TimerPosition
+	{
+		get { return TimerPositionProperty.GetValue(); }
+		set { TimerPositionProperty.SetValue(value); }
+	}
+
+	public Property<int> ProgressWidthProperty
+	{
+		get { return _privateProgressWidthProperty; }
+	}
+
+	public int ProgressWidth
+	{
+		get { return ProgressWidthProperty.GetValue(); }
+		set { ProgressWidthProperty.SetValue(value); }
+	}
+
+	public Property<int> ProgressPositionProperty
+	{
+		get { return _privateProgressPositionProperty; }
+	}
+
+	public int ProgressPosition
+	{
+		get { return ProgressPositionProperty.GetValue(); }
+		set { ProgressPositionProperty.SetValue(value); }
+	}
+}

@@ -1,0 +1,43 @@
+using Newtonsoft.Json.Linq;
+
+public class ItemService
+{
+	private readonly Server _server;
+
+	public ItemService(Server server)
+	{
+		_server = server;
+	}
+
+	/// <summary>Buys one of the item for its price in gold.</summary>
+	public bool Buy(int itemId)
+	{
+		return Read(_server.Post("item/buy", new JObject { ["itemId"] = itemId }));
+	}
+
+	/// <summary>Uses one of the item: its resources, boost or hero points; a speed-up cuts the work of the building's key.</summary>
+	public bool Use(int itemId, long key = 0)
+	{
+		JObject answer = _server.Post("item/use", new JObject { ["itemId"] = itemId, ["key"] = key });
+		if (!Read(answer))
+		{
+			return false;
+		}
+		long cityId = (long)answer["cityId"];
+		CoreBase.Game.ReadBoosts((JArray)answer["boosts"]);
+		CoreBase.Game.ReadHero(CoreBase.Game.User.GetCity(cityId), answer["hero"] as JObject);
+		CoreBase.Game.BuildingManager.ReadBuildQueue(cityId, (JArray)answer["buildQueue"]);
+		return true;
+	}
+
+	private static bool Read(JObject answer)
+	{
+		if (answer == null)
+		{
+			return false;
+		}
+		CoreBase.Game.ReadItems((JArray)answer["items"]);
+		CoreBase.Game.ReadResources((long)answer["cityId"], (JObject)answer["resources"]);
+		return true;
+	}
+}

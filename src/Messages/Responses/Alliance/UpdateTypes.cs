@@ -1,9 +1,0 @@
-namespace Messages.Responses.Alliance
-{
-	/// <summary>How the user's alliance changed.</summary>
-	public enum UpdateTypes
-	{
-		Add,
-		Remove
-	}
-}
