@@ -35,7 +35,7 @@ public static class Helper
 	}
 
 	/// <summary>The time as days, hours, minutes and seconds with their captions, parted by the separator; zero parts left out.</summary>
-	public static string SecondsToString(double seconds, string separator = " ")
+	public static string SecondsToString(this double seconds, string separator = " ")
 	{
 		TimeSpan time = TimeSpan.FromSeconds(Math.Max(0, Math.Round(seconds)));
 		string[] parts =

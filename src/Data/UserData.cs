@@ -11,7 +11,10 @@ namespace Data
 		/// <summary>The avatar's image url.</summary>
 		public string Avatar { get; set; }
 
-		public long VipPoints { get; set; }
+		public int VipPoints { get; set; }
+
+		/// <summary>The bank offers made to the user.</summary>
+		public List<ProposalData> Proposals { get; } = new List<ProposalData>();
 
 		public VipStatusData VipStatusData { get; } = new VipStatusData();
 

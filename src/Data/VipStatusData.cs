@@ -4,5 +4,8 @@ namespace Data
 	public class VipStatusData
 	{
 		public int Id { get; set; }
+
+		/// <summary>The seconds the VIP status lasts.</summary>
+		public double RemainingTime { get; set; }
 	}
 }

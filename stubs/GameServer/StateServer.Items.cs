@@ -25,7 +25,7 @@ namespace GameServer
 				throw new InvalidOperationException("not enough power");
 			}
 			string type = info.Value<string>("type");
-			if (type != "Resource" && type != "Boost" && type != "SpellPoint" && type != "ExperiencePoint" && (type != "SpeedUp" || body.Value<long>("key") == 0))
+			if (type != "Resource" && type != "Boost" && type != "SpellPoint" && type != "ExperiencePoint" && type != "VipPoints" && (type != "SpeedUp" || body.Value<long>("key") == 0))
 			{
 				throw new InvalidOperationException("can't be used here");
 			}
@@ -62,6 +62,15 @@ namespace GameServer
 				case "SpellPoint":
 					city["hero"]["spellPower"] = city["hero"].Value<long>("spellPower") + info.Value<long>("value");
 					break;
+				case "VipPoints":
+					user["vipPoints"] = user.Value<long>("vipPoints") + info.Value<long>("value");
+					long level = 0;
+					foreach (JToken vipLevel in State["dictionary"]["vipLevels"])
+					{
+						level = vipLevel.Value<long>("points") <= user.Value<long>("vipPoints") ? vipLevel.Value<long>("level") : level;
+					}
+					user["vipLevel"] = level;
+					break;
 				case "ExperiencePoint":
 					city["hero"]["experience"] = city["hero"].Value<long>("experience") + info.Value<long>("value");
 					break;
@@ -70,6 +79,8 @@ namespace GameServer
 			answer["boosts"] = user["boosts"]?.DeepClone() ?? new JArray();
 			answer["buildQueue"] = city["buildQueue"]?.DeepClone() ?? new JArray();
 			answer["hero"] = city["hero"]?.DeepClone();
+			answer["vipPoints"] = user["vipPoints"];
+			answer["vipLevel"] = user["vipLevel"];
 			return answer;
 		}
 

@@ -196,7 +196,7 @@ namespace GameServer
 				case "bank/freeoffertransaction":
 					return FreeOfferTransaction(body);
 				case "bank/buy":
-					return Buy();
+					return Buy(body);
 				case "alliance/info":
 					return AllianceInfo(body);
 				case "alliance/leave":
@@ -262,10 +262,8 @@ namespace GameServer
 
 		private JToken FreeOfferTransaction(JObject body)
 		{
-			long proposalId = Number(body, "proposalId");
-			JObject user = User();
-			JObject proposal = Find(user["proposals"], "proposalId", proposalId) ?? throw new InvalidOperationException("no such proposal");
-			if (!proposal.Value<bool>("free"))
+			JObject proposal = Proposal(body);
+			if (proposal.Value<double>("proposal") != 0)
 			{
 				throw new InvalidOperationException("not free");
 			}
@@ -273,35 +271,47 @@ namespace GameServer
 			{
 				throw new InvalidOperationException("already taken");
 			}
-			proposal["taken"] = true;
-			if (!(user["items"] is JArray items))
-			{
-				items = new JArray();
-				user["items"] = items;
-			}
-			if (proposal["items"] is JArray gained)
-			{
-				foreach (JToken gain in gained)
-				{
-					long itemId = gain.Value<long>("itemId");
-					long count = gain.Value<long>("count");
-					JObject owned = Find(items, "itemId", itemId);
-					if (owned == null)
-					{
-						items.Add(new JObject { ["itemId"] = itemId, ["count"] = count });
-					}
-					else
-					{
-						owned["count"] = owned.Value<long>("count") + count;
-					}
-				}
-			}
-			return new JObject { ["proposalId"] = proposalId, ["items"] = items.DeepClone() };
+			return Credit(proposal);
 		}
 
-		private JToken Buy()
+		/// <summary>A paid offer is credited only with the billing's receipt for its product.</summary>
+		private JToken Buy(JObject body)
 		{
-			throw new InvalidOperationException("payment not completed");
+			JObject proposal = Proposal(body);
+			if (body.Value<string>("receipt") != "receipt:" + proposal.Value<string>("productId"))
+			{
+				throw new InvalidOperationException("payment not completed");
+			}
+			return Credit(proposal);
+		}
+
+		private JObject Proposal(JObject body)
+		{
+			return Find(User()["proposals"], "proposalId", Number(body, "proposalId")) ?? throw new InvalidOperationException("no such proposal");
+		}
+
+		/// <summary>Gives the offer's gold and presents; the offer is taken.</summary>
+		private JToken Credit(JObject proposal)
+		{
+			proposal["taken"] = true;
+			JObject city = CurrentCity();
+			JObject resources = (JObject)city["resources"];
+			resources["gold"] = resources.Value<long>("gold") + proposal.Value<long>("fullMoney");
+			foreach (JToken present in proposal["presents"] ?? new JArray())
+			{
+				if (present.Value<string>("type") == "Item")
+				{
+					AddItem(present.Value<long>("id"), present.Value<long>("value"));
+				}
+				else
+				{
+					string resource = present.Value<string>("resource");
+					resources[resource] = resources.Value<long>(resource) + present.Value<long>("value");
+				}
+			}
+			JObject answer = Items(city);
+			answer["proposalId"] = proposal["proposalId"];
+			return answer;
 		}
 
 		private JToken AllianceInfo(JObject body)

@@ -10,6 +10,11 @@ namespace UnityEngine
 			return Math.Abs(value);
 		}
 
+		public static int CeilToInt(float value)
+		{
+			return (int)Math.Ceiling(value);
+		}
+
 		public static int RoundToInt(float value)
 		{
 			return (int)Math.Round(value, MidpointRounding.ToEven);

@@ -16,6 +16,7 @@ public static class ItemActions
 			case ItemType.Boost:
 			case ItemType.SpellPoint:
 			case ItemType.ExperiencePoint:
+			case ItemType.VipPoints:
 				return true;
 			case ItemType.SpeedUp:
 				return key != 0;

@@ -106,6 +106,20 @@ public class UpPanel : Control
 		Gold = Resource(city, "gold");
 	}
 
+	/// <summary>A tap on the gold: the bank.</summary>
+	public void OpenBank()
+	{
+		PlayerClickSound();
+		MainMenuPanel.Open<BankPanel>();
+	}
+
+	/// <summary>A tap on the VIP: the VIP account.</summary>
+	public void OpenVip()
+	{
+		PlayerClickSound();
+		MainMenuPanel.Open<VipAccountPanel>();
+	}
+
 	/// <summary>A tap on a resource: the resources shop.</summary>
 	public void OpenResourcesShop()
 	{

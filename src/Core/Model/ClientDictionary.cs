@@ -50,8 +50,9 @@ public class ClientDictionary
 		}
 		foreach (JObject level in state["vipLevels"] ?? new JArray())
 		{
-			VipLevels.Add((int)level["level"]);
+			VipLevels[(int)level["level"]] = new VipLevel { Level = (int)level["level"], Points = (int)level["points"] };
 		}
+		ClientSettings = new ClientSettings { MoneyIconPath = (string)settings["moneyIconPath"] };
 	}
 
 	/// <summary>The most spell power a hero holds.</summary>
@@ -59,8 +60,10 @@ public class ClientDictionary
 
 	public Dictionary<int, HeroLevel> HeroLevels { get; } = new Dictionary<int, HeroLevel>();
 
-	/// <summary>The VIP levels there are.</summary>
-	public List<int> VipLevels { get; } = new List<int>();
+	/// <summary>The VIP levels by number.</summary>
+	public Dictionary<int, VipLevel> VipLevels { get; } = new Dictionary<int, VipLevel>();
+
+	public ClientSettings ClientSettings { get; }
 
 	public Dictionary<int, Building> Buildings { get; } = new Dictionary<int, Building>();
 

@@ -29,7 +29,7 @@ public static class DataHelper
 	public static int GetMaxVipLevel()
 	{
 		int max = 0;
-		foreach (int level in CoreBase.Game.Dictionary.VipLevels)
+		foreach (int level in CoreBase.Game.Dictionary.VipLevels.Keys)
 		{
 			max = System.Math.Max(max, level);
 		}

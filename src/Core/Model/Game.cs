@@ -20,10 +20,15 @@ public class Game
 			Id = (long)user["id"],
 			Name = (string)user["name"],
 			Avatar = (string)user["avatar"],
-			VipPoints = (long)user["vipPoints"],
+			VipPoints = (int)user["vipPoints"],
 			Power = (long?)user["power"] ?? 0
 		};
 		User.VipStatusData.Id = (int?)user["vipLevel"] ?? 0;
+		User.VipStatusData.RemainingTime = (double?)user["vipRemainingTime"] ?? 0;
+		foreach (JObject proposal in user["proposals"] ?? new JArray())
+		{
+			User.Proposals.Add(ReadProposal(proposal));
+		}
 		ReadBoosts(user["boosts"] as JArray);
 		foreach (JObject city in state["cities"])
 		{
@@ -140,6 +145,49 @@ public class Game
 		if (removed.Count > 0)
 		{
 			ItemsChanged?.Invoke(UpdateTypes.Remove, removed);
+		}
+	}
+
+	/// <summary>A present as the server sends it.</summary>
+	public static PresentData ReadPresent(JToken present)
+	{
+		return new PresentData { Type = (PresentType)Enum.Parse(typeof(PresentType), (string)present["type"]), Id = (int?)present["id"] ?? 0, Resource = (string)present["resource"], Value = (long)present["value"] };
+	}
+
+	private static ProposalData ReadProposal(JObject proposal)
+	{
+		ProposalData data = new ProposalData
+		{
+			ProposalId = (long)proposal["proposalId"],
+			Type = (ProposalType)Enum.Parse(typeof(ProposalType), (string)proposal["type"]),
+			Proposal = (float)proposal["proposal"],
+			ProductId = (string)proposal["productId"],
+			FullMoney = (long)proposal["fullMoney"],
+			AdditionalPercentage = (float?)proposal["additionalPercentage"] ?? 0,
+			AdditionalMoney = (float?)proposal["additionalMoney"] ?? 0,
+			ImgUrl = (string)proposal["imgUrl"],
+			FinishTime = (long?)proposal["finishTime"] ?? 0,
+			EndTime = UnityEngine.Time.time + ((long?)proposal["finishTime"] ?? 0),
+			Taken = (bool?)proposal["taken"] ?? false
+		};
+		foreach (JProperty title in (proposal["titles"] as JObject ?? new JObject()).Properties())
+		{
+			data.Titles[title.Name] = (string)title.Value;
+		}
+		foreach (JToken present in proposal["presents"] ?? new JArray())
+		{
+			data.Presents.List.Add(ReadPresent(present));
+		}
+		return data;
+	}
+
+	/// <summary>Sets the VIP points and level to what the server sent.</summary>
+	public void ReadVip(JObject answer)
+	{
+		if (answer["vipPoints"] != null)
+		{
+			User.VipPoints = (int)answer["vipPoints"];
+			User.VipStatusData.Id = (int)answer["vipLevel"];
 		}
 	}
 

@@ -1,3 +1,4 @@
+using System;
 using Newtonsoft.Json.Linq;
 
 public class BankService
@@ -9,13 +10,34 @@ public class BankService
 		_server = server;
 	}
 
-	/// <summary>Takes a free offer; the user's items become what the server answers.</summary>
+	/// <summary>Raised with the offer the user took or bought.</summary>
+	public event Action<ProposalData> ProposalTaken;
+
+	/// <summary>Takes a free offer: its gold and presents are credited.</summary>
 	public void FreeOfferTransaction(long proposalId)
 	{
-		JObject answer = _server.Post("bank/freeoffertransaction", new JObject { ["proposalId"] = proposalId });
-		if (answer != null)
+		Read(_server.Post("bank/freeoffertransaction", new JObject { ["proposalId"] = proposalId }));
+	}
+
+	/// <summary>Buys a paid offer through the billing; false with nothing credited when it is not paid.</summary>
+	public bool Buy(ProposalData proposal)
+	{
+		string receipt = null;
+		Billing.Store.Purchase(proposal.ProductId, paid => receipt = paid, failed => CoreBase.LogWarning("Purchase of {0} failed: {1}", proposal.ProductId, failed));
+		return receipt != null && Read(_server.Post("bank/buy", new JObject { ["proposalId"] = proposal.ProposalId, ["receipt"] = receipt }));
+	}
+
+	private bool Read(JObject answer)
+	{
+		if (answer == null)
 		{
-			CoreBase.Game.ReadItems((JArray)answer["items"]);
+			return false;
 		}
+		CoreBase.Game.ReadItems((JArray)answer["items"]);
+		CoreBase.Game.ReadResources((long)answer["cityId"], (JObject)answer["resources"]);
+		ProposalData proposal = CoreBase.Game.User.Proposals.Find(p => p.ProposalId == (long)answer["proposalId"]);
+		proposal.Taken = true;
+		ProposalTaken?.Invoke(proposal);
+		return true;
 	}
 }

@@ -19,9 +19,16 @@ public class ItemService
 	public bool Use(int itemId, long key = 0)
 	{
 		JObject answer = _server.Post("item/use", new JObject { ["itemId"] = itemId, ["key"] = key });
-		if (!Read(answer))
+		if (answer == null)
 		{
 			return false;
+		}
+		int vipLevel = CoreBase.Game.User.VipStatusData.Id;
+		CoreBase.Game.ReadVip(answer);
+		Read(answer);
+		if (CoreBase.Game.User.VipStatusData.Id > vipLevel)
+		{
+			PanelManager.Instance.OpenPanel(IoCSetup.Resolve<VipAccountNewLevelContent>(false));
 		}
 		long cityId = (long)answer["cityId"];
 		CoreBase.Game.ReadBoosts((JArray)answer["boosts"]);

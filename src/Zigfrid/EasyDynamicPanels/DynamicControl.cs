@@ -49,6 +49,12 @@ namespace Zigfrid.EasyDynamicPanels
 		/// <summary>Whether the control's object is bound to it as its data context.</summary>
 		public bool RequireContextBinding { get; set; }
 
+		/// <summary>Its place among its parent's children.</summary>
+		public int IndexInParent
+		{
+			get { return Parent == null ? -1 : Parent.Children.IndexOf(this); }
+		}
+
 		public int Width { get; set; }
 
 		public int Height { get; set; }
@@ -225,6 +231,12 @@ namespace Zigfrid.EasyDynamicPanels
 		protected void SetImage(Property<Texture2D> property, string assetId)
 		{
 			property.SetValue(Resources.Load<Texture2D>(assetId));
+		}
+
+		/// <summary>Shows the image of the asset in the bound property; the asset comes from a bundle or the resources alike.</summary>
+		protected void SetImage(Property<Texture2D> property, string assetId, bool fromBundle)
+		{
+			SetImage(property, assetId);
 		}
 
 		protected virtual void CreateControls()

@@ -12,6 +12,7 @@ namespace Braredex.Vikings.Server.API.Dictionary
 		HeroSkinItem,
 		Resource,
 		Boost,
-		SpeedUp
+		SpeedUp,
+		VipPoints
 	}
 }
