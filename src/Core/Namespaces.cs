@@ -35,3 +35,15 @@ namespace Braredex.Vikings.Server.API.Primitives
 namespace Messages.Responses.Alliance
 {
 }
+
+namespace NGUI.Braredex.Vikings.Scaleform.View
+{
+}
+
+namespace DataBaseController
+{
+}
+
+namespace UI
+{
+}

@@ -32,5 +32,14 @@ namespace Data
 		public List<IncomingMarchData> IncomingMarches { get; } = new List<IncomingMarchData>();
 
 		public HeroData Hero { get; set; }
+
+		/// <summary>The warriors the city holds, by unit.</summary>
+		public Dictionary<Braredex.Vikings.Server.API.Dictionary.UnitId, UnitData> Units { get; } = new Dictionary<Braredex.Vikings.Server.API.Dictionary.UnitId, UnitData>();
+
+		/// <summary>The warriors in training, by queue key.</summary>
+		public Dictionary<string, UnitQueueData> UnitsQueue { get; } = new Dictionary<string, UnitQueueData>();
+
+		/// <summary>The food the city makes an hour.</summary>
+		public long FoodProduction { get; set; }
 	}
 }

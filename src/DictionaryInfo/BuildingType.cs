@@ -15,6 +15,7 @@ namespace DictionaryInfo
 		PalaceWarrior,
 		Jewelry,
 		Watchtower,
-		Market
+		Market,
+		Barracks
 	}
 }

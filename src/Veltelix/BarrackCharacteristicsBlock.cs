@@ -2,10 +2,8 @@ using EZData;
 using NGUI.Braredex.Vikings.Scaleform.View;
 using UnityEngine;
 
-using Data = Braredex.Vikings.Data.Json;
 using Server = Braredex.Vikings.Server.API;
 using Math = System.Math;
-using DictionaryInfo = Braredex.Vikings.DictionaryInfo;
 
 namespace Veltelix
 {

@@ -1,4 +1,4 @@
-using Braredex.Vikings.Data.Json;
+using Data;
 
 namespace Veltelix
 {

@@ -1,3 +1,4 @@
+using Data;
 using EZData;
 
 namespace Veltelix

@@ -1,6 +1,5 @@
 using EZData;
 using UnityEngine;
-using Data = Braredex.Vikings.Data.Json;
 using Server = Braredex.Vikings.Server.API;
 
 namespace Veltelix

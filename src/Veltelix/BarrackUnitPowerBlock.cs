@@ -1,13 +1,12 @@
 using System.Collections.Generic;
 using EZData;
 using UnityEngine;
-using Data = Braredex.Vikings.Data.Json;
-using Server = Braredex.Vikings.Server.API;
-using DictionaryInfo = Braredex.Vikings.DictionaryInfo;
 using UIModel = NGUI.Braredex.Vikings.Scaleform.View;
 
 namespace Veltelix
 {
+    using Server = Braredex.Vikings.Server.API;
+
     /// <summary>
     /// Lists what the unit in "unitId" is strong and weak against, one row per pair, added under
     /// the "Table" child.

@@ -1,4 +1,5 @@
-using Plarium.Vikings.Server.API.Dictionary;
+using Data;
+using Braredex.Vikings.Server.API.Dictionary;
 
 namespace Veltelix
 {

@@ -205,6 +205,12 @@ namespace GameServer
 					return JoinAlliance(body);
 				case "alliance/expel":
 					return Expel(body);
+				case "unit/train":
+					return TrainUnits(body);
+				case "unit/finish":
+					return FinishTraining(body);
+				case "unit/dismiss":
+					return DismissUnits(body);
 				case "item/buy":
 					return BuyItem(body);
 				case "item/use":

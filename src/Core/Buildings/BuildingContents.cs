@@ -15,6 +15,8 @@ public static class BuildingContents
 				return IoCSetup.Resolve<SentinelContent>();
 			case BuildingType.Market:
 				return IoCSetup.Resolve<MarketContent>();
+			case BuildingType.Barracks:
+				return IoCSetup.Resolve<BarrackUnitListContent>();
 			case BuildingType.Academy:
 				return MainMenuPanel.Entry(Language.Researches_Dialog.Window_Name, () => MainMenuPanel.Open<ResearchPanel>());
 			default:

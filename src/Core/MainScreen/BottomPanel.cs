@@ -105,6 +105,19 @@ public class BottomPanel : Control
 		MainMenuPanel.Open<ItemShopPanel>();
 	}
 
+	/// <summary>The barracks of the current city.</summary>
+	public void OpenForcesTraining()
+	{
+		foreach (Data.BuildingData building in CoreBase.Game.User.CurrentCity.Buildings.Values)
+		{
+			if (building.Id == (int)DictionaryInfo.BuildingType.Barracks)
+			{
+				BuildingPanel.Open(building);
+				return;
+			}
+		}
+	}
+
 	public void OpenMenu()
 	{
 		MainMenuPanel.Open<MainMenuPanel>();

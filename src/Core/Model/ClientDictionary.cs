@@ -35,6 +35,43 @@ public class ClientDictionary
 			Avatars.Add((string)avatar);
 		}
 		ReadLevels(state["buildings"], Buildings);
+		foreach (JObject unit in state["units"] ?? new JArray())
+		{
+			Unit data = new Unit
+			{
+				Id = (UnitId)(int)unit["id"],
+				Type = (UnitType)Enum.Parse(typeof(UnitType), (string)unit["type"]),
+				Tier = (UnitTier)((int?)unit["tier"] ?? 0),
+				BuildingId = (int?)unit["buildingId"] ?? 0,
+				Power = (int)unit["power"],
+				Attack = (float)unit["attack"],
+				Defence = (float)unit["defence"],
+				Health = (float?)unit["health"] ?? 0,
+				Upkeep = (int?)unit["upkeep"] ?? 0,
+				Time = (int?)unit["time"] ?? 0,
+				RoundIcon = (string)unit["roundIcon"],
+				Skin = (string)unit["skin"]
+			};
+			foreach (JProperty cost in (unit["resources"] as JObject ?? new JObject()).Properties())
+			{
+				data.Resources[cost.Name] = (long)cost.Value;
+			}
+			foreach (JObject requirement in unit["requirements"] ?? new JArray())
+			{
+				data.Requirements.Add(new Requirement { BuildingId = (int)requirement["buildingId"], Level = (int)requirement["level"] });
+			}
+			Units[data.Id] = data;
+		}
+		foreach (JObject priorities in state["attackPriorities"] ?? new JArray())
+		{
+			AttackPriorities list = new AttackPriorities();
+			foreach (JObject priority in priorities["priorities"])
+			{
+				UnitType against = (UnitType)Enum.Parse(typeof(UnitType), (string)priority["type"]);
+				list.List[against] = new AttackPriority { Type = against, Value = (int)priority["value"] };
+			}
+			AttackPriorities[(UnitType)Enum.Parse(typeof(UnitType), (string)priorities["type"])] = list;
+		}
 		ReadLevels(state["researches"], Researches);
 		foreach (JObject armor in state["armors"] ?? new JArray())
 		{
@@ -66,6 +103,11 @@ public class ClientDictionary
 	public ClientSettings ClientSettings { get; }
 
 	public Dictionary<int, Building> Buildings { get; } = new Dictionary<int, Building>();
+
+	public Dictionary<UnitId, Unit> Units { get; } = new Dictionary<UnitId, Unit>();
+
+	/// <summary>How each kind of unit fares against the others.</summary>
+	public Dictionary<UnitType, AttackPriorities> AttackPriorities { get; } = new Dictionary<UnitType, AttackPriorities>();
 
 	/// <summary>The researches, with their levels as buildings have them.</summary>
 	public Dictionary<int, Building> Researches { get; } = new Dictionary<int, Building>();

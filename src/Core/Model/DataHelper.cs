@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Braredex.Vikings.Server.API.Dictionary;
 using Data;
 using DictionaryInfo;
@@ -23,6 +24,74 @@ public static class DataHelper
 	{
 		Level found;
 		return building.Levels.TryGetValue(level, out found) ? found.Time : 0;
+	}
+
+	/// <summary>What training the count of the unit in the city lacks: requirements not met, resources short (the rate scales the cost).</summary>
+	public static UpgradeCondition GetUpgradeProblems(long cityId, Unit unit, int count, float rate)
+	{
+		CityData city = CoreBase.Game.User.GetCity(cityId);
+		UpgradeCondition condition = new UpgradeCondition();
+		foreach (Requirement requirement in unit.Requirements)
+		{
+			if (!new List<BuildingData>(city.Buildings.Values).Exists(b => b.Id == requirement.BuildingId && b.Level >= requirement.Level))
+			{
+				condition.Requirements.Add(requirement);
+			}
+		}
+		foreach (KeyValuePair<string, long> cost in unit.Resources)
+		{
+			long have;
+			city.Resources.TryGetValue(cost.Key, out have);
+			long need = (long)(cost.Value * count * rate);
+			if (have < need)
+			{
+				condition.Resources[cost.Key] = need - have;
+			}
+		}
+		return condition;
+	}
+
+	/// <summary>Whether the current city makes the food its army eats with the upkeep added.</summary>
+	public static bool CheckUnitResourceGain(int addedUpkeep)
+	{
+		CityData city = CoreBase.Game.User.CurrentCity;
+		long upkeep = addedUpkeep;
+		foreach (UnitData unit in city.Units.Values)
+		{
+			upkeep += (long)unit.Count * CoreBase.Game.Dictionary.Units[unit.Id].Upkeep;
+		}
+		return upkeep <= city.FoodProduction;
+	}
+
+	/// <summary>The warriors of the unit the city holds, or null.</summary>
+	public static UnitData GetUnitById(UnitId unitId, long cityId)
+	{
+		UnitData unit;
+		return CoreBase.Game.User.GetCity(cityId).Units.TryGetValue(unitId, out unit) ? unit : null;
+	}
+
+	/// <summary>The warriors of the unit away on the city's marches.</summary>
+	public static int GetOutOfCityUnitCount(UnitId unitId, long cityId)
+	{
+		int count = 0;
+		foreach (MarchData march in CoreBase.Game.User.GetCity(cityId).Marches)
+		{
+			count += march.IsOut && march.UnitId == (int)unitId ? march.Count : 0;
+		}
+		return count;
+	}
+
+	/// <summary>The city's training of the unit, or null.</summary>
+	public static UnitQueueData GetUnitQueueData(long cityId, UnitId unitId)
+	{
+		foreach (UnitQueueData work in CoreBase.Game.User.GetCity(cityId).UnitsQueue.Values)
+		{
+			if (work.Id == unitId)
+			{
+				return work;
+			}
+		}
+		return null;
 	}
 
 	/// <summary>The highest VIP level there is.</summary>

@@ -61,6 +61,14 @@ public class PanelManager : MonoBehaviour
 		top.Clean();
 	}
 
+	/// <summary>Opens the unit's picture over the whole screen.</summary>
+	public static void OpenFullScreenImagePanel(long cityId, Braredex.Vikings.Server.API.Dictionary.UnitId unitId)
+	{
+		PanelData data = new PanelData { CityId = cityId };
+		data.Set("unitId", unitId);
+		Instance.OpenPanel(IoCSetup.Resolve<UnitFullScreenBlock>(CoreBase.Game.Dictionary.Units[unitId].Skin), data);
+	}
+
 	/// <summary>Closes the panel, wherever it stands among the open ones.</summary>
 	public void Close(DynamicControl panel)
 	{

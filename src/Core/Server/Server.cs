@@ -24,6 +24,7 @@ public class Server
 		Bank = new BankService(this);
 		Building = new BuildingService(this);
 		Item = new ItemService(this);
+		Unit = new UnitService(this);
 		Recovery = new RecoveryService(this);
 	}
 
@@ -36,6 +37,8 @@ public class Server
 	public BuildingService Building { get; }
 
 	public ItemService Item { get; }
+
+	public UnitService Unit { get; }
 
 	public RecoveryService Recovery { get; }
 

@@ -156,6 +156,16 @@ namespace Zigfrid.EasyDynamicPanels
 			return AddChild(control, _children.IndexOf(before));
 		}
 
+		/// <summary>Takes the children off the screen and off this control.</summary>
+		public void CleanChilds()
+		{
+			foreach (DynamicControl child in _children.ToArray())
+			{
+				RemoveChild(child);
+				child.Clean();
+			}
+		}
+
 		/// <summary>Takes the child off this control; its object leaves this one's.</summary>
 		public void RemoveChild(DynamicControl control)
 		{
@@ -231,6 +241,12 @@ namespace Zigfrid.EasyDynamicPanels
 		protected void SetImage(Property<Texture2D> property, string assetId)
 		{
 			property.SetValue(Resources.Load<Texture2D>(assetId));
+		}
+
+		/// <summary>Shows the sprite of the asset in the bound property; the asset comes from a bundle or the resources alike.</summary>
+		protected void SetImage(Property<Sprite> property, string assetId, bool fromBundle)
+		{
+			property.SetValue(Resources.Load<Sprite>(assetId));
 		}
 
 		/// <summary>Shows the image of the asset in the bound property; the asset comes from a bundle or the resources alike.</summary>

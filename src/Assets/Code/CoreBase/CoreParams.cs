@@ -21,11 +21,15 @@ namespace Assets.Code.CoreBase
 				}
 			}
 			LowMemoryConfig = Array.IndexOf(arguments, "-lowmemory") >= 0;
+			SupportOpenGL3 = Array.IndexOf(arguments, "-opengl3") >= 0;
 		}
 
 		public string ServerUrl { get; }
 
 		/// <summary>Set by -lowmemory: keep fewer assets and controls loaded.</summary>
 		public bool LowMemoryConfig { get; }
+
+		/// <summary>Set by -opengl3: the device draws the full-colour models.</summary>
+		public bool SupportOpenGL3 { get; }
 	}
 }

@@ -1,0 +1,5 @@
+/// <summary>How large the skin makes an army block.</summary>
+public interface IArmyBaseBlockHelper
+{
+	Point GetPreferableSize(ArmyBaseBlock block);
+}
