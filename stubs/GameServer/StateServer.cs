@@ -211,6 +211,8 @@ namespace GameServer
 					return FinishTraining(body);
 				case "unit/dismiss":
 					return DismissUnits(body);
+				case "task/takeaward":
+					return TakeTaskAward(body);
 				case "item/buy":
 					return BuyItem(body);
 				case "item/use":
@@ -291,19 +293,11 @@ namespace GameServer
 			return Credit(proposal);
 		}
 
-		private JObject Proposal(JObject body)
+		/// <summary>Gives the presents: items to the user, resources to the city.</summary>
+		private void CreditPresents(JObject city, JToken presents)
 		{
-			return Find(User()["proposals"], "proposalId", Number(body, "proposalId")) ?? throw new InvalidOperationException("no such proposal");
-		}
-
-		/// <summary>Gives the offer's gold and presents; the offer is taken.</summary>
-		private JToken Credit(JObject proposal)
-		{
-			proposal["taken"] = true;
-			JObject city = CurrentCity();
 			JObject resources = (JObject)city["resources"];
-			resources["gold"] = resources.Value<long>("gold") + proposal.Value<long>("fullMoney");
-			foreach (JToken present in proposal["presents"] ?? new JArray())
+			foreach (JToken present in presents ?? new JArray())
 			{
 				if (present.Value<string>("type") == "Item")
 				{
@@ -315,6 +309,20 @@ namespace GameServer
 					resources[resource] = resources.Value<long>(resource) + present.Value<long>("value");
 				}
 			}
+		}
+
+		private JObject Proposal(JObject body)
+		{
+			return Find(User()["proposals"], "proposalId", Number(body, "proposalId")) ?? throw new InvalidOperationException("no such proposal");
+		}
+
+		/// <summary>Gives the offer's gold and presents; the offer is taken.</summary>
+		private JToken Credit(JObject proposal)
+		{
+			proposal["taken"] = true;
+			JObject city = CurrentCity();
+			city["resources"]["gold"] = city["resources"].Value<long>("gold") + proposal.Value<long>("fullMoney");
+			CreditPresents(city, proposal["presents"]);
 			JObject answer = Items(city);
 			answer["proposalId"] = proposal["proposalId"];
 			return answer;

@@ -262,6 +262,11 @@ public static class Language
 		get { return Table<XPlaceOfPower_Title_Dialog>(); }
 	}
 
+	public static XQuests_Dialog Quests_Dialog
+	{
+		get { return Table<XQuests_Dialog>(); }
+	}
+
 	public static XRanking_Dialog Ranking_Dialog
 	{
 		get { return Table<XRanking_Dialog>(); }
@@ -315,6 +320,11 @@ public static class Language
 	public static XStronghold_Statistics_Miscellaneous_Screen Stronghold_Statistics_Miscellaneous_Screen
 	{
 		get { return Table<XStronghold_Statistics_Miscellaneous_Screen>(); }
+	}
+
+	public static XTasks Tasks
+	{
+		get { return Table<XTasks>(); }
 	}
 
 	public static XTasks_Dialog Tasks_Dialog

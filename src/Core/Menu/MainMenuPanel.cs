@@ -26,6 +26,7 @@ public class MainMenuPanel : DialogControl
 		background.AddChild(Entry(Language.Menu_Dialog.ChangePlayerName, () => Open<ChangePlayerNamePanel>()));
 		background.AddChild(Entry(Language.Menu_Dialog.ChangeTownName, () => Open<ChangeTownNamePanel>()));
 		background.AddChild(Entry(Language.Common.ChangeIcon, () => Open<ChangePlayerAvatarPanel>()));
+		background.AddChild(Entry(Language.Menu_Dialog.Tasks, () => Open<QuestListPanel>()));
 	}
 
 	protected virtual DynamicControl CreateBackground()

@@ -13,6 +13,7 @@ public class Game
 		UnitsManager = new UnitsManager(this);
 		AllianceManager = new AllianceManager();
 		KingdomManager = new KingdomManager();
+		TaskManager = new TaskManager(this);
 		Dictionary = new ClientDictionary((JObject)state["dictionary"]);
 		JObject user = (JObject)state["user"];
 		User = new UserData
@@ -64,6 +65,7 @@ public class Game
 		MinClientVersion = (string)server["minClientVersion"];
 		FacebookManager = new FacebookManager();
 		KingdomManager.ReadKingdoms(state["kingdoms"] as JArray);
+		TaskManager.Read(user["tasks"] as JArray);
 	}
 
 	/// <summary>Raised with the ids of the items whose counts changed: Add where the user has some, Remove where none.</summary>
@@ -94,6 +96,8 @@ public class Game
 	public AllianceManager AllianceManager { get; }
 
 	public KingdomManager KingdomManager { get; }
+
+	public TaskManager TaskManager { get; }
 
 	public static AllianceData ReadAlliance(JObject alliance)
 	{

@@ -25,6 +25,7 @@ public class Server
 		Building = new BuildingService(this);
 		Item = new ItemService(this);
 		Unit = new UnitService(this);
+		Quest = new QuestService(this);
 		Recovery = new RecoveryService(this);
 	}
 
@@ -39,6 +40,8 @@ public class Server
 	public ItemService Item { get; }
 
 	public UnitService Unit { get; }
+
+	public QuestService Quest { get; }
 
 	public RecoveryService Recovery { get; }
 

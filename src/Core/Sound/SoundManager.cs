@@ -65,6 +65,12 @@ public class SoundManager : MonoBehaviour
 	}
 
 	/// <summary>Plays the sound of the name from the folder under the sounds.</summary>
+	public void PlaySoundByName(string name, bool fadeInOut, string folder)
+	{
+		PlaySound(PATH_SOUNDS + folder + name + FORMAT_MP3, fadeInOut);
+	}
+
+	/// <summary>Plays the sound of the name from the folder under the sounds.</summary>
 	public void PlaySoundByName(string name, string folder)
 	{
 		PlaySound(PATH_SOUNDS + folder + name + FORMAT_MP3);

@@ -55,6 +55,16 @@ namespace Zigfrid.EasyDynamicPanels
 			get { return Parent == null ? -1 : Parent.Children.IndexOf(this); }
 		}
 
+		/// <summary>The child after this one in its parent, or null.</summary>
+		public DynamicControl NextSibling
+		{
+			get
+			{
+				int index = IndexInParent;
+				return index < 0 || index + 1 >= Parent.Children.Count ? null : Parent.Children[index + 1];
+			}
+		}
+
 		public int Width { get; set; }
 
 		public int Height { get; set; }
@@ -154,6 +164,19 @@ namespace Zigfrid.EasyDynamicPanels
 		public DynamicControl AddChild(DynamicControl control, DynamicControl before)
 		{
 			return AddChild(control, _children.IndexOf(before));
+		}
+
+		/// <summary>The nearest control of the type this one stands in, or null.</summary>
+		public T FindParent<T>() where T : class
+		{
+			for (DynamicControl parent = Parent; parent != null; parent = parent.Parent)
+			{
+				if (parent is T found)
+				{
+					return found;
+				}
+			}
+			return null;
 		}
 
 		/// <summary>Takes the children off the screen and off this control.</summary>

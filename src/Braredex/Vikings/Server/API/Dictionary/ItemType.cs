@@ -13,6 +13,7 @@ namespace Braredex.Vikings.Server.API.Dictionary
 		Resource,
 		Boost,
 		SpeedUp,
-		VipPoints
+		VipPoints,
+		RefreshTasks
 	}
 }

@@ -1,0 +1,12 @@
+/// <summary>What a quest asks for; its icon and caption follow it.</summary>
+public enum QuestCategory
+{
+	Battle,
+	Construct,
+	Craft,
+	Other,
+	Production,
+	Research,
+	Train,
+	Undefined
+}
