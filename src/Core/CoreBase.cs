@@ -56,7 +56,6 @@ public class CoreBase : MonoBehaviour
 		}
 		Game.ResourcesChanged += Ngui.gui.UpPanel.Init;
 		Game.BuildingManager.StartWorks();
-		Game.UnitsManager.StartTrainings();
 		LanguageInitializer.LanguageChanged += Ngui.gui.BottomPanel.Init;
 		yield return Ngui.gui.Init();
 		ViewSwitcher switcher = CreateViews();

@@ -39,6 +39,12 @@ namespace Data
 		/// <summary>The warriors in training, by queue key.</summary>
 		public Dictionary<string, UnitQueueData> UnitsQueue { get; } = new Dictionary<string, UnitQueueData>();
 
+		/// <summary>The wounded warriors the hospital holds, by unit.</summary>
+		public Dictionary<Braredex.Vikings.Server.API.Dictionary.UnitId, UnitData> Wounded { get; } = new Dictionary<Braredex.Vikings.Server.API.Dictionary.UnitId, UnitData>();
+
+		/// <summary>The dead warriors that can be brought back, by unit.</summary>
+		public Dictionary<Braredex.Vikings.Server.API.Dictionary.UnitId, UnitData> Dead { get; } = new Dictionary<Braredex.Vikings.Server.API.Dictionary.UnitId, UnitData>();
+
 		/// <summary>The food the city makes an hour.</summary>
 		public long FoodProduction { get; set; }
 	}

@@ -8,5 +8,8 @@ namespace Data
 		public int UnitId { get; set; }
 
 		public int Count { get; set; }
+
+		/// <summary>The game time the warriors are healed at.</summary>
+		public float EndTime { get; set; }
 	}
 }

@@ -16,6 +16,7 @@ namespace DictionaryInfo
 		Jewelry,
 		Watchtower,
 		Market,
-		Barracks
+		Barracks,
+		Hospital
 	}
 }

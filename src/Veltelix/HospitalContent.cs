@@ -1,6 +1,5 @@
 using ControlData = global::Zigfrid.EasyDynamicPanels.ControlData;
 using DynamicControl = global::Zigfrid.EasyDynamicPanels.DynamicControl;
-using IoCSetup = global::IoCSetup;
 using Point = global::Zigfrid.EasyDynamicPanels.Point;
 
 namespace Veltelix

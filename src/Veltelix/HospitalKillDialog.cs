@@ -30,7 +30,7 @@ namespace Veltelix
             base.CreateControls();
 
             _sizeControl = new AggregativeCompactDialog();
-            Plarium.Vikings.Server.API.Dictionary.UnitId unitId = Data.Get<Plarium.Vikings.Server.API.Dictionary.UnitId>("unitId");
+            Braredex.Vikings.Server.API.Dictionary.UnitId unitId = Data.Get<Braredex.Vikings.Server.API.Dictionary.UnitId>("unitId");
             int count = Data.Get<int>("count");
 
             var caption = new DialogCaptionControl(Language.Lazaret_Dialog.GetRidCaption, null);

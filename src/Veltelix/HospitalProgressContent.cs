@@ -1,4 +1,3 @@
-using UIAtlasHelper = global::UIAtlasHelper;
 using ControlData = global::Zigfrid.EasyDynamicPanels.ControlData;
 
 namespace Veltelix

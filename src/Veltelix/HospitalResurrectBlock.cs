@@ -1,9 +1,5 @@
 using UnityEngine;
 using EZData;
-using UILabel = global::UILabel;
-using UISprite = global::UISprite;
-using Language = global::Language;
-using IoCSetup = global::IoCSetup;
 using ControlData = global::Zigfrid.EasyDynamicPanels.ControlData;
 
 namespace Veltelix

@@ -1,12 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Data = global::Data;
-using PanelManager = global::PanelManager;
-using Language = global::Language;
-using Server = global::Server;
-using CoreBase = global::CoreBase;
-using SoundManager = global::SoundManager;
-using AlertDialog = global::AlertDialog;
 using ControlData = global::Zigfrid.EasyDynamicPanels.ControlData;
 
 namespace Veltelix

@@ -1,12 +1,6 @@
 using UnityEngine;
-using ClientDictionary = global::ClientDictionary;
-using DictionaryInfo = global::DictionaryInfo;
-using Language = global::Language;
-using Helper = global::Helper;
-using UIAtlasHelper = global::UIAtlasHelper;
-using UIFont = global::UIFont;
 using EZData;
-using Plarium.Vikings.Server.API.Dictionary;
+using Braredex.Vikings.Server.API.Dictionary;
 using ControlData = global::Zigfrid.EasyDynamicPanels.ControlData;
 
 namespace Veltelix

@@ -1,6 +1,4 @@
-using DictionaryInfo = global::DictionaryInfo;
-using IoCSetup = global::IoCSetup;
-using Plarium.Vikings.Server.API.Dictionary;
+using Braredex.Vikings.Server.API.Dictionary;
 using ControlData = global::Zigfrid.EasyDynamicPanels.ControlData;
 
 namespace Veltelix

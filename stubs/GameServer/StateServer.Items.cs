@@ -56,7 +56,7 @@ namespace GameServer
 					boosts.Add(new JObject { ["type"] = info["boostType"], ["time"] = info["time"] });
 					break;
 				case "SpeedUp":
-					JObject work = Find(city["buildQueue"], "key", Number(body, "key")) ?? throw new InvalidOperationException("no such work");
+					JObject work = Find(city[body.Value<string>("queue") == "recovery" ? "recoveryQueue" : "buildQueue"], "key", Number(body, "key")) ?? throw new InvalidOperationException("no such work");
 					work["time"] = Math.Max(0, work.Value<long>("time") - info.Value<long>("value"));
 					break;
 				case "SpellPoint":
@@ -79,6 +79,7 @@ namespace GameServer
 			answer["boosts"] = user["boosts"]?.DeepClone() ?? new JArray();
 			answer["buildQueue"] = city["buildQueue"]?.DeepClone() ?? new JArray();
 			answer["hero"] = city["hero"]?.DeepClone();
+			answer["recoveryQueue"] = city["recoveryQueue"]?.DeepClone() ?? new JArray();
 			answer["vipPoints"] = user["vipPoints"];
 			answer["vipLevel"] = user["vipLevel"];
 			return answer;

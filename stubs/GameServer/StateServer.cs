@@ -213,6 +213,14 @@ namespace GameServer
 					return DismissUnits(body);
 				case "task/takeaward":
 					return TakeTaskAward(body);
+				case "recovery/heal":
+					return Heal(body);
+				case "recovery/finish":
+					return FinishRecovery(body);
+				case "recovery/resurrect":
+					return Resurrect(body);
+				case "recovery/dismiss":
+					return DismissWounded(body);
 				case "item/buy":
 					return BuyItem(body);
 				case "item/use":
@@ -264,8 +272,11 @@ namespace GameServer
 			long queueKey = Number(body, "queueKey");
 			JObject city = Find(State["cities"], "id", cityId) ?? throw new InvalidOperationException("no such city");
 			JObject entry = Find(city["recoveryQueue"], "key", queueKey) ?? throw new InvalidOperationException("no such recovery entry");
+			AddTo(city, "wounded", entry.Value<long>("unitId"), entry.Value<long>("count"));
 			entry.Remove();
-			return new JObject { ["cityId"] = cityId, ["queueKey"] = queueKey };
+			JObject answer = Hospital(city);
+			answer["queueKey"] = queueKey;
+			return answer;
 		}
 
 		private JToken FreeOfferTransaction(JObject body)

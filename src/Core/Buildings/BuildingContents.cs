@@ -17,6 +17,11 @@ public static class BuildingContents
 				return IoCSetup.Resolve<MarketContent>();
 			case BuildingType.Barracks:
 				return IoCSetup.Resolve<BarrackUnitListContent>();
+			case BuildingType.Hospital:
+				DynamicControl hospital = new DynamicControl("HospitalTabs") { RequireContextBinding = false };
+				hospital.AddChild(IoCSetup.Resolve<HospitalContent>());
+				hospital.AddChild(IoCSetup.Resolve<HospitalContentResurrection>());
+				return hospital;
 			case BuildingType.Academy:
 				return MainMenuPanel.Entry(Language.Researches_Dialog.Window_Name, () => MainMenuPanel.Open<ResearchPanel>());
 			default:

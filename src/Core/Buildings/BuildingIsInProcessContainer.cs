@@ -40,7 +40,9 @@ public class BuildingIsInProcessContainer : DynamicControl
 	/// <summary>Opens the speed-ups of the work.</summary>
 	public void SpeedUp()
 	{
-		PanelManager.Instance.OpenPanel(IoCSetup.Resolve<SpeedupPanel>(), Data);
+		PanelData data = new PanelData { CityId = Data.CityId };
+		data.Set("buildingData", Data.Get<Data.BuildingData>("buildingData"));
+		PanelManager.Instance.OpenPanel(IoCSetup.Resolve<SpeedupPanel>(), data);
 	}
 
 	public override void Clean()

@@ -23,8 +23,11 @@ public class GameItem : DynamicControl
 	/// <summary>The item shown; set before the control is added.</summary>
 	public Item Item { get; set; }
 
-	/// <summary>The building whose work a speed-up cuts.</summary>
+	/// <summary>The work a speed-up cuts: its key in its queue.</summary>
 	public long WorkKey { get; set; }
+
+	/// <summary>The queue of the work: build or recovery.</summary>
+	public string WorkQueue { get; set; } = "build";
 
 	public Property<string> NameProperty
 	{
@@ -89,7 +92,7 @@ public class GameItem : DynamicControl
 
 	public void Use()
 	{
-		ItemActions.Use(Item, WorkKey);
+		ItemActions.Use(Item, WorkKey, WorkQueue);
 	}
 
 	public override void Clean()

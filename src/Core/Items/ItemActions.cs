@@ -26,7 +26,7 @@ public static class ItemActions
 	}
 
 	/// <summary>Uses the item; a speed-up cuts the work of the building's key.</summary>
-	public static void Use(Item item, long key = 0)
+	public static void Use(Item item, long key = 0, string queue = "build")
 	{
 		if (!IsUsable(item, key))
 		{
@@ -54,7 +54,7 @@ public static class ItemActions
 			}
 			else
 			{
-				CoreBase.Server.Item.Use(item.Id, key);
+				CoreBase.Server.Item.Use(item.Id, key, queue);
 			}
 		});
 	}

@@ -1,4 +1,3 @@
-using Data;
 using EZData;
 
 /// <summary>
@@ -13,12 +12,11 @@ public class SpeedupBlock : DynamicControl
 	private readonly Property<int> _privateProgressWidthProperty = new Property<int>();
 	private readonly Property<int> _privateProgressPositionProperty = new Property<int>();
 
-	public SpeedupBlock(BuildingData building)
+	public SpeedupBlock(string caption, float endTime)
 		: base("SpeedupBlock")
 	{
-		WorkData work = CoreBase.Game.User.GetCity(building.CityId).BuildQueue.Find(w => w.Key == building.Key);
-		Caption = building.Level == 0 ? Language.SpeedUpProcess_Dialog.ConstructionOfBuildingInProgress : Language.SpeedUpProcess_Dialog.BuildingIsImprovedUpToLevel;
-		TimeLeft = work == null ? "" : Helper.SecondsToString(work.EndTime - UnityEngine.Time.time);
+		Caption = caption;
+		TimeLeft = Helper.SecondsToString(endTime - UnityEngine.Time.time);
 		bool boost = CoreBase.Game.User.Boosts.Count > 0;
 		TimerPosition = boost ? Veltelix.SpeedupBlockConst.TimerPositionBoostEnabled : Veltelix.SpeedupBlockConst.TimerPositionBoostDisabled;
 		ProgressWidth = boost ? Veltelix.SpeedupBlockConst.ProgressWidthBoostEnabled : Veltelix.SpeedupBlockConst.ProgressWidthBoostDisabled;

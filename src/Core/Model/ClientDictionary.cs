@@ -81,6 +81,8 @@ public class ClientDictionary
 		SecondBuilderPrice = (long?)settings["secondBuilderPrice"] ?? 0;
 		SecondResearcherPrice = (long?)settings["secondResearcherPrice"] ?? 0;
 		MaxSpellPower = (long?)settings["maxSpellPower"] ?? 0;
+		HealRate = (double?)settings["healRate"] ?? 1;
+		ResurrectGold = (long?)settings["resurrectGold"] ?? 0;
 		foreach (JObject level in state["heroLevels"] ?? new JArray())
 		{
 			HeroLevels[(int)level["level"]] = new HeroLevel { Level = (int)level["level"], Xp = (long)level["experience"] };
@@ -91,6 +93,12 @@ public class ClientDictionary
 		}
 		ClientSettings = new ClientSettings { MoneyIconPath = (string)settings["moneyIconPath"] };
 	}
+
+	/// <summary>The part of a warrior's cost that healing it costs.</summary>
+	public double HealRate { get; }
+
+	/// <summary>The gold bringing a dead warrior back costs.</summary>
+	public long ResurrectGold { get; }
 
 	/// <summary>The most spell power a hero holds.</summary>
 	public long MaxSpellPower { get; }

@@ -285,10 +285,7 @@ public class Game
 		ReadHero(city, state["hero"] as JObject);
 		city.FoodProduction = (long?)state["production"]?["food"] ?? 0;
 		UnitsManager.Read(city, state);
-		foreach (JObject recovery in state["recoveryQueue"] ?? new JArray())
-		{
-			city.RecoveryQueue.Add(new RecoveryData { Key = (long)recovery["key"], UnitId = (int)recovery["unitId"], Count = (int)recovery["count"] });
-		}
+		UnitsManager.ReadHospital(city, state);
 		return city;
 	}
 }

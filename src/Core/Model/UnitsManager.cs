@@ -1,6 +1,7 @@
 using System;
 using Braredex.Vikings.Server.API.Dictionary;
 using Data;
+using System.Collections.Generic;
 using Newtonsoft.Json.Linq;
 
 /// <summary>The units of the user's cities and their recovery queues.</summary>
@@ -13,7 +14,8 @@ public class UnitsManager
 		_game = game;
 	}
 
-	public event Action RecoveryQueueChanged;
+	/// <summary>Raised with the city and the keys of the recovery entries added or taken off.</summary>
+	public event Action<UpdateTypes, int, List<string>> RecoveryQueueChanged;
 
 	/// <summary>Raised when a city's warriors or their training change.</summary>
 	public event Action UnitsChanged;
@@ -47,26 +49,65 @@ public class UnitsManager
 		UnitsChanged?.Invoke();
 	}
 
-	/// <summary>Awaits the ends of the trainings the login answer gave.</summary>
-	public void StartTrainings()
+	/// <summary>Sets the city's wounded, dead and recovery queue to what the server sent; a new entry's end is awaited.</summary>
+	public void ReadHospital(CityData city, JToken state)
 	{
-		foreach (CityData city in _game.User.Cities)
+		ReadList(city.Wounded, state["wounded"]);
+		ReadList(city.Dead, state["dead"]);
+		List<RecoveryData> before = new List<RecoveryData>(city.RecoveryQueue);
+		city.RecoveryQueue.Clear();
+		List<string> added = new List<string>();
+		foreach (JObject entry in state["recoveryQueue"] ?? new JArray())
 		{
-			foreach (UnitQueueData work in city.UnitsQueue.Values)
+			RecoveryData data = new RecoveryData { Key = (long)entry["key"], UnitId = (int)entry["unitId"], Count = (int)entry["count"], EndTime = UnityEngine.Time.time + (int)entry["time"] };
+			RecoveryData was = before.Find(r => r.Key == data.Key);
+			city.RecoveryQueue.Add(data);
+			if (was == null || data.EndTime < was.EndTime)
 			{
-				long cityId = city.Id;
-				Helper.Wait(work.EndTime - UnityEngine.Time.time, () => CoreBase.Server.Unit.Finish(cityId, work.Key));
+				added.Add(data.Key.ToString());
+				AwaitRecovery(city, data);
 			}
+			else
+			{
+				data.EndTime = was.EndTime;
+			}
+		}
+		List<string> removed = before.FindAll(r => !city.RecoveryQueue.Exists(n => n.Key == r.Key)).ConvertAll(r => r.Key.ToString());
+		if (added.Count > 0)
+		{
+			RecoveryQueueChanged?.Invoke(UpdateTypes.Add, (int)city.Id, added);
+		}
+		if (removed.Count > 0)
+		{
+			RecoveryQueueChanged?.Invoke(UpdateTypes.Remove, (int)city.Id, removed);
+		}
+		UnitsChanged?.Invoke();
+	}
+
+	private static void ReadList(Dictionary<UnitId, UnitData> read, JToken units)
+	{
+		read.Clear();
+		foreach (JObject unit in units ?? new JArray())
+		{
+			UnitData data = new UnitData { Id = (UnitId)(int)unit["unitId"], Count = (int)unit["count"] };
+			read[data.Id] = data;
 		}
 	}
 
-	/// <summary>Takes an entry the server cancelled out of its city's recovery queue.</summary>
-	public void RemoveRecovery(long cityId, long queueKey)
+	/// <summary>Ends the recovery at its end time, unless a speed-up ended it sooner.</summary>
+	private static void AwaitRecovery(CityData city, RecoveryData entry)
 	{
-		CityData city = _game.User.GetCity(cityId);
-		if (city != null && city.RecoveryQueue.RemoveAll(r => r.Key == queueKey) > 0)
+		if (!CoreBase.Instance)
 		{
-			RecoveryQueueChanged?.Invoke();
+			return;
 		}
+		Helper.Wait(entry.EndTime - UnityEngine.Time.time, () =>
+		{
+			RecoveryData current = city.RecoveryQueue.Find(r => r.Key == entry.Key);
+			if (current != null && current.EndTime <= entry.EndTime)
+			{
+				CoreBase.Server.Recovery.Finish(city.Id, entry.Key);
+			}
+		});
 	}
 }

@@ -5,4 +5,7 @@ public class PanelData : ControlData
 {
 	/// <summary>The city the panel is about.</summary>
 	public long CityId { get; set; }
+
+	/// <summary>The entry of a queue the panel is about.</summary>
+	public long QueueKey { get; set; }
 }

@@ -69,6 +69,14 @@ public class PanelManager : MonoBehaviour
 		Instance.OpenPanel(IoCSetup.Resolve<UnitFullScreenBlock>(CoreBase.Game.Dictionary.Units[unitId].Skin), data);
 	}
 
+	/// <summary>Opens the speed-ups of the city's recovery entry; closing them calls the handler.</summary>
+	public static void ShowHospitalSpeedup(long cityId, long queueKey, EmptyHandler closed)
+	{
+		PanelData data = new PanelData { CityId = cityId, QueueKey = queueKey };
+		data.Set("closed", closed);
+		Instance.OpenPanel(IoCSetup.Resolve<SpeedupPanel>(), data);
+	}
+
 	/// <summary>Closes the panel, wherever it stands among the open ones.</summary>
 	public void Close(DynamicControl panel)
 	{

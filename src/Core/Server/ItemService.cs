@@ -15,10 +15,10 @@ public class ItemService
 		return Read(_server.Post("item/buy", new JObject { ["itemId"] = itemId }));
 	}
 
-	/// <summary>Uses one of the item: its resources, boost or hero points; a speed-up cuts the work of the building's key.</summary>
-	public bool Use(int itemId, long key = 0)
+	/// <summary>Uses one of the item: its resources, boost or hero points; a speed-up cuts the work of the key in the queue (build or recovery).</summary>
+	public bool Use(int itemId, long key = 0, string queue = "build")
 	{
-		JObject answer = _server.Post("item/use", new JObject { ["itemId"] = itemId, ["key"] = key });
+		JObject answer = _server.Post("item/use", new JObject { ["itemId"] = itemId, ["key"] = key, ["queue"] = queue });
 		if (answer == null)
 		{
 			return false;
@@ -34,6 +34,7 @@ public class ItemService
 		CoreBase.Game.ReadBoosts((JArray)answer["boosts"]);
 		CoreBase.Game.ReadHero(CoreBase.Game.User.GetCity(cityId), answer["hero"] as JObject);
 		CoreBase.Game.BuildingManager.ReadBuildQueue(cityId, (JArray)answer["buildQueue"]);
+		CoreBase.Game.UnitsManager.ReadHospital(CoreBase.Game.User.GetCity(cityId), answer);
 		return true;
 	}
 

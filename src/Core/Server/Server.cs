@@ -29,6 +29,9 @@ public class Server
 		Recovery = new RecoveryService(this);
 	}
 
+	/// <summary>Tells who waits on the server as requests start and end.</summary>
+	public static BasePlugin BasePlugin { get; } = new BasePlugin();
+
 	public AccountService Account { get; }
 
 	public AllianceService Alliance { get; }
@@ -56,6 +59,14 @@ public class Server
 	/// logged and the connection error dialog shown.
 	/// </summary>
 	public JObject Post(string path, JObject body)
+	{
+		BasePlugin.Raise(path, CommandWaitingType.Start, 0);
+		JObject answer = Send(path, body);
+		BasePlugin.Raise(path, CommandWaitingType.End, answer == null ? 1 : 0);
+		return answer;
+	}
+
+	private JObject Send(string path, JObject body)
 	{
 		try
 		{

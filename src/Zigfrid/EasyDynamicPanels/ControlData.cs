@@ -12,6 +12,11 @@ namespace Zigfrid.EasyDynamicPanels
 			_values[key] = value;
 		}
 
+		public void Remove(string key)
+		{
+			_values.Remove(key);
+		}
+
 		/// <summary>The value under the key, or T's default when there is none.</summary>
 		public T Get<T>(string key)
 		{

@@ -7,6 +7,7 @@ namespace Braredex.Vikings.Server.API.Dictionary
 		Tier1,
 		Tier2,
 		Tier3,
-		Tier4
+		Tier4,
+		Common
 	}
 }
