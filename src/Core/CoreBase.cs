@@ -66,6 +66,7 @@ public class CoreBase : MonoBehaviour
 			yield return null;
 		}
 		Ngui.gui.LoadScreenPanel.Visible = false;
+		Game.BonusManager.OpenDue();
 	}
 
 	/// <summary>The view switcher and its views: the city built from the model, the world, the kingdoms.</summary>

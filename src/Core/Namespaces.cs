@@ -47,3 +47,7 @@ namespace DataBaseController
 namespace UI
 {
 }
+
+namespace DialogGUIParameters
+{
+}

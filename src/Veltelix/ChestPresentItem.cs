@@ -1,3 +1,4 @@
+using Braredex.Vikings.Server.API.Dictionary;
 using UnityEngine;
 using EZData;
 
@@ -56,7 +57,7 @@ namespace Veltelix
 			// item keeps no stale image.
 			switch (_presentData.Type) 
 			{
-				case Plarium.Vikings.Server.API.Dictionary.PresentType.Item:
+				case Braredex.Vikings.Server.API.Dictionary.PresentType.Item:
 					// Resource path ends with the material class as a number.
 					SetImageFromResource(MaterialRarityTextureProperty, "materialClassBackground/material_background" + (int) _presentData.MaterialClassType, false, false);
 					break;

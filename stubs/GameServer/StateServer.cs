@@ -221,6 +221,12 @@ namespace GameServer
 					return Resurrect(body);
 				case "recovery/dismiss":
 					return DismissWounded(body);
+				case "bonus/takedailybonus":
+					return TakeDailyBonus();
+				case "bonus/openchest":
+					return OpenChest(body);
+				case "bonus/takequestbonus":
+					return TakeQuestBonus(body);
 				case "item/buy":
 					return BuyItem(body);
 				case "item/use":

@@ -10,7 +10,7 @@ public static class GUIObjectRenderer
 	}
 
 	/// <summary>Hides the model shown, unless it is the one given to keep.</summary>
-	public static void Hide(GUIObjectType keep)
+	public static void Hide(GUIObjectType keep = GUIObjectType.None)
 	{
 		if (Shown != keep)
 		{

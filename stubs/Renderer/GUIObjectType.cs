@@ -12,5 +12,9 @@ public enum GUIObjectType
 	HardUnitWide,
 	HardUnitWideSelectiveColor,
 	ArmoredUnitWide,
-	ArmoredUnitWideSelectiveColor
+	ArmoredUnitWideSelectiveColor,
+	Chest1Opengl3,
+	Chest1,
+	RedBackgroud,
+	BackgroundPanel
 }

@@ -17,6 +17,7 @@ public static class ItemActions
 			case ItemType.SpellPoint:
 			case ItemType.ExperiencePoint:
 			case ItemType.VipPoints:
+			case ItemType.Chest:
 				return true;
 			case ItemType.SpeedUp:
 				return key != 0;
@@ -51,6 +52,10 @@ public static class ItemActions
 				PanelData data = new PanelData();
 				data.Set("item", item);
 				PanelManager.Instance.OpenPanel(IoCSetup.Resolve<ActivateBoostDialog>(), data);
+			}
+			else if (item.Type == ItemType.Chest)
+			{
+				ChestPanel.Open(item);
 			}
 			else
 			{

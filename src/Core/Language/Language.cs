@@ -107,6 +107,11 @@ public static class Language
 		get { return Table<XChat_Dialog>(); }
 	}
 
+	public static XChest_Dialog Chest_Dialog
+	{
+		get { return Table<XChest_Dialog>(); }
+	}
+
 	public static XCommandCenter_Dialog CommandCenter_Dialog
 	{
 		get { return Table<XCommandCenter_Dialog>(); }
@@ -285,6 +290,11 @@ public static class Language
 	public static XResearches_Dialog Researches_Dialog
 	{
 		get { return Table<XResearches_Dialog>(); }
+	}
+
+	public static XRewardForDailyEntranceToGame_Dialog RewardForDailyEntranceToGame_Dialog
+	{
+		get { return Table<XRewardForDailyEntranceToGame_Dialog>(); }
 	}
 
 	public static XSettings_Dialog Settings_Dialog

@@ -66,6 +66,7 @@ public class Game
 		FacebookManager = new FacebookManager();
 		KingdomManager.ReadKingdoms(state["kingdoms"] as JArray);
 		TaskManager.Read(user["tasks"] as JArray);
+		BonusManager = new BonusManager(state);
 	}
 
 	/// <summary>Raised with the ids of the items whose counts changed: Add where the user has some, Remove where none.</summary>
@@ -98,6 +99,8 @@ public class Game
 	public KingdomManager KingdomManager { get; }
 
 	public TaskManager TaskManager { get; }
+
+	public BonusManager BonusManager { get; }
 
 	public static AllianceData ReadAlliance(JObject alliance)
 	{

@@ -26,6 +26,7 @@ public class Server
 		Item = new ItemService(this);
 		Unit = new UnitService(this);
 		Quest = new QuestService(this);
+		Bonus = new BonusService(this);
 		Recovery = new RecoveryService(this);
 	}
 
@@ -45,6 +46,8 @@ public class Server
 	public UnitService Unit { get; }
 
 	public QuestService Quest { get; }
+
+	public BonusService Bonus { get; }
 
 	public RecoveryService Recovery { get; }
 

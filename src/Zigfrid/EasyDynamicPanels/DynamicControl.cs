@@ -266,6 +266,12 @@ namespace Zigfrid.EasyDynamicPanels
 			property.SetValue(Resources.Load<Texture2D>(assetId));
 		}
 
+		/// <summary>Shows the image at the path of the resources in the bound property; a null path clears it.</summary>
+		protected void SetImageFromResource(Property<Texture2D> property, string path, bool fromBundle, bool pixelPerfect)
+		{
+			property.SetValue(path == null ? null : Resources.Load<Texture2D>(path));
+		}
+
 		/// <summary>Shows the sprite of the asset in the bound property; the asset comes from a bundle or the resources alike.</summary>
 		protected void SetImage(Property<Sprite> property, string assetId, bool fromBundle)
 		{

@@ -14,6 +14,7 @@ namespace Braredex.Vikings.Server.API.Dictionary
 		Boost,
 		SpeedUp,
 		VipPoints,
-		RefreshTasks
+		RefreshTasks,
+		Chest
 	}
 }
