@@ -223,6 +223,13 @@ public class Game
 		}
 	}
 
+	/// <summary>Sets the user's items and the city's resources to what an answer sent.</summary>
+	public void ReadCredit(JObject answer)
+	{
+		ReadItems((JArray)answer["items"]);
+		ReadResources((long)answer["cityId"], (JObject)answer["resources"]);
+	}
+
 	/// <summary>Sets the city's resources to what the server sent.</summary>
 	public void ReadResources(long cityId, JObject resources)
 	{

@@ -46,8 +46,7 @@ public class AccountService
 		if (answer != null)
 		{
 			CoreBase.Game.User.Avatar = (string)answer["avatar"];
-			CoreBase.Game.ReadItems((JArray)answer["items"]);
-			CoreBase.Game.ReadResources((long)answer["cityId"], (JObject)answer["resources"]);
+			CoreBase.Game.ReadCredit(answer);
 			AvatarChanged?.Invoke(CoreBase.Game.User.Avatar);
 		}
 	}

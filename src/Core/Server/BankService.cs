@@ -33,8 +33,7 @@ public class BankService
 		{
 			return false;
 		}
-		CoreBase.Game.ReadItems((JArray)answer["items"]);
-		CoreBase.Game.ReadResources((long)answer["cityId"], (JObject)answer["resources"]);
+		CoreBase.Game.ReadCredit(answer);
 		ProposalData proposal = CoreBase.Game.User.Proposals.Find(p => p.ProposalId == (long)answer["proposalId"]);
 		proposal.Taken = true;
 		ProposalTaken?.Invoke(proposal);

@@ -58,8 +58,7 @@ public class BonusService
 		{
 			return false;
 		}
-		CoreBase.Game.ReadItems((JArray)answer["items"]);
-		CoreBase.Game.ReadResources((long)answer["cityId"], (JObject)answer["resources"]);
+		CoreBase.Game.ReadCredit(answer);
 		GoogleAchievementManager.ShowUnlocked(answer["achievements"] as JArray);
 		return true;
 	}

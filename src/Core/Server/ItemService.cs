@@ -44,8 +44,7 @@ public class ItemService
 		{
 			return false;
 		}
-		CoreBase.Game.ReadItems((JArray)answer["items"]);
-		CoreBase.Game.ReadResources((long)answer["cityId"], (JObject)answer["resources"]);
+		CoreBase.Game.ReadCredit(answer);
 		return true;
 	}
 }

@@ -17,8 +17,7 @@ public class QuestService
 		{
 			return false;
 		}
-		CoreBase.Game.ReadItems((JArray)answer["items"]);
-		CoreBase.Game.ReadResources((long)answer["cityId"], (JObject)answer["resources"]);
+		CoreBase.Game.ReadCredit(answer);
 		CoreBase.Game.TaskManager.Read((JArray)answer["tasks"]);
 		return true;
 	}
