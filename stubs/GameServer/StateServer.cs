@@ -227,6 +227,10 @@ namespace GameServer
 					return OpenChest(body);
 				case "bonus/takequestbonus":
 					return TakeQuestBonus(body);
+				case "competition/list":
+					return Competitions();
+				case "competition/takeaward":
+					return TakeCompetitionAward(body);
 				case "item/buy":
 					return BuyItem(body);
 				case "item/use":

@@ -27,6 +27,7 @@ public class MainMenuPanel : DialogControl
 		background.AddChild(Entry(Language.Menu_Dialog.ChangeTownName, () => Open<ChangeTownNamePanel>()));
 		background.AddChild(Entry(Language.Common.ChangeIcon, () => Open<ChangePlayerAvatarPanel>()));
 		background.AddChild(Entry(Language.Menu_Dialog.Tasks, () => Open<QuestListPanel>()));
+		background.AddChild(Entry(Language.Menu_Dialog.Rating, () => Open<CompetitionsListPanel>()));
 	}
 
 	protected virtual DynamicControl CreateBackground()

@@ -14,6 +14,7 @@ public class Game
 		AllianceManager = new AllianceManager();
 		KingdomManager = new KingdomManager();
 		TaskManager = new TaskManager(this);
+		CompetitionManager = new CompetitionManager(this);
 		Dictionary = new ClientDictionary((JObject)state["dictionary"]);
 		JObject user = (JObject)state["user"];
 		User = new UserData
@@ -99,6 +100,8 @@ public class Game
 	public KingdomManager KingdomManager { get; }
 
 	public TaskManager TaskManager { get; }
+
+	public CompetitionManager CompetitionManager { get; }
 
 	public BonusManager BonusManager { get; }
 

@@ -27,6 +27,7 @@ public class Server
 		Unit = new UnitService(this);
 		Quest = new QuestService(this);
 		Bonus = new BonusService(this);
+		Competition = new CompetitionService(this);
 		Recovery = new RecoveryService(this);
 	}
 
@@ -48,6 +49,8 @@ public class Server
 	public QuestService Quest { get; }
 
 	public BonusService Bonus { get; }
+
+	public CompetitionService Competition { get; }
 
 	public RecoveryService Recovery { get; }
 
