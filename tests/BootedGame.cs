@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using GameServer;
 using UnityEngine;
 
@@ -37,6 +38,14 @@ namespace Tests
 			{
 				Player.Commands.Run(line);
 			}
+		}
+
+		/// <summary>Clicks the shown menu entry of the caption, as the Player would by its number.</summary>
+		protected static void Choose(string caption)
+		{
+			string[] entries = Screen().Where(l => l.Contains("MainMenuBlock Caption=")).ToArray();
+			int number = System.Array.FindIndex(entries, l => l.Trim() == "MainMenuBlock Caption=" + caption) + 1;
+			Player.Commands.Run("click MainMenuBlock Open " + number);
 		}
 
 		protected static void Boot(string url)

@@ -92,7 +92,9 @@ namespace Tests
 		[Fact]
 		public void AResearchStartsFromTheMenuAndEndsAtItsLevel()
 		{
-			Run("click BottomPanel OpenMenu", "send Building_5 OnClick", "click MainMenuBlock Open 11", "click ResearchItem Start 1");
+			Run("click BottomPanel OpenMenu", "send Building_5 OnClick");
+			Choose(Language.Researches_Dialog.Window_Name);
+			Run("click ResearchItem Start 1");
 			Assert.Contains(Screen(), l => l.Contains("ProgressTabButton Progress=" + Language.Researches_Dialog.ResearchInProgress));
 			Run("wait 61");
 			Assert.Equal(3, CoreBase.Game.User.Researches[1]);

@@ -42,7 +42,8 @@ namespace Tests
 		private void OpenList()
 		{
 			Boot(_server.Url);
-			Run("click BottomPanel OpenMenu", "click MainMenuBlock Open 10");
+			Run("click BottomPanel OpenMenu");
+			Choose(Language.Menu_Dialog.Rating);
 		}
 
 		[Fact]
@@ -52,7 +53,8 @@ namespace Tests
 			Assert.True(Shows("CompetitionListItemContainer", "Name=" + Name(0), "Status=" + Language.DailyCompetitions_Dialog.Active, "TimeCaption=" + Language.DailyCompetitions_Dialog.TillEndOfCompetitionLeft, "TimeLeft=2" + Language.Common.Timer_Hour + " ", "Points=1,200"));
 			Assert.True(Shows("SpecialCompetitionListItemContainer", "Name=" + Name(2), "Status=" + Language.DailyCompetitions_Dialog.Upcoming, "TimeCaption=" + Language.DailyCompetitions_Dialog.CompetitionWillStartIn));
 			Assert.True(Shows("CompetitionListItemContainer", "Name=" + Name(3), "Status=" + Language.DailyCompetitions_Dialog.Ended));
-			Run("click CompetitionsListPanel Close", "wait 60", "click MainMenuBlock Open 10");
+			Run("click CompetitionsListPanel Close", "wait 60");
+			Choose(Language.Menu_Dialog.Rating);
 			Assert.True(Shows("CompetitionListItemContainer", "Name=" + Name(0), "TimeLeft=1" + Language.Common.Timer_Hour + " 58" + Language.Common.Timer_Minute));
 			Run("click CompetitionListItemContainer Open 1");
 			Assert.True(Shows("CompetitionImageControl", "Title=" + Name(0)));

@@ -46,7 +46,9 @@ namespace Tests
 		{
 			Start();
 			Ngui.gui.BottomPanel.Menu = "stale";
-			Run("click MainMenuBlock Open 1", "click MainMenuBlock Open 11", "click LanguageListItem Choose");
+			Run("click MainMenuBlock Open 1");
+			Choose(Language.Settings_Dialog.LanguageChange);
+			Run("click LanguageListItem Choose");
 			Assert.Equal(Language.BottomPanel.Menu, Ngui.gui.BottomPanel.Menu);
 		}
 
@@ -57,7 +59,8 @@ namespace Tests
 			Run("click MainMenuBlock Open 1", "click SwitchControl Switch 2");
 			Assert.False(SoundManager.Instance.IsMusicOn);
 			Assert.DoesNotContain("city_map", Screen().Last(l => l.StartsWith("Sounds playing")));
-			Run("click MainMenuBlock Open 12", "click SwitchControl Switch 4");
+			Choose(Language.Settings_Dialog.PushNotifications);
+			Run("click SwitchControl Switch 4");
 			Assert.False((bool)_server.State["user"]["pushNotifications"][1]);
 			Assert.False(CoreBase.Game.User.PushNotifications[1]);
 		}

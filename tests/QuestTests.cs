@@ -31,7 +31,8 @@ namespace Tests
 		public void TheMenuListsTheTasksByClassAndADoneTasksAwardIsCredited()
 		{
 			Boot(_server.Url);
-			Run("click BottomPanel OpenMenu", "click MainMenuBlock Open 9");
+			Run("click BottomPanel OpenMenu");
+			Choose(Language.Menu_Dialog.Tasks);
 			Assert.True(Shows("TasksByClassContent", "Caption=" + Language.Tasks_Dialog.Tab_Alliance));
 			Assert.True(Shows("TaskBlock", "Title=" + (string)Language.Tasks.Title[0], "ShowAwardButton=True", "ArrowEnable=False", "Icon=quest_ok_icon"));
 			Assert.True(Shows("TaskBlock", "Title=" + (string)Language.Tasks.Title[1], "ShowAwardButton=False", "Progress=2/3"));

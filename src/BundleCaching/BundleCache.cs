@@ -21,6 +21,11 @@ namespace BundleCaching
 			return asset as T;
 		}
 
+		public void Unload(string path)
+		{
+			_assets.Remove(path);
+		}
+
 		public void Flush()
 		{
 			_assets.Clear();

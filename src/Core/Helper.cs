@@ -48,6 +48,27 @@ public static class Helper
 		return string.Join(separator, Array.FindAll(parts, p => p != null));
 	}
 
+	/// <summary>Runs the action after the frames.</summary>
+	public static void WaitFrame(int frames, Action action)
+	{
+		CoreBase.Instance.StartCoroutine(LaterFrames(frames, action));
+	}
+
+	/// <summary>An award as shown, signed and parted by thousands, e.g. "+1,200".</summary>
+	public static string FormatAwardValueWithSeparator(double value)
+	{
+		return FormatNumberWithSeparator(value, 0, ",", true);
+	}
+
+	private static IEnumerator LaterFrames(int frames, Action action)
+	{
+		for (int i = 0; i < frames; i++)
+		{
+			yield return null;
+		}
+		action();
+	}
+
 	private static IEnumerator Later(YieldInstruction wait, Action action)
 	{
 		yield return wait;

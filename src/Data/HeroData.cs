@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Data
 {
 	/// <summary>The hero of a city.</summary>
@@ -10,6 +12,17 @@ namespace Data
 		public long Xp { get; set; }
 
 		public long SpellPower { get; set; }
+
+		/// <summary>The id of the hero's look among the dictionary's hero skins.</summary>
+		public int SkinId { get; set; }
+
+		/// <summary>The points left to learn skills with; monster points learn the invaders' skills.</summary>
+		public int SkillPoints { get; set; }
+
+		public int MonsterPoints { get; set; }
+
+		/// <summary>The levels of the skills learned, by skill id.</summary>
+		public Dictionary<int, int> Skills { get; } = new Dictionary<int, int>();
 
 		/// <summary>Whether the hero is away on a march.</summary>
 		public bool OnMarch { get; set; }

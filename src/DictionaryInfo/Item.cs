@@ -18,7 +18,7 @@ namespace DictionaryInfo
 		public string Resource { get; set; }
 
 		/// <summary>How much it gives: the resource's amount, the boost's percent, the seconds a speed-up cuts.</summary>
-		public long Value { get; set; }
+		public int Value { get; set; }
 
 		public BoostType BoostType { get; set; }
 

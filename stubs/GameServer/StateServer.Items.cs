@@ -1,4 +1,4 @@
-// The game server stand-in: items (buy for gold, use: resources, boosts, speed-ups, hero points).
+// The game server stand-in: items (buy for gold, use: resources, boosts, speed-ups, hero points, and the levels experience passes).
 using System;
 using Newtonsoft.Json.Linq;
 
@@ -73,6 +73,7 @@ namespace GameServer
 					break;
 				case "ExperiencePoint":
 					city["hero"]["experience"] = city["hero"].Value<long>("experience") + info.Value<long>("value");
+					PassLevels(city);
 					break;
 			}
 			JObject answer = Items(city);
@@ -81,6 +82,7 @@ namespace GameServer
 			answer["hero"] = city["hero"]?.DeepClone();
 			answer["recoveryQueue"] = city["recoveryQueue"]?.DeepClone() ?? new JArray();
 			answer["vipPoints"] = user["vipPoints"];
+			answer["power"] = user["power"];
 			answer["vipLevel"] = user["vipLevel"];
 			return answer;
 		}

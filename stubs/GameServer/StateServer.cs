@@ -231,6 +231,16 @@ namespace GameServer
 					return Competitions();
 				case "competition/takeaward":
 					return TakeCompetitionAward(body);
+				case "hero/learnskill":
+					return LearnSkill(body);
+				case "hero/equip":
+					return Equip(body);
+				case "hero/takeoff":
+					return TakeOff(body);
+				case "hero/rename":
+					return RenameHero(body);
+				case "hero/setskin":
+					return SetSkin(body);
 				case "item/buy":
 					return BuyItem(body);
 				case "item/use":

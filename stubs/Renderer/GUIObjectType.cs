@@ -16,5 +16,6 @@ public enum GUIObjectType
 	Chest1Opengl3,
 	Chest1,
 	RedBackgroud,
-	BackgroundPanel
+	BackgroundPanel,
+	LevelUpStone3d
 }

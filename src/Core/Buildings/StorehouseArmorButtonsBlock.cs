@@ -48,6 +48,17 @@ public class StorehouseArmorButtonsBlock : DynamicControl
 		}
 	}
 
+	/// <summary>Puts the armor on the hero, in the place of the one its slot holds.</summary>
+	public void Equip()
+	{
+		HeroActions.Equip(_armorData);
+	}
+
+	public void TakeOff()
+	{
+		HeroActions.TakeOff(_armorData);
+	}
+
 	protected override void CreateControls()
 	{
 		Name = (string)Language.Items.Name[_armorData.Id];

@@ -4,4 +4,6 @@ using UnityEngine;
 public static class Bundles
 {
 	public static BundleLoader<AudioClip> Sounds { get; } = new BundleLoader<AudioClip>();
+
+	public static BundleLoader<Texture2D> Textures { get; } = new BundleLoader<Texture2D>();
 }

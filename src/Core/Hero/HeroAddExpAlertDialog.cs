@@ -27,5 +27,6 @@ public class HeroAddExpAlertDialog : DialogControl
 	{
 		Caption = Language.Message.Attention;
 		Text = Language.Message.BuyBookOfExpNoEffect;
+		AddChild(IoCSetup.Resolve<HeroAddExpAlertContent>());
 	}
 }

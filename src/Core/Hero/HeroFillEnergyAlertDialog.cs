@@ -27,5 +27,6 @@ public class HeroFillEnergyAlertDialog : DialogControl
 	{
 		Caption = Language.Message.Attention;
 		Text = Language.Message.HeroHaveMaxEnergy;
+		AddChild(IoCSetup.Resolve<HeroFillEnergyAlertContent>());
 	}
 }

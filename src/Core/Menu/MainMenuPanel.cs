@@ -28,6 +28,7 @@ public class MainMenuPanel : DialogControl
 		background.AddChild(Entry(Language.Common.ChangeIcon, () => Open<ChangePlayerAvatarPanel>()));
 		background.AddChild(Entry(Language.Menu_Dialog.Tasks, () => Open<QuestListPanel>()));
 		background.AddChild(Entry(Language.Menu_Dialog.Rating, () => Open<CompetitionsListPanel>()));
+		background.AddChild(Entry(Language.Menu_Dialog.Hero, () => Open<HeroContent>()));
 	}
 
 	protected virtual DynamicControl CreateBackground()

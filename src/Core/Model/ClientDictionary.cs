@@ -28,7 +28,7 @@ public class ClientDictionary
 			Enum.TryParse((string)item["type"], out type);
 			BoostType boostType;
 			Enum.TryParse((string)item["boostType"], out boostType);
-			Items[(int)item["id"]] = new Item { Id = (int)item["id"], Type = type, IconURL = (string)item["iconUrl"], RealMoney = (int?)item["realMoney"] ?? 0, Resource = (string)item["resource"], Value = (long?)item["value"] ?? 0, BoostType = boostType, Time = (int?)item["time"] ?? 0, MinPower = (long?)item["minPower"] ?? 0 };
+			Items[(int)item["id"]] = new Item { Id = (int)item["id"], Type = type, IconURL = (string)item["iconUrl"], RealMoney = (int?)item["realMoney"] ?? 0, Resource = (string)item["resource"], Value = (int?)item["value"] ?? 0, BoostType = boostType, Time = (int?)item["time"] ?? 0, MinPower = (long?)item["minPower"] ?? 0 };
 		}
 		foreach (JToken avatar in state["avatars"] ?? new JArray())
 		{
@@ -75,7 +75,17 @@ public class ClientDictionary
 		ReadLevels(state["researches"], Researches);
 		foreach (JObject armor in state["armors"] ?? new JArray())
 		{
-			Armors[(int)armor["id"]] = new Armor { Id = (int)armor["id"], MinHeroLevel = (int)armor["minHeroLevel"] };
+			Armor data = new Armor { Id = (int)armor["id"], MinHeroLevel = (int)armor["minHeroLevel"], Slot = (int?)armor["slot"] ?? 0 };
+			ReadHeroBonuses(armor["bonuses"], data.Bonuses);
+			Armors[data.Id] = data;
+		}
+		foreach (JObject skin in state["heroSkins"] ?? new JArray())
+		{
+			HeroSkins[(int)skin["id"]] = new HeroSkin { Id = (int)skin["id"], Icon = (string)skin["icon"], Female = (bool?)skin["female"] ?? false };
+		}
+		foreach (JObject skill in state["heroSkills"] ?? new JArray())
+		{
+			HeroSkills[(int)skill["id"]] = new HeroSkill { Id = (int)skill["id"], Type = (HeroSkillsType)Enum.Parse(typeof(HeroSkillsType), (string)skill["type"]), Category = (int)skill["category"], MaxLevel = (int)skill["maxLevel"], ParentId = (int?)skill["parentId"] ?? 0, Value = (float)skill["value"] };
 		}
 		JObject settings = state["clientSettings"] as JObject ?? new JObject();
 		SecondBuilderPrice = (long?)settings["secondBuilderPrice"] ?? 0;
@@ -85,7 +95,9 @@ public class ClientDictionary
 		ResurrectGold = (long?)settings["resurrectGold"] ?? 0;
 		foreach (JObject level in state["heroLevels"] ?? new JArray())
 		{
-			HeroLevels[(int)level["level"]] = new HeroLevel { Level = (int)level["level"], Xp = (long)level["experience"] };
+			HeroLevel heroLevel = new HeroLevel { Level = (int)level["level"], Xp = (long)level["experience"], Points = (int?)level["points"] ?? 0, PointsMonstr = (int?)level["pointsMonstr"] ?? 0, Money = (long?)level["money"] ?? 0, Power = (long?)level["power"] ?? 0 };
+			ReadHeroBonuses(level["bonuses"], heroLevel.Bonuses);
+			HeroLevels[heroLevel.Level] = heroLevel;
 		}
 		foreach (JObject level in state["vipLevels"] ?? new JArray())
 		{
@@ -122,10 +134,23 @@ public class ClientDictionary
 
 	public Dictionary<int, Armor> Armors { get; } = new Dictionary<int, Armor>();
 
+	public Dictionary<int, HeroSkin> HeroSkins { get; } = new Dictionary<int, HeroSkin>();
+
+	/// <summary>The hero's skills by id, in the tree's order.</summary>
+	public Dictionary<int, HeroSkill> HeroSkills { get; } = new Dictionary<int, HeroSkill>();
+
 	/// <summary>The gold a second builder costs.</summary>
 	public long SecondBuilderPrice { get; }
 
 	public long SecondResearcherPrice { get; }
+
+	private static void ReadHeroBonuses(JToken bonuses, Dictionary<HeroSkillsType, float> read)
+	{
+		foreach (JProperty bonus in (bonuses as JObject ?? new JObject()).Properties())
+		{
+			read[(HeroSkillsType)Enum.Parse(typeof(HeroSkillsType), bonus.Name)] = (float)bonus.Value;
+		}
+	}
 
 	private static void ReadLevels(JToken entries, Dictionary<int, Building> read)
 	{

@@ -52,10 +52,7 @@ public class Game
 			User.Researches[(int)research["id"]] = (int)research["level"];
 		}
 		ReadWorks(user["researchQueue"] as JArray, User.ResearchQueue, "id");
-		foreach (JObject armor in user["armors"] ?? new JArray())
-		{
-			User.Armors.Add(new ArmorData { Key = (long)armor["key"], Id = (int)armor["id"], Equipped = (bool)armor["equipped"] });
-		}
+		ReadArmors(user["armors"] as JArray);
 		foreach (JToken enabled in user["pushNotifications"] ?? new JArray())
 		{
 			User.PushNotifications.Add((bool)enabled);
@@ -75,6 +72,12 @@ public class Game
 
 	/// <summary>Raised when the active boosts change.</summary>
 	public event Action BoostsChanged;
+
+	/// <summary>Raised when the hero or the armors change.</summary>
+	public event Action HeroChanged;
+
+	/// <summary>Raised with the level before the new one when the hero passes a level.</summary>
+	public event Action<int> HeroLevelPassed;
 
 	/// <summary>Raised when a city's resources change.</summary>
 	public event Action ResourcesChanged;
@@ -212,17 +215,42 @@ public class Game
 		BoostsChanged?.Invoke();
 	}
 
-	/// <summary>Sets the city's hero to what the server sent.</summary>
+	/// <summary>Sets the user's armors to the list the server sent.</summary>
+	public void ReadArmors(JArray armors)
+	{
+		User.Armors.Clear();
+		foreach (JObject armor in armors ?? new JArray())
+		{
+			User.Armors.Add(new ArmorData { Key = (long)armor["key"], Id = (int)armor["id"], Equipped = (bool)armor["equipped"] });
+		}
+		HeroChanged?.Invoke();
+	}
+
+	/// <summary>Sets the city's hero to what the server sent; a level passed raises HeroLevelPassed.</summary>
 	public void ReadHero(CityData city, JObject hero)
 	{
 		if (hero != null)
 		{
+			int before = city.Hero == null ? 0 : city.Hero.Level;
 			city.Hero = city.Hero ?? new HeroData();
 			city.Hero.Name = (string)hero["name"];
 			city.Hero.Level = (int)hero["level"];
 			city.Hero.Xp = (long?)hero["experience"] ?? 0;
 			city.Hero.SpellPower = (long?)hero["spellPower"] ?? 0;
 			city.Hero.OnMarch = (bool?)hero["onMarch"] ?? false;
+			city.Hero.SkinId = (int?)hero["skinId"] ?? 0;
+			city.Hero.SkillPoints = (int?)hero["skillPoints"] ?? 0;
+			city.Hero.MonsterPoints = (int?)hero["monsterPoints"] ?? 0;
+			city.Hero.Skills.Clear();
+			foreach (JObject skill in hero["skills"] ?? new JArray())
+			{
+				city.Hero.Skills[(int)skill["skillId"]] = (int)skill["level"];
+			}
+			HeroChanged?.Invoke();
+			if (before > 0 && city.Hero.Level > before)
+			{
+				HeroLevelPassed?.Invoke(city.Hero.Level - 1);
+			}
 		}
 	}
 

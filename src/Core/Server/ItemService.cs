@@ -32,6 +32,7 @@ public class ItemService
 		}
 		long cityId = (long)answer["cityId"];
 		CoreBase.Game.ReadBoosts((JArray)answer["boosts"]);
+		CoreBase.Game.User.Power = (long?)answer["power"] ?? CoreBase.Game.User.Power;
 		CoreBase.Game.ReadHero(CoreBase.Game.User.GetCity(cityId), answer["hero"] as JObject);
 		CoreBase.Game.BuildingManager.ReadBuildQueue(cityId, (JArray)answer["buildQueue"]);
 		CoreBase.Game.UnitsManager.ReadHospital(CoreBase.Game.User.GetCity(cityId), answer);

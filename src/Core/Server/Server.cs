@@ -23,6 +23,7 @@ public class Server
 		Alliance = new AllianceService(this);
 		Bank = new BankService(this);
 		Building = new BuildingService(this);
+		Hero = new HeroService(this);
 		Item = new ItemService(this);
 		Unit = new UnitService(this);
 		Quest = new QuestService(this);
@@ -41,6 +42,8 @@ public class Server
 	public BankService Bank { get; }
 
 	public BuildingService Building { get; }
+
+	public HeroService Hero { get; }
 
 	public ItemService Item { get; }
 

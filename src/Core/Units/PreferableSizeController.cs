@@ -1,9 +1,26 @@
+using System.Collections.Generic;
+
 /// <summary>The size a control takes: a constant for each side, 0 where its content decides.</summary>
 public class PreferableSizeController
 {
+	private readonly Dictionary<string, object> _parameters = new Dictionary<string, object>();
+
 	public SizeValue Width { get; } = new SizeValue();
 
 	public SizeValue Height { get; } = new SizeValue();
+
+	/// <summary>Sets a parameter of the control its size depends on.</summary>
+	public void SetParameter(string name, object value)
+	{
+		_parameters[name] = value;
+	}
+
+	/// <summary>Whether the parameter is set to the value.</summary>
+	public bool Is(string name, object value)
+	{
+		object set;
+		return _parameters.TryGetValue(name, out set) && Equals(set, value);
+	}
 
 	/// <summary>A side of the size.</summary>
 	public class SizeValue
