@@ -17,6 +17,7 @@ public class Ui : EZData.Context
     {
         Common = new CommonPanel();
         BottomPanel = new BottomPanel();
+        ChatMiniPanel = IoCSetup.Resolve<ChatMiniPanel>();
         // Resolved through IoC so the skin's subclass, such as the UpPanel here, can be
         // substituted.
         UpPanel = IoCSetup.Resolve<UpPanel>();
@@ -51,6 +52,7 @@ public class Ui : EZData.Context
         ControlList.Add(InputBlockerPanel);
         ControlList.Add(UpPanel);
         ControlList.Add(BottomPanel);
+        ControlList.Add(ChatMiniPanel);
         ControlList.Add(Common);
         ControlList.Add(NotificationsWidget);
         ControlList.Add(BankPanelHelper);
@@ -80,6 +82,8 @@ public class Ui : EZData.Context
     public UpPanel UpPanel { get; private set; }
 
     public BottomPanel BottomPanel { get; private set; }
+
+    public ChatMiniPanel ChatMiniPanel { get; private set; }
 
     public NotificationsWidget NotificationsWidget { get; private set; }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Globalization;
+using System.Text.RegularExpressions;
 using EZData;
 using UnityEngine;
 
@@ -67,6 +68,12 @@ public static class Helper
 			yield return null;
 		}
 		action();
+	}
+
+	/// <summary>The chat text with each map position "X:n Y:n" in it made a link to the place.</summary>
+	public static string ParseChatPositions(string text)
+	{
+		return Regex.Replace(text ?? "", @"\bX:(\d+) Y:(\d+)\b", "[url=$1:$2][u]$0[/u][/url]");
 	}
 
 	private static IEnumerator Later(YieldInstruction wait, Action action)

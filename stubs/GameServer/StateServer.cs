@@ -211,6 +211,10 @@ namespace GameServer
 					return FinishTraining(body);
 				case "unit/dismiss":
 					return DismissUnits(body);
+				case "chat/messages":
+					return ChatMessages(body);
+				case "chat/send":
+					return SendChatMessage(body);
 				case "task/takeaward":
 					return TakeTaskAward(body);
 				case "recovery/heal":

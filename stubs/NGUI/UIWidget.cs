@@ -10,4 +10,10 @@ public class UIWidget : UIRect
 	public int width { get; set; }
 
 	public int height { get; set; }
+
+	/// <summary>The widget's size: its width and height.</summary>
+	public Vector2 localSize
+	{
+		get { return new Vector2(width, height); }
+	}
 }

@@ -10,6 +10,11 @@ namespace UnityEngine
 			return Math.Abs(value);
 		}
 
+		public static int Max(int a, int b)
+		{
+			return Math.Max(a, b);
+		}
+
 		public static int CeilToInt(float value)
 		{
 			return (int)Math.Ceiling(value);

@@ -14,6 +14,7 @@ public class Game
 		AllianceManager = new AllianceManager();
 		KingdomManager = new KingdomManager();
 		TaskManager = new TaskManager(this);
+		ChatManager = new ChatManager(this);
 		CompetitionManager = new CompetitionManager(this);
 		Dictionary = new ClientDictionary((JObject)state["dictionary"]);
 		JObject user = (JObject)state["user"];
@@ -103,6 +104,8 @@ public class Game
 	public KingdomManager KingdomManager { get; }
 
 	public TaskManager TaskManager { get; }
+
+	public ChatManager ChatManager { get; }
 
 	public CompetitionManager CompetitionManager { get; }
 

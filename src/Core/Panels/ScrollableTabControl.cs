@@ -24,6 +24,14 @@ public class ScrollableTabControl : DynamicControl
 		return _tabsControl.AddTab(null, spriteIcon, tabPrefab);
 	}
 
+	/// <summary>Adds a tab's content and its button with the caption and icon given.</summary>
+	public TabButton AddTab(DynamicControl tab, string caption, string spriteIcon = "")
+	{
+		_tabs.Add(tab);
+		_listBox.AddChild(tab);
+		return _tabsControl.AddTab(caption, spriteIcon);
+	}
+
 	protected virtual Tabs CreateTabs()
 	{
 		return IoCSetup.Resolve<Tabs>(_buttonPrefabName, _tabsPrefabName);

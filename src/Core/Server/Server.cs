@@ -28,6 +28,7 @@ public class Server
 		Unit = new UnitService(this);
 		Quest = new QuestService(this);
 		Bonus = new BonusService(this);
+		Chat = new ChatService(this);
 		Competition = new CompetitionService(this);
 		Recovery = new RecoveryService(this);
 	}
@@ -52,6 +53,8 @@ public class Server
 	public QuestService Quest { get; }
 
 	public BonusService Bonus { get; }
+
+	public ChatService Chat { get; }
 
 	public CompetitionService Competition { get; }
 
