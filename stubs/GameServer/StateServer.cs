@@ -215,6 +215,22 @@ namespace GameServer
 					return ChatMessages(body);
 				case "chat/send":
 					return SendChatMessage(body);
+				case "mail/read":
+					return ReadMail(body);
+				case "mail/send":
+					return SendMail(body);
+				case "mail/delete":
+					return DeleteMail(body);
+				case "mail/takepresents":
+					return TakeMailPresents(body);
+				case "mail/addcontact":
+					return AddContact(body);
+				case "mail/deletecontact":
+					return DeleteContact(body);
+				case "mail/block":
+					return BlockPlayer(body);
+				case "mail/unblock":
+					return UnblockPlayer(body);
 				case "task/takeaward":
 					return TakeTaskAward(body);
 				case "recovery/heal":

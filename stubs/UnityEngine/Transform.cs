@@ -72,6 +72,21 @@ namespace UnityEngine
 			}
 		}
 
+		public int GetSiblingIndex()
+		{
+			return _parent == null ? 0 : _parent._children.IndexOf(this);
+		}
+
+		/// <summary>Moves the transform to the index among its parent's children.</summary>
+		public void SetSiblingIndex(int index)
+		{
+			if (_parent != null)
+			{
+				_parent._children.Remove(this);
+				_parent._children.Insert(System.Math.Max(0, System.Math.Min(index, _parent._children.Count)), this);
+			}
+		}
+
 		public Transform GetChild(int index)
 		{
 			return _children[index];

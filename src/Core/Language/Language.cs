@@ -72,6 +72,11 @@ public static class Language
 		get { return Table<XBarracks_Dialog>(); }
 	}
 
+	public static XBlacklist_Dialog Blacklist_Dialog
+	{
+		get { return Table<XBlacklist_Dialog>(); }
+	}
+
 	public static XBookmarks_Dialog Bookmarks_Dialog
 	{
 		get { return Table<XBookmarks_Dialog>(); }
@@ -205,6 +210,11 @@ public static class Language
 	public static XLocations_Dialog Locations_Dialog
 	{
 		get { return Table<XLocations_Dialog>(); }
+	}
+
+	public static XMail_Dialog Mail_Dialog
+	{
+		get { return Table<XMail_Dialog>(); }
 	}
 
 	public static XMaintenanceAndForcedUpdate_Dialog MaintenanceAndForcedUpdate_Dialog

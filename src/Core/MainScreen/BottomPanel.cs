@@ -105,6 +105,12 @@ public class BottomPanel : Control
 		MainMenuPanel.Open<ItemShopPanel>();
 	}
 
+	/// <summary>The mail: letters, system mails, reports and contacts.</summary>
+	public void OpenMail()
+	{
+		MainMenuPanel.Open<MailPanel>();
+	}
+
 	/// <summary>The barracks of the current city.</summary>
 	public void OpenForcesTraining()
 	{

@@ -29,6 +29,7 @@ public class MainMenuPanel : DialogControl
 		background.AddChild(Entry(Language.Menu_Dialog.Tasks, () => Open<QuestListPanel>()));
 		background.AddChild(Entry(Language.Menu_Dialog.Rating, () => Open<CompetitionsListPanel>()));
 		background.AddChild(Entry(Language.Menu_Dialog.Hero, () => Open<HeroContent>()));
+		background.AddChild(Entry(Language.Menu_Dialog.Blacklist, () => Open<BlackListPanel>()));
 	}
 
 	protected virtual DynamicControl CreateBackground()

@@ -66,6 +66,7 @@ public class Game
 		KingdomManager.ReadKingdoms(state["kingdoms"] as JArray);
 		TaskManager.Read(user["tasks"] as JArray);
 		BonusManager = new BonusManager(state);
+		MailManager = new MailManager(User.Id, state["mails"] as JArray, user["contacts"] as JArray, user["blacklist"] as JArray);
 	}
 
 	/// <summary>Raised with the ids of the items whose counts changed: Add where the user has some, Remove where none.</summary>
@@ -110,6 +111,8 @@ public class Game
 	public CompetitionManager CompetitionManager { get; }
 
 	public BonusManager BonusManager { get; }
+
+	public MailManager MailManager { get; }
 
 	public static AllianceData ReadAlliance(JObject alliance)
 	{

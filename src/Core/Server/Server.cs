@@ -29,6 +29,7 @@ public class Server
 		Quest = new QuestService(this);
 		Bonus = new BonusService(this);
 		Chat = new ChatService(this);
+		Mail = new MailService(this);
 		Competition = new CompetitionService(this);
 		Recovery = new RecoveryService(this);
 	}
@@ -55,6 +56,8 @@ public class Server
 	public BonusService Bonus { get; }
 
 	public ChatService Chat { get; }
+
+	public MailService Mail { get; }
 
 	public CompetitionService Competition { get; }
 

@@ -9,6 +9,12 @@ public class PreferableSizeController
 
 	public SizeValue Height { get; } = new SizeValue();
 
+	/// <summary>The control's size: each side's constant, or the control's own where the constant is 0.</summary>
+	public Point GetSize(DynamicControl control)
+	{
+		return new Point(Width.Const != 0 ? Width.Const : control.Width, Height.Const != 0 ? Height.Const : control.Height);
+	}
+
 	/// <summary>Sets a parameter of the control its size depends on.</summary>
 	public void SetParameter(string name, object value)
 	{

@@ -38,6 +38,12 @@ namespace Zigfrid.EasyDynamicPanels
 			get { return _children; }
 		}
 
+		/// <summary>How many children it has.</summary>
+		public int ChildCount
+		{
+			get { return _children.Count; }
+		}
+
 		public GameObject Instance { get; private set; }
 
 		public UIWidget UIWidget { get; private set; }
@@ -149,6 +155,11 @@ namespace Zigfrid.EasyDynamicPanels
 			else if (Instance)
 			{
 				control.Create(ChildTransform());
+			}
+			DynamicControl next = beforePosition < 0 ? null : _children.Find(c => _children.IndexOf(c) > _children.IndexOf(control) && c.Instance && c.Instance.transform.parent == ChildTransform());
+			if (next != null && control.Instance)
+			{
+				control.Instance.transform.SetSiblingIndex(next.Instance.transform.GetSiblingIndex());
 			}
 			return control;
 		}
