@@ -16,5 +16,14 @@ namespace Data
 		public string Gerb { get; set; }
 
 		public List<AllianceMemberData> Members { get; } = new List<AllianceMemberData>();
+
+		/// <summary>The points the alliance procures items for its clan store with.</summary>
+		public long LoyaltyPoints { get; set; }
+
+		/// <summary>The items the clan store holds: ids and counts.</summary>
+		public List<ItemData> Store { get; } = new List<ItemData>();
+
+		/// <summary>The clan store's procurements and purchases, oldest first.</summary>
+		public List<AllianceMarketHistoryData> MarketHistory { get; } = new List<AllianceMarketHistoryData>();
 	}
 }

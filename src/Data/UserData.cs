@@ -20,6 +20,9 @@ namespace Data
 
 		public long Power { get; set; }
 
+		/// <summary>The points the user buys items of the clan store with.</summary>
+		public long ProwessPoints { get; set; }
+
 		public List<BoostData> Boosts { get; } = new List<BoostData>();
 
 		public CityData CurrentCity { get; set; }

@@ -1,6 +1,5 @@
 using Data;
 using EZData;
-using Helper = Data.Helper;
 
 namespace Veltelix
 {

@@ -1,4 +1,3 @@
-using Helper = Data.Helper;
 
 namespace Veltelix
 {

@@ -205,6 +205,10 @@ namespace GameServer
 					return JoinAlliance(body);
 				case "alliance/expel":
 					return Expel(body);
+				case "alliancemarket/procure":
+					return ProcureClanStoreItem(body);
+				case "alliancemarket/buy":
+					return BuyClanStoreItem(body);
 				case "unit/train":
 					return TrainUnits(body);
 				case "unit/finish":

@@ -89,6 +89,12 @@ public class MarketContent : DynamicControl
 		Message = _members.Children.Count == 0 ? Language.Market_Dialog.NoClanMemberFound : "";
 	}
 
+	/// <summary>Opens the alliance's clan store; a user in no alliance is told to join one.</summary>
+	public void OpenAllianceMarket()
+	{
+		AllianceMarketMainMenuPanel.Open();
+	}
+
 	protected override void CreateControls()
 	{
 		Caption = Language.Market_Dialog.HelpClanParticipants;

@@ -42,6 +42,11 @@ public static class Language
 		get { return Table<XAlliance_PlayerIn_Dialog>(); }
 	}
 
+	public static XAlliance_PlayerIn_HelpClan_Screen Alliance_PlayerIn_HelpClan_Screen
+	{
+		get { return Table<XAlliance_PlayerIn_HelpClan_Screen>(); }
+	}
+
 	public static XAlliance_PlayerIn_TransferPower_Screen Alliance_PlayerIn_TransferPower_Screen
 	{
 		get { return Table<XAlliance_PlayerIn_TransferPower_Screen>(); }
@@ -115,6 +120,11 @@ public static class Language
 	public static XChest_Dialog Chest_Dialog
 	{
 		get { return Table<XChest_Dialog>(); }
+	}
+
+	public static XClanStore_Dialog ClanStore_Dialog
+	{
+		get { return Table<XClanStore_Dialog>(); }
 	}
 
 	public static XCommandCenter_Dialog CommandCenter_Dialog

@@ -30,6 +30,10 @@ public class ClientDictionary
 			Enum.TryParse((string)item["boostType"], out boostType);
 			Items[(int)item["id"]] = new Item { Id = (int)item["id"], Type = type, IconURL = (string)item["iconUrl"], RealMoney = (int?)item["realMoney"] ?? 0, Resource = (string)item["resource"], Value = (int?)item["value"] ?? 0, BoostType = boostType, Time = (int?)item["time"] ?? 0, MinPower = (long?)item["minPower"] ?? 0 };
 		}
+		foreach (JObject entry in state["clanStore"] ?? new JArray())
+		{
+			ClanStore.Add(new ClanStoreItem { ItemId = (int)entry["itemId"], Loyalty = (long)entry["loyalty"], Prowess = (long)entry["prowess"] });
+		}
 		foreach (JToken avatar in state["avatars"] ?? new JArray())
 		{
 			Avatars.Add((string)avatar);
@@ -179,6 +183,9 @@ public class ClientDictionary
 	}
 
 	public Dictionary<int, Item> Items { get; } = new Dictionary<int, Item>();
+
+	/// <summary>The clan store's catalogue: its items with their prices in loyalty and prowess points.</summary>
+	public List<ClanStoreItem> ClanStore { get; } = new List<ClanStoreItem>();
 
 	/// <summary>The urls of the avatars a player may choose.</summary>
 	public List<string> Avatars { get; } = new List<string>();

@@ -16,6 +16,7 @@ public class Game
 		TaskManager = new TaskManager(this);
 		ChatManager = new ChatManager(this);
 		CompetitionManager = new CompetitionManager(this);
+		AllianceMarketManager = new AllianceMarketManager(this);
 		Dictionary = new ClientDictionary((JObject)state["dictionary"]);
 		JObject user = (JObject)state["user"];
 		User = new UserData
@@ -24,7 +25,8 @@ public class Game
 			Name = (string)user["name"],
 			Avatar = (string)user["avatar"],
 			VipPoints = (int)user["vipPoints"],
-			Power = (long?)user["power"] ?? 0
+			Power = (long?)user["power"] ?? 0,
+			ProwessPoints = (long?)user["prowessPoints"] ?? 0
 		};
 		User.VipStatusData.Id = (int?)user["vipLevel"] ?? 0;
 		User.VipStatusData.RemainingTime = (double?)user["vipRemainingTime"] ?? 0;
@@ -110,6 +112,8 @@ public class Game
 
 	public CompetitionManager CompetitionManager { get; }
 
+	public AllianceMarketManager AllianceMarketManager { get; }
+
 	public BonusManager BonusManager { get; }
 
 	public MailManager MailManager { get; }
@@ -130,6 +134,7 @@ public class Game
 		{
 			data.Members.Add(new AllianceMemberData { Id = (long)member["id"], Name = (string)member["name"], Role = (int)member["role"], Power = (long?)member["power"] ?? 0 });
 		}
+		global::AllianceMarketManager.ReadAlliance(data, alliance);
 		return data;
 	}
 

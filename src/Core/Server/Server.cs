@@ -21,6 +21,7 @@ public class Server
 		_url = url.EndsWith("/") ? url : url + "/";
 		Account = new AccountService(this);
 		Alliance = new AllianceService(this);
+		AllianceMarket = new AllianceMarketService(this);
 		Bank = new BankService(this);
 		Building = new BuildingService(this);
 		Hero = new HeroService(this);
@@ -40,6 +41,8 @@ public class Server
 	public AccountService Account { get; }
 
 	public AllianceService Alliance { get; }
+
+	public AllianceMarketService AllianceMarket { get; }
 
 	public BankService Bank { get; }
 
