@@ -51,3 +51,7 @@ namespace UI
 namespace DialogGUIParameters
 {
 }
+
+namespace I2.Loc
+{
+}

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Braredex.Vikings.Server.API;
 
 namespace Data
 {
@@ -14,6 +15,21 @@ namespace Data
 
 		/// <summary>The crest: icon, form and colour indexes, separated by ';'.</summary>
 		public string Gerb { get; set; }
+
+		/// <summary>Open takes a user at once; Closed takes requests.</summary>
+		public AllianceStatusType AllianceStatus { get; set; }
+
+		public string Description { get; set; }
+
+		/// <summary>How many members it has; an alliance of the list comes without its members.</summary>
+		public int MembersCount { get; set; }
+
+		public int MaxMembers { get; set; }
+
+		/// <summary>Its members' power together.</summary>
+		public long Power { get; set; }
+
+		public List<AllianceWallMessageData> Wall { get; } = new List<AllianceWallMessageData>();
 
 		public List<AllianceMemberData> Members { get; } = new List<AllianceMemberData>();
 

@@ -205,6 +205,14 @@ namespace GameServer
 					return JoinAlliance(body);
 				case "alliance/expel":
 					return Expel(body);
+				case "alliance/list":
+					return Alliances(body);
+				case "alliance/create":
+					return CreateAlliance(body);
+				case "alliance/request":
+					return RequestAlliance(body);
+				case "alliance/cancelrequest":
+					return CancelAllianceRequest(body);
 				case "alliancemarket/procure":
 					return ProcureClanStoreItem(body);
 				case "alliancemarket/buy":
@@ -383,79 +391,9 @@ namespace GameServer
 			return answer;
 		}
 
-		private JToken AllianceInfo(JObject body)
-		{
-			long allianceId = Number(body, "allianceId");
-			return Alliance(allianceId);
-		}
-
-		private JToken LeaveAlliance()
-		{
-			JObject user = User();
-			long allianceId = user.Value<long>("allianceId");
-			if (allianceId == 0)
-			{
-				throw new InvalidOperationException("not in an alliance");
-			}
-			JObject alliance = Alliance(allianceId);
-			long userId = user.Value<long>("id");
-			Find(alliance["members"], "id", userId)?.Remove();
-			user["allianceId"] = 0;
-			return new JObject { ["allianceId"] = allianceId, ["userId"] = userId };
-		}
-
-		private JToken JoinAlliance(JObject body)
-		{
-			long allianceId = Number(body, "allianceId");
-			JObject user = User();
-			if (user.Value<long>("allianceId") != 0)
-			{
-				throw new InvalidOperationException("already in an alliance");
-			}
-			JObject alliance = Alliance(allianceId);
-			if (!(alliance["members"] is JArray members))
-			{
-				members = new JArray();
-				alliance["members"] = members;
-			}
-			members.Add(new JObject
-			{
-				["id"] = user.Value<long>("id"),
-				["name"] = user.Value<string>("name"),
-				["role"] = 0,
-				["power"] = user.Value<long>("power")
-			});
-			user["allianceId"] = allianceId;
-			return alliance;
-		}
-
-		private JToken Expel(JObject body)
-		{
-			long userId = Number(body, "userId");
-			JObject user = User();
-			long allianceId = user.Value<long>("allianceId");
-			if (allianceId == 0)
-			{
-				throw new InvalidOperationException("not in an alliance");
-			}
-			JObject alliance = Alliance(allianceId);
-			JObject member = Find(alliance["members"], "id", userId) ?? throw new InvalidOperationException("no such member");
-			member.Remove();
-			if (userId == user.Value<long>("id"))
-			{
-				user["allianceId"] = 0;
-			}
-			return new JObject { ["allianceId"] = allianceId, ["userId"] = userId };
-		}
-
 		private JObject User()
 		{
 			return State["user"] as JObject ?? throw new InvalidOperationException("no user in state");
-		}
-
-		private JObject Alliance(long allianceId)
-		{
-			return Find(State["alliances"], "id", allianceId) ?? throw new InvalidOperationException("no such alliance");
 		}
 
 		private static string Text(JObject body, string name)

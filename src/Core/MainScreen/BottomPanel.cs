@@ -105,6 +105,12 @@ public class BottomPanel : Control
 		MainMenuPanel.Open<ItemShopPanel>();
 	}
 
+	/// <summary>The user's alliance, or the catalog of alliances for a user in none.</summary>
+	public void OpenAlliance()
+	{
+		AlliancePanel.Open();
+	}
+
 	/// <summary>The mail: letters, system mails, reports and contacts.</summary>
 	public void OpenMail()
 	{

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Braredex.Vikings.Server.API;
 using Braredex.Vikings.Server.API.Dictionary;
 using Data;
 using Newtonsoft.Json.Linq;
@@ -121,18 +122,33 @@ public class Game
 	public static AllianceData ReadAlliance(JObject alliance)
 	{
 		long leaderId = (long)alliance["leaderId"];
-		UserData leader = new UserData { Id = leaderId };
+		UserData leader = new UserData { Id = leaderId, Name = (string)alliance["leaderName"] };
+		AllianceData data = new AllianceData
+		{
+			Id = (long)alliance["id"],
+			Name = (string)alliance["name"],
+			Tag = (string)alliance["tag"],
+			Gerb = (string)alliance["gerb"],
+			Leader = leader,
+			AllianceStatus = (AllianceStatusType)Enum.Parse(typeof(AllianceStatusType), (string)alliance["status"] ?? "Open"),
+			Description = (string)alliance["description"] ?? "",
+			MaxMembers = (int?)alliance["maxMembers"] ?? 0
+		};
 		foreach (JObject member in alliance["members"] ?? new JArray())
 		{
-			if ((long)member["id"] == leaderId)
+			AllianceMemberData read = new AllianceMemberData { Id = (long)member["id"], Name = (string)member["name"], Role = (int)member["role"], Power = (long?)member["power"] ?? 0 };
+			data.Members.Add(read);
+			data.Power += read.Power;
+			if (read.Id == leaderId)
 			{
-				leader.Name = (string)member["name"];
+				leader.Name = read.Name;
 			}
 		}
-		AllianceData data = new AllianceData { Id = (long)alliance["id"], Name = (string)alliance["name"], Tag = (string)alliance["tag"], Gerb = (string)alliance["gerb"], Leader = leader };
-		foreach (JObject member in alliance["members"] ?? new JArray())
+		data.MembersCount = (int?)alliance["membersCount"] ?? data.Members.Count;
+		data.Power = (long?)alliance["power"] ?? data.Power;
+		foreach (JObject message in alliance["wall"] ?? new JArray())
 		{
-			data.Members.Add(new AllianceMemberData { Id = (long)member["id"], Name = (string)member["name"], Role = (int)member["role"], Power = (long?)member["power"] ?? 0 });
+			data.Wall.Add(new AllianceWallMessageData { UserName = (string)message["userName"], Message = (string)message["message"] });
 		}
 		global::AllianceMarketManager.ReadAlliance(data, alliance);
 		return data;
