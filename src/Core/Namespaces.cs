@@ -55,3 +55,7 @@ namespace DialogGUIParameters
 namespace I2.Loc
 {
 }
+
+namespace Braredex.Vikings.Server.API.Actions
+{
+}

@@ -47,5 +47,8 @@ namespace Data
 
 		/// <summary>The food the city makes an hour.</summary>
 		public long FoodProduction { get; set; }
+
+		/// <summary>The place of the city's phantom in an enemy kingdom during a kingdoms' war, or null.</summary>
+		public Point CityPhantom { get; set; }
 	}
 }

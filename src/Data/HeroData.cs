@@ -13,6 +13,12 @@ namespace Data
 
 		public long SpellPower { get; set; }
 
+		/// <summary>The most spell power the hero holds.</summary>
+		public long SpellPowerMax { get; set; }
+
+		/// <summary>The seconds until the hero's spell power is full.</summary>
+		public double SpellPowerRestoreTime { get; set; }
+
 		/// <summary>The id of the hero's look among the dictionary's hero skins.</summary>
 		public int SkinId { get; set; }
 

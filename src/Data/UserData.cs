@@ -49,6 +49,15 @@ namespace Data
 
 		public List<ArmorData> Armors { get; } = new List<ArmorData>();
 
+		/// <summary>How many bookmarks the user may keep.</summary>
+		public int BookmarkQuantity { get; set; }
+
+		/// <summary>The user's bookmarks by id.</summary>
+		public Dictionary<long, BookmarkData> Bookmarks { get; } = new Dictionary<long, BookmarkData>();
+
+		/// <summary>The level of the user's city, as a location of the map shows its holder.</summary>
+		public int CityLevel { get; set; }
+
 		public CityData GetCity(long cityId)
 		{
 			return Cities.Find(c => c.Id == cityId);

@@ -70,9 +70,9 @@ namespace Social
 						palaceLevel = building.Level;
 					}
 				}
-				string kingdom;
+				global::Data.KingdomData kingdom;
 				CoreBase.Game.KingdomManager.KingdomsById.TryGetValue(city.Point.Z, out kingdom);
-				return new UserData { Name = CoreBase.Game.User.Name, Kingdom = kingdom, PalaceLevel = palaceLevel };
+				return new UserData { Name = CoreBase.Game.User.Name, Kingdom = kingdom == null ? null : kingdom.Name, PalaceLevel = palaceLevel };
 			}
 		}
 	}

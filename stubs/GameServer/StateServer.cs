@@ -289,6 +289,18 @@ namespace GameServer
 					return SupportTicket(body);
 				case "account/pushnotification":
 					return PushNotification(body);
+				case "world/locations":
+					return WorldLocations(body);
+				case "world/addbookmark":
+					return AddBookmark(body);
+				case "world/renamebookmark":
+					return RenameBookmark(body);
+				case "world/deletebookmark":
+					return DeleteBookmark(body);
+				case "world/relocationconditions":
+					return RelocationConditions(body);
+				case "world/relocate":
+					return Relocate(body);
 				default:
 					throw new InvalidOperationException("unknown path /" + path);
 			}

@@ -92,6 +92,12 @@ namespace UnityEngine
 			return _children[index];
 		}
 
+		/// <summary>Find under its old name.</summary>
+		public Transform FindChild(string path)
+		{
+			return Find(path);
+		}
+
 		/// <summary>The descendant at a path of child names such as "Panel/content".</summary>
 		public Transform Find(string path)
 		{

@@ -89,10 +89,10 @@ public class CompetitionRatingItemsList : DynamicControl
 		Name = _member.Name;
 		Points = Helper.FormatNumberWithSeparator(_member.Points);
 		IsUser = CoreBase.Game.CompetitionManager.IsUser(_member, _type);
-		string kingdomName;
-		if (CoreBase.Game.KingdomManager.KingdomsById.TryGetValue(_member.KingdomId, out kingdomName))
+		global::Data.KingdomData kingdom;
+		if (CoreBase.Game.KingdomManager.KingdomsById.TryGetValue(_member.KingdomId, out kingdom))
 		{
-			SetInformationText(kingdomName);
+			SetInformationText(kingdom.Name);
 		}
 		PresentsData award = _type == _competitionData.Type ? CompetitionManager.GetAward(_competitionData, _member.Place) : null;
 		if (award != null)

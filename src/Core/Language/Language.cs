@@ -207,6 +207,11 @@ public static class Language
 		get { return Table<XJewellery_Dialog>(); }
 	}
 
+	public static XKingdom_Dialog Kingdom_Dialog
+	{
+		get { return Table<XKingdom_Dialog>(); }
+	}
+
 	public static XKingdomsWar KingdomsWar
 	{
 		get { return Table<XKingdomsWar>(); }
@@ -215,6 +220,11 @@ public static class Language
 	public static XLazaret_Dialog Lazaret_Dialog
 	{
 		get { return Table<XLazaret_Dialog>(); }
+	}
+
+	public static XLocations Locations
+	{
+		get { return Table<XLocations>(); }
 	}
 
 	public static XLocations_Dialog Locations_Dialog

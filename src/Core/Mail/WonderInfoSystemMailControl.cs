@@ -85,9 +85,9 @@ public class WonderInfoSystemMailControl : SystemMailControl
 	protected override void CreateControls()
 	{
 		Text = Message;
-		string kingdom;
+		global::Data.KingdomData kingdom;
 		CoreBase.Game.KingdomManager.KingdomsById.TryGetValue(System.KingdomId, out kingdom);
-		Kingdom = kingdom;
+		Kingdom = kingdom == null ? null : kingdom.Name;
 		CoordsVisible = System.Point != null;
 		Coords = CoordsVisible ? "X:" + System.Point.X + " Y:" + System.Point.Y : "";
 		Icon = GetWonderIcon();

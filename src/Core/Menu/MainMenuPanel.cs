@@ -30,6 +30,13 @@ public class MainMenuPanel : DialogControl
 		background.AddChild(Entry(Language.Menu_Dialog.Rating, () => Open<CompetitionsListPanel>()));
 		background.AddChild(Entry(Language.Menu_Dialog.Hero, () => Open<HeroContent>()));
 		background.AddChild(Entry(Language.Menu_Dialog.Blacklist, () => Open<BlackListPanel>()));
+		background.AddChild(Entry(Language.Menu_Dialog.Bookmarks, () =>
+		{
+			if (PanelManager.Instance.GetPanel<BookmarksPanel>() == null)
+			{
+				PanelManager.Instance.OpenPanel(Ngui.gui.BookmarksPanel);
+			}
+		}));
 	}
 
 	protected virtual DynamicControl CreateBackground()

@@ -108,6 +108,18 @@ public class ClientDictionary
 			VipLevels[(int)level["level"]] = new VipLevel { Level = (int)level["level"], Points = (int)level["points"] };
 		}
 		ClientSettings = new ClientSettings { MoneyIconPath = (string)settings["moneyIconPath"] };
+		foreach (JObject wonder in state["wonders"] ?? new JArray())
+		{
+			Wonders[(int)wonder["id"]] = new Wonder { Id = (int)wonder["id"], Icon = (string)wonder["icon"], EmailIconSmall = (string)wonder["emailIconSmall"] };
+		}
+		foreach (JProperty common in (state["commons"] as JObject ?? new JObject()).Properties())
+		{
+			CommonConstants name;
+			if (Enum.TryParse(common.Name, out name))
+			{
+				Commons[name] = new Common { Value = (long)common.Value };
+			}
+		}
 	}
 
 	/// <summary>The part of a warrior's cost that healing it costs.</summary>
@@ -193,4 +205,10 @@ public class ClientDictionary
 	public Dictionary<int, AllianceCrest> AllianceCrestsIcons { get; } = new Dictionary<int, AllianceCrest>();
 
 	public Dictionary<int, AllianceCrestColor> AllianceCrestsColors { get; } = new Dictionary<int, AllianceCrestColor>();
+
+	/// <summary>The kinds of the kingdoms' wonders by id.</summary>
+	public Dictionary<int, Wonder> Wonders { get; } = new Dictionary<int, Wonder>();
+
+	/// <summary>The game's constants by name.</summary>
+	public Dictionary<CommonConstants, Common> Commons { get; } = new Dictionary<CommonConstants, Common>();
 }

@@ -124,4 +124,30 @@ public static class DataHelper
 		}
 		return null;
 	}
+
+	/// <summary>The city's level: its manor's.</summary>
+	public static int GetCityLevel(CityData city)
+	{
+		foreach (BuildingData building in city.Buildings.Values)
+		{
+			if (building.Id == (int)BuildingType.Manor)
+			{
+				return building.Level;
+			}
+		}
+		return 0;
+	}
+
+	/// <summary>The dictionary's wonder of the id, or a blank one.</summary>
+	public static Wonder GetWonderById(int id)
+	{
+		Wonder wonder;
+		return CoreBase.Game.Dictionary.Wonders.TryGetValue(id, out wonder) ? wonder : new Wonder { Id = id };
+	}
+
+	/// <summary>Whether the location is a monster den, which yields materials.</summary>
+	public static bool IsMonsterResourceLocation(WorldLocationData location)
+	{
+		return location.Data.Type == LocationType.MonsterDen;
+	}
 }

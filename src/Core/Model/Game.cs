@@ -62,11 +62,14 @@ public class Game
 			User.PushNotifications.Add((bool)enabled);
 		}
 		ReadItems(user["items"] as JArray);
+		User.BookmarkQuantity = (int?)user["bookmarkQuantity"] ?? 0;
+		ReadBookmarks(user["bookmarks"] as JArray);
 		JObject server = state["server"] as JObject ?? new JObject();
 		Maintenance = (bool?)server["maintenance"] ?? false;
 		MinClientVersion = (string)server["minClientVersion"];
 		FacebookManager = new FacebookManager();
 		KingdomManager.ReadKingdoms(state["kingdoms"] as JArray);
+		KingdomManager.ReadWorld(state["world"] as JObject);
 		TaskManager.Read(user["tasks"] as JArray);
 		BonusManager = new BonusManager(state);
 		MailManager = new MailManager(User.Id, state["mails"] as JArray, user["contacts"] as JArray, user["blacklist"] as JArray);
@@ -152,6 +155,16 @@ public class Game
 		}
 		global::AllianceMarketManager.ReadAlliance(data, alliance);
 		return data;
+	}
+
+	/// <summary>Sets the user's bookmarks to the list the server sent.</summary>
+	public void ReadBookmarks(JArray bookmarks)
+	{
+		User.Bookmarks.Clear();
+		foreach (JObject bookmark in bookmarks ?? new JArray())
+		{
+			User.Bookmarks[(long)bookmark["id"]] = new BookmarkData { Id = (long)bookmark["id"], Name = (string)bookmark["name"], Point = new Point((int)bookmark["x"], (int)bookmark["y"], (int)bookmark["z"]) };
+		}
 	}
 
 	/// <summary>Sets the user's items to the list the server sent.</summary>
@@ -264,6 +277,8 @@ public class Game
 			city.Hero.Level = (int)hero["level"];
 			city.Hero.Xp = (long?)hero["experience"] ?? 0;
 			city.Hero.SpellPower = (long?)hero["spellPower"] ?? 0;
+			city.Hero.SpellPowerMax = (long?)hero["spellPowerMax"] ?? Dictionary.MaxSpellPower;
+			city.Hero.SpellPowerRestoreTime = (double?)hero["spellPowerRestoreTime"] ?? 0;
 			city.Hero.OnMarch = (bool?)hero["onMarch"] ?? false;
 			city.Hero.SkinId = (int?)hero["skinId"] ?? 0;
 			city.Hero.SkillPoints = (int?)hero["skillPoints"] ?? 0;

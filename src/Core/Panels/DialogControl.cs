@@ -25,4 +25,37 @@ public class DialogControl : DynamicControl
 	{
 		PanelManager.Back();
 	}
+
+	/// <summary>The dialog this one stands in: its topmost dialog parent, or itself.</summary>
+	public DialogControl ParentPanel
+	{
+		get
+		{
+			DialogControl panel = this;
+			for (DynamicControl parent = Parent; parent != null; parent = parent.Parent)
+			{
+				if (parent is DialogControl dialog)
+				{
+					panel = dialog;
+				}
+			}
+			return panel;
+		}
+	}
+
+	/// <summary>Whether the dialog's parts show their data anew as they lay out; a dialog building itself holds it off.</summary>
+	public bool AllowUpdate { get; set; } = true;
+
+	protected override void PostUpdateLayout()
+	{
+		if (ParentPanel.AllowUpdate)
+		{
+			UpdateControls();
+		}
+	}
+
+	/// <summary>Shows the dialog's data anew.</summary>
+	protected virtual void UpdateControls()
+	{
+	}
 }

@@ -8,4 +8,10 @@ public class PanelData : ControlData
 
 	/// <summary>The entry of a queue the panel is about.</summary>
 	public long QueueKey { get; set; }
+
+	/// <summary>The world map's location the panel is about.</summary>
+	public Data.WorldLocationData WorldLocation { get; set; }
+
+	/// <summary>The place of the map the panel is about.</summary>
+	public Point WorldLocationPoint { get; set; }
 }

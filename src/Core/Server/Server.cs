@@ -33,6 +33,7 @@ public class Server
 		Mail = new MailService(this);
 		Competition = new CompetitionService(this);
 		Recovery = new RecoveryService(this);
+		World = new WorldService(this);
 	}
 
 	/// <summary>Tells who waits on the server as requests start and end.</summary>
@@ -65,6 +66,8 @@ public class Server
 	public CompetitionService Competition { get; }
 
 	public RecoveryService Recovery { get; }
+
+	public WorldService World { get; }
 
 	/// <summary>The whole state of the account, or null when the server can't be had.</summary>
 	public JObject Login()

@@ -15,6 +15,7 @@ namespace Braredex.Vikings.Server.API.Dictionary
 		SpeedUp,
 		VipPoints,
 		RefreshTasks,
-		Chest
+		Chest,
+		Teleport
 	}
 }

@@ -1,0 +1,13 @@
+namespace Data
+{
+	/// <summary>A kingdom of the world: its number, name and the kind of its wonder.</summary>
+	public class KingdomData
+	{
+		public int Id { get; set; }
+
+		public string Name { get; set; }
+
+		/// <summary>The id of the kingdom's wonder among the dictionary's wonders.</summary>
+		public int WonderType { get; set; }
+	}
+}
