@@ -31,6 +31,12 @@ namespace Data
 
 		public List<IncomingMarchData> IncomingMarches { get; } = new List<IncomingMarchData>();
 
+		/// <summary>The allies' reinforcements the city hosts.</summary>
+		public List<ReinforceData> Reinforcements { get; } = new List<ReinforceData>();
+
+		/// <summary>The city's reinforcements at allies.</summary>
+		public List<ReinforceData> SentReinforcements { get; } = new List<ReinforceData>();
+
 		public HeroData Hero { get; set; }
 
 		/// <summary>The warriors the city holds, by unit.</summary>

@@ -17,6 +17,8 @@ namespace DictionaryInfo
 		Watchtower,
 		Market,
 		Barracks,
-		Hospital
+		Hospital,
+		Embassy,
+		CommandCenter
 	}
 }

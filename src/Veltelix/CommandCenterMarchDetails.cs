@@ -1,8 +1,6 @@
-using Data = global::Data;
 using ControlData = global::Zigfrid.EasyDynamicPanels.ControlData;
 using ClientDictionary = global::ClientDictionary;
 using CoreBase = global::CoreBase;
-using IoCSetup = global::IoCSetup;
 using PanelManager = global::PanelManager;
 
 namespace Veltelix

@@ -1,8 +1,7 @@
 using EZData;
 using UnityEngine;
-using Data = global::Data;
 using Zigfrid.EasyDynamicPanels;
-using Plarium.Vikings.Server.API;
+using Braredex.Vikings.Server.API;
 using ControlData = global::Zigfrid.EasyDynamicPanels.ControlData;
 
 namespace Veltelix

@@ -1,6 +1,5 @@
-using Plarium.Vikings.Server.API;
+using Braredex.Vikings.Server.API;
 using UnityEngine;
-using Data = global::Data;
 using PanelManager = global::PanelManager;
 using ClientDictionary = global::ClientDictionary;
 using Point = Zigfrid.EasyDynamicPanels.Point;

@@ -1,6 +1,5 @@
-using Plarium.Vikings.Server.API;
+using Braredex.Vikings.Server.API;
 using UnityEngine;
-using Data = global::Data;
 using PanelManager = global::PanelManager;
 using Point = Zigfrid.EasyDynamicPanels.Point;
 using DynamicControl = Zigfrid.EasyDynamicPanels.DynamicControl;

@@ -3,6 +3,7 @@ namespace Veltelix
     using Data;
     using EZData;
     using Braredex.Vikings.Server.API;
+    using DictionaryInfo;
 
     /// <inheritdoc />
     public class MarchDetailsArmy : global::MarchDetailsArmy

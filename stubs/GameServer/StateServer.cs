@@ -301,6 +301,22 @@ namespace GameServer
 					return RelocationConditions(body);
 				case "world/relocate":
 					return Relocate(body);
+				case "march/recall":
+					return RecallMarch(body);
+				case "march/finish":
+					return FinishMarch(body);
+				case "march/sendback":
+					return SendBack(body);
+				case "march/recallreinforcement":
+					return RecallReinforcement(body);
+				case "assault/join":
+					return JoinAssault(body);
+				case "assault/leave":
+					return LeaveAssault(body);
+				case "assault/unlockslot":
+					return UnlockAssaultSlot(body);
+				case "assault/starttime":
+					return AssaultStartTime(body);
 				default:
 					throw new InvalidOperationException("unknown path /" + path);
 			}

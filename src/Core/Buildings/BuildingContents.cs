@@ -22,6 +22,10 @@ public static class BuildingContents
 				hospital.AddChild(IoCSetup.Resolve<HospitalContent>());
 				hospital.AddChild(IoCSetup.Resolve<HospitalContentResurrection>());
 				return hospital;
+			case BuildingType.Embassy:
+				return new EmbassyTabs();
+			case BuildingType.CommandCenter:
+				return new CommandCenterTabs();
 			case BuildingType.Academy:
 				return MainMenuPanel.Entry(Language.Researches_Dialog.Window_Name, () => MainMenuPanel.Open<ResearchPanel>());
 			default:

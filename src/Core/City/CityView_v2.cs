@@ -6,7 +6,7 @@ using UnityEngine;
 
 /// <summary>
 /// The city: its map, the current city's buildings from the model, the gate, and walkers going out
-/// of and into the city for its marches.
+/// of and into the city for its marches, anew as a march turns or ends.
 /// </summary>
 public class CityView_v2 : MapView
 {
@@ -24,6 +24,8 @@ public class CityView_v2 : MapView
 	protected bool _showWater;
 
 	private readonly Dictionary<int, GameObject> _placements = new Dictionary<int, GameObject>();
+
+	private readonly Dictionary<long, MarchData> _marches = new Dictionary<long, MarchData>();
 
 	private Camera _camera;
 
@@ -58,10 +60,8 @@ public class CityView_v2 : MapView
 		gate.transform.localPosition = GatePosition;
 		AddClips(gate.AddComponent<Animation>(), "Open", "Close");
 		gate.AddComponent<GateHelper>();
-		foreach (MarchData march in city.Marches)
-		{
-			CreateMarch(march);
-		}
+		ShowMarches();
+		CoreBase.Game.MarchManager.MarchesChanged += ShowMarches;
 	}
 
 	/// <summary>Shows the city with its map sprites, or hides it and lets them go.</summary>
@@ -128,6 +128,29 @@ public class CityView_v2 : MapView
 	{
 		CheckWaterfallSound();
 		CheckBarracksSound();
+	}
+
+	/// <summary>Shows the walkers of the city's marches: a march that turned gets its walkers anew, one gone loses them.</summary>
+	private void ShowMarches()
+	{
+		List<MarchData> marches = CoreBase.Game.User.CurrentCity.Marches;
+		foreach (KeyValuePair<long, MarchData> shown in new Dictionary<long, MarchData>(_marches))
+		{
+			MarchData march = marches.Find(m => m.Id == shown.Key);
+			if (march == null || march.IsOut != shown.Value.IsOut)
+			{
+				Destroy(transform.Find("March_" + shown.Key).gameObject);
+				_marches.Remove(shown.Key);
+			}
+		}
+		foreach (MarchData march in marches)
+		{
+			if (!_marches.ContainsKey(march.Id))
+			{
+				CreateMarch(march);
+			}
+			_marches[march.Id] = march;
+		}
 	}
 
 	/// <summary>

@@ -132,6 +132,11 @@ public static class Language
 		get { return Table<XCommandCenter_Dialog>(); }
 	}
 
+	public static XCommandCenter_MarchMoreDetailed_Screen CommandCenter_MarchMoreDetailed_Screen
+	{
+		get { return Table<XCommandCenter_MarchMoreDetailed_Screen>(); }
+	}
+
 	public static XCommon Common
 	{
 		get { return Table<XCommon>(); }
@@ -140,6 +145,11 @@ public static class Language
 	public static XDailyCompetitions_Dialog DailyCompetitions_Dialog
 	{
 		get { return Table<XDailyCompetitions_Dialog>(); }
+	}
+
+	public static XEmbassy_Dialog Embassy_Dialog
+	{
+		get { return Table<XEmbassy_Dialog>(); }
 	}
 
 	public static XFB_Connect_Dialog FB_Connect_Dialog

@@ -97,6 +97,10 @@ public class ClientDictionary
 		MaxSpellPower = (long?)settings["maxSpellPower"] ?? 0;
 		HealRate = (double?)settings["healRate"] ?? 1;
 		ResurrectGold = (long?)settings["resurrectGold"] ?? 0;
+		foreach (JToken time in settings["assaultStartTimes"] ?? new JArray())
+		{
+			AssaultStartTimes.Add((int)time);
+		}
 		foreach (JObject level in state["heroLevels"] ?? new JArray())
 		{
 			HeroLevel heroLevel = new HeroLevel { Level = (int)level["level"], Xp = (long)level["experience"], Points = (int?)level["points"] ?? 0, PointsMonstr = (int?)level["pointsMonstr"] ?? 0, Money = (long?)level["money"] ?? 0, Power = (long?)level["power"] ?? 0 };
@@ -127,6 +131,9 @@ public class ClientDictionary
 
 	/// <summary>The gold bringing a dead warrior back costs.</summary>
 	public long ResurrectGold { get; }
+
+	/// <summary>The seconds an assault may be set to start in, in the order of their captions (Locations_Dialog.Timing).</summary>
+	public List<int> AssaultStartTimes { get; } = new List<int>();
 
 	/// <summary>The most spell power a hero holds.</summary>
 	public long MaxSpellPower { get; }

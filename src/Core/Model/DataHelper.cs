@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Braredex.Vikings.Server.API;
 using Braredex.Vikings.Server.API.Dictionary;
 using Data;
 using DictionaryInfo;
@@ -6,6 +7,8 @@ using DictionaryInfo;
 /// <summary>Looks up the model: the dictionary's entries and what the user owns.</summary>
 public static class DataHelper
 {
+	private static readonly Dictionary<MarchDataType, int> WatchtowerLevels = new Dictionary<MarchDataType, int> { { MarchDataType.AttackingArmyHero, 13 } };
+
 	/// <summary>The dictionary's first item of the type, or null.</summary>
 	public static Item GetItemInfo(ItemType type)
 	{
@@ -76,7 +79,10 @@ public static class DataHelper
 		int count = 0;
 		foreach (MarchData march in CoreBase.Game.User.GetCity(cityId).Marches)
 		{
-			count += march.IsOut && march.UnitId == (int)unitId ? march.Count : 0;
+			foreach (UnitData unit in march.Units)
+			{
+				count += march.IsOut && unit.Id == unitId ? unit.Count : 0;
+			}
 		}
 		return count;
 	}
@@ -149,5 +155,36 @@ public static class DataHelper
 	public static bool IsMonsterResourceLocation(WorldLocationData location)
 	{
 		return location.Data.Type == LocationType.MonsterDen;
+	}
+
+	/// <summary>The city's first building of the type, or null.</summary>
+	public static BuildingData GetBuildingByType(BuildingType type, long cityId)
+	{
+		foreach (BuildingData building in CoreBase.Game.User.GetCity(cityId).Buildings.Values)
+		{
+			if (building.Id == (int)type)
+			{
+				return building;
+			}
+		}
+		return null;
+	}
+
+	/// <summary>Whether the part of the march shows: always on the user's own, on another's from the watchtower's level for it.</summary>
+	public static bool CanShowMarchValue(MarchBaseData march, MarchDataType type)
+	{
+		BuildingData watchtower = GetBuildingByType(BuildingType.Watchtower, march.CityId);
+		return march is MarchData || watchtower != null && watchtower.Level >= WatchtowerLevels[type];
+	}
+
+	/// <summary>How many warriors there are of all the units.</summary>
+	public static int GetUnitsCount(IEnumerable<UnitData> units)
+	{
+		int count = 0;
+		foreach (UnitData unit in units)
+		{
+			count += unit.Count;
+		}
+		return count;
 	}
 }

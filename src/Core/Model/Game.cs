@@ -18,6 +18,8 @@ public class Game
 		ChatManager = new ChatManager(this);
 		CompetitionManager = new CompetitionManager(this);
 		AllianceMarketManager = new AllianceMarketManager(this);
+		MarchManager = new MarchManager(this);
+		AssaultManager = new AssaultManager(this);
 		Dictionary = new ClientDictionary((JObject)state["dictionary"]);
 		JObject user = (JObject)state["user"];
 		User = new UserData
@@ -49,6 +51,7 @@ public class Game
 				User.Alliance = ReadAlliance(alliance);
 			}
 		}
+		AssaultManager.Read(state["assaults"] as JArray);
 		User.Builders = (int?)user["builders"] ?? 1;
 		User.Researchers = (int?)user["researchers"] ?? 1;
 		foreach (JObject research in user["researches"] ?? new JArray())
@@ -121,6 +124,10 @@ public class Game
 	public BonusManager BonusManager { get; }
 
 	public MailManager MailManager { get; }
+
+	public MarchManager MarchManager { get; }
+
+	public AssaultManager AssaultManager { get; }
 
 	public static AllianceData ReadAlliance(JObject alliance)
 	{
@@ -347,10 +354,7 @@ public class Game
 		{
 			city.Skin.Grid[(int)place["placementId"]] = new Point((int)place["x"], (int)place["y"]);
 		}
-		foreach (JObject march in state["marches"] ?? new JArray())
-		{
-			city.Marches.Add(new MarchData { Id = (long)march["id"], IsOut = (string)march["type"] == "out", UnitId = (int)march["unitId"], Count = (int)march["count"], Walkers = (int)march["walkers"] });
-		}
+		MarchManager.Read(city, state);
 		ReadWorks(state["buildQueue"] as JArray, city.BuildQueue, "key");
 		foreach (JProperty resource in (state["protectedResources"] as JObject ?? new JObject()).Properties())
 		{

@@ -34,6 +34,7 @@ public class Server
 		Competition = new CompetitionService(this);
 		Recovery = new RecoveryService(this);
 		World = new WorldService(this);
+		March = new MarchService(this);
 	}
 
 	/// <summary>Tells who waits on the server as requests start and end.</summary>
@@ -68,6 +69,8 @@ public class Server
 	public RecoveryService Recovery { get; }
 
 	public WorldService World { get; }
+
+	public MarchService March { get; }
 
 	/// <summary>The whole state of the account, or null when the server can't be had.</summary>
 	public JObject Login()

@@ -16,6 +16,8 @@ namespace Braredex.Vikings.Server.API.Dictionary
 		VipPoints,
 		RefreshTasks,
 		Chest,
-		Teleport
+		Teleport,
+		CancelMarch,
+		AssaultSlot
 	}
 }

@@ -10,6 +10,7 @@ namespace Braredex.Vikings.Server.API.Dictionary
 		Settlers,
 		Spy,
 		Spear,
-		Scout
+		Scout,
+		Ballista
 	}
 }
