@@ -59,3 +59,7 @@ namespace I2.Loc
 namespace Braredex.Vikings.Server.API.Actions
 {
 }
+
+namespace GameDataInfo
+{
+}

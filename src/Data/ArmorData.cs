@@ -1,6 +1,8 @@
+using Braredex.Vikings.Server.API.Dictionary;
+
 namespace Data
 {
-	/// <summary>An armor the user owns: its dictionary id, and whether the hero wears it.</summary>
+	/// <summary>An armor the user owns: its dictionary id, its class, and whether the hero wears it.</summary>
 	public class ArmorData
 	{
 		public long Key { get; set; }
@@ -8,5 +10,8 @@ namespace Data
 		public int Id { get; set; }
 
 		public bool Equipped { get; set; }
+
+		/// <summary>Its quality: crafting draws it, improving raises it.</summary>
+		public MaterialClassType ClassType { get; set; }
 	}
 }

@@ -49,6 +49,12 @@ namespace Data
 
 		public List<ArmorData> Armors { get; } = new List<ArmorData>();
 
+		/// <summary>The materials held, by material and then class.</summary>
+		public List<MaterialData> Materials { get; } = new List<MaterialData>();
+
+		/// <summary>The forge's crafts running.</summary>
+		public List<CraftData> CraftQueue { get; } = new List<CraftData>();
+
 		/// <summary>How many bookmarks the user may keep.</summary>
 		public int BookmarkQuantity { get; set; }
 

@@ -14,5 +14,26 @@ namespace DictionaryInfo
 		public int Slot { get; set; }
 
 		public Dictionary<HeroSkillsType, float> Bonuses { get; } = new Dictionary<HeroSkillsType, float>();
+
+		/// <summary>Whose armor it is: the players' own, or the invaders'.</summary>
+		public ArmorCategory Category { get; set; }
+
+		/// <summary>The kind of armor: its slot.</summary>
+		public ProtectionType ProtectionType
+		{
+			get { return (ProtectionType)Slot; }
+		}
+
+		/// <summary>The seconds of game time crafting it takes.</summary>
+		public int Time { get; set; }
+
+		/// <summary>What crafting it costs, by resource name.</summary>
+		public Dictionary<string, long> Resources { get; } = new Dictionary<string, long>();
+
+		/// <summary>Its recipe: the materials a craft takes, a slot each, in order.</summary>
+		public List<ArmorMaterial> Materials { get; } = new List<ArmorMaterial>();
+
+		/// <summary>The percent its bonuses gain at each class.</summary>
+		public Dictionary<MaterialClassType, float> MaterialBoosts { get; } = new Dictionary<MaterialClassType, float>();
 	}
 }

@@ -1,11 +1,9 @@
 using UnityEngine;
-using Material = Braredex.Vikings.Data.Json.Material;
-using Data = Braredex.Vikings.Data.Json;
 using EZData;
-using Braredex.Vikings.DictionaryInfo;
 
 namespace Veltelix
 {
+    using Data = Braredex.Vikings.Server.API.Dictionary;
     /// <summary>
     /// Colours armor quality texts by material class.
     /// </summary>

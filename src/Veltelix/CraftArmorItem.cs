@@ -1,5 +1,4 @@
 using EZData;
-using Braredex.Vikings.Data.Json;
 using UnityEngine;
 
 

@@ -1,8 +1,8 @@
-using Server=Braredex.Vikings.Server.API;
 using System.Collections.Generic;
 
 namespace Veltelix
 {
+    using Server=Braredex.Vikings.Server.API;
     public class CraftInlaySubCategoryList : global::CraftInlaySubCategoryList
     {
         public CraftInlaySubCategoryList(Server.Dictionary.ProtectionType categoryType) : base(categoryType)

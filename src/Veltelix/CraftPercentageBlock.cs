@@ -1,3 +1,5 @@
+using Braredex.Vikings.Server.API.Dictionary;
+
 namespace Veltelix
 {
     /// <inheritdoc />

@@ -2,6 +2,7 @@ namespace Veltelix
 {
     using Data;
     using DictionaryInfo;
+    using Braredex.Vikings.Server.API.Dictionary;
 
     /// <inheritdoc />
     public class StorehouseMaterialItem : global::StorehouseMaterialItem

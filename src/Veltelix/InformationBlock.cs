@@ -1,12 +1,10 @@
 using UnityEngine;
-using Data = Braredex.Vikings.Data.Json;
-using Server = Braredex.Vikings.Server.API;
 using EZData;
 using System.Collections.Generic;
-using Material = Braredex.Vikings.Data.Json.Material;
 
 namespace Veltelix
 {
+    using Data = Braredex.Vikings.Server.API.Dictionary;
     /// <summary>
     /// Armor crafting info; the level shown is bound through LevelProperty.
     /// </summary>

@@ -1,4 +1,4 @@
-using Braredex.Vikings.Data.Json;
+using Braredex.Vikings.Server.API.Dictionary;
 using UnityEngine;
 
 namespace Veltelix

@@ -1,9 +1,7 @@
 using UnityEngine;
-using Material = Braredex.Vikings.Data.Json.Material;
 
 namespace Veltelix
 {
-    using Data = Braredex.Vikings.Data.Json;
     using Server = Braredex.Vikings.Server.API;
 
     /// <summary>

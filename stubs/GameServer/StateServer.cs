@@ -301,6 +301,12 @@ namespace GameServer
 					return RelocationConditions(body);
 				case "world/relocate":
 					return Relocate(body);
+				case "craft/craft":
+					return Craft(body);
+				case "craft/finish":
+					return FinishCraft(body);
+				case "craft/improve":
+					return ImproveArmor(body);
 				case "march/recall":
 					return RecallMarch(body);
 				case "march/finish":

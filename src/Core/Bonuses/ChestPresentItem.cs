@@ -88,22 +88,7 @@ public class ChestPresentItem : DynamicControl
 
 	protected virtual string GetMaterialColor(MaterialClassType present, bool isHint)
 	{
-		IColorsHelper colors = IoCSetup.Resolve<IColorsHelper>();
-		switch (present)
-		{
-			case MaterialClassType.Legendary:
-				return colors.GetLegendaryColor();
-			case MaterialClassType.Epic:
-				return colors.GetEpicColor();
-			case MaterialClassType.Magic:
-				return colors.GetMagicColor();
-			case MaterialClassType.Unusual:
-				return colors.GetUnusualColor();
-			case MaterialClassType.Usual:
-				return colors.GetUsualColor();
-			default:
-				return colors.GetSimpleColor();
-		}
+		return CraftActions.ClassColor(present);
 	}
 
 	private string Describe(bool isHint)

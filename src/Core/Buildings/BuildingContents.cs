@@ -22,6 +22,8 @@ public static class BuildingContents
 				hospital.AddChild(IoCSetup.Resolve<HospitalContent>());
 				hospital.AddChild(IoCSetup.Resolve<HospitalContentResurrection>());
 				return hospital;
+			case BuildingType.Forge:
+				return IoCSetup.Resolve<CraftContent>();
 			case BuildingType.Embassy:
 				return new EmbassyTabs();
 			case BuildingType.CommandCenter:

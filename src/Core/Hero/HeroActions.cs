@@ -35,7 +35,7 @@ public static class HeroActions
 		return type <= HeroSkillsType.HeroesXPBonus ? 0 : 2;
 	}
 
-	/// <summary>The hero's characteristics: what its level, the armors it wears and its skills add up to.</summary>
+	/// <summary>The hero's characteristics: what its level, the armors it wears (raised by their class) and its skills add up to.</summary>
 	public static SortedDictionary<HeroSkillsType, float> Characteristics(HeroData hero)
 	{
 		SortedDictionary<HeroSkillsType, float> sum = new SortedDictionary<HeroSkillsType, float>();
@@ -51,9 +51,10 @@ public static class HeroActions
 		{
 			if (armor.Equipped)
 			{
+				float rate = CraftActions.BoostRate(armor);
 				foreach (KeyValuePair<HeroSkillsType, float> bonus in CoreBase.Game.Dictionary.Armors[armor.Id].Bonuses)
 				{
-					Add(sum, bonus.Key, bonus.Value);
+					Add(sum, bonus.Key, bonus.Value * rate);
 				}
 			}
 		}

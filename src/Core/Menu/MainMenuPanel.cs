@@ -37,6 +37,7 @@ public class MainMenuPanel : DialogControl
 				PanelManager.Instance.OpenPanel(Ngui.gui.BookmarksPanel);
 			}
 		}));
+		background.AddChild(Entry(Language.Menu_Dialog.Craft, () => Open<CraftContent>()));
 	}
 
 	protected virtual DynamicControl CreateBackground()

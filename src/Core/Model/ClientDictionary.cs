@@ -79,9 +79,27 @@ public class ClientDictionary
 		ReadLevels(state["researches"], Researches);
 		foreach (JObject armor in state["armors"] ?? new JArray())
 		{
-			Armor data = new Armor { Id = (int)armor["id"], MinHeroLevel = (int)armor["minHeroLevel"], Slot = (int?)armor["slot"] ?? 0 };
+			Armor data = new Armor { Id = (int)armor["id"], MinHeroLevel = (int)armor["minHeroLevel"], Slot = (int?)armor["slot"] ?? 0, Category = (ArmorCategory)Enum.Parse(typeof(ArmorCategory), (string)armor["category"] ?? "Player") };
 			ReadHeroBonuses(armor["bonuses"], data.Bonuses);
+			JObject craft = armor["craft"] as JObject ?? new JObject();
+			data.Time = (int?)craft["time"] ?? 0;
+			foreach (JProperty cost in (craft["resources"] as JObject ?? new JObject()).Properties())
+			{
+				data.Resources[cost.Name] = (long)cost.Value;
+			}
+			foreach (JObject material in craft["materials"] ?? new JArray())
+			{
+				data.Materials.Add(new ArmorMaterial { MaterialId = (int)material["id"], Count = (int)material["count"] });
+			}
+			foreach (JProperty boost in (armor["materialBoosts"] as JObject ?? new JObject()).Properties())
+			{
+				data.MaterialBoosts[(MaterialClassType)Enum.Parse(typeof(MaterialClassType), boost.Name)] = (float)boost.Value;
+			}
 			Armors[data.Id] = data;
+		}
+		foreach (JObject material in state["materials"] ?? new JArray())
+		{
+			Materials[(int)material["id"]] = new Material { Id = (int)material["id"], Name = (string)material["name"] };
 		}
 		foreach (JObject skin in state["heroSkins"] ?? new JArray())
 		{
@@ -156,6 +174,9 @@ public class ClientDictionary
 	public Dictionary<int, Building> Researches { get; } = new Dictionary<int, Building>();
 
 	public Dictionary<int, Armor> Armors { get; } = new Dictionary<int, Armor>();
+
+	/// <summary>The materials by id.</summary>
+	public Dictionary<int, Material> Materials { get; } = new Dictionary<int, Material>();
 
 	public Dictionary<int, HeroSkin> HeroSkins { get; } = new Dictionary<int, HeroSkin>();
 

@@ -19,6 +19,7 @@ public class Game
 		CompetitionManager = new CompetitionManager(this);
 		AllianceMarketManager = new AllianceMarketManager(this);
 		MarchManager = new MarchManager(this);
+		CraftManager = new CraftManager(this);
 		AssaultManager = new AssaultManager(this);
 		Dictionary = new ClientDictionary((JObject)state["dictionary"]);
 		JObject user = (JObject)state["user"];
@@ -60,6 +61,8 @@ public class Game
 		}
 		ReadWorks(user["researchQueue"] as JArray, User.ResearchQueue, "id");
 		ReadArmors(user["armors"] as JArray);
+		CraftManager.ReadMaterials(user["materials"] as JArray);
+		CraftManager.ReadQueue(user["craftQueue"] as JArray);
 		foreach (JToken enabled in user["pushNotifications"] ?? new JArray())
 		{
 			User.PushNotifications.Add((bool)enabled);
@@ -128,6 +131,9 @@ public class Game
 	public MarchManager MarchManager { get; }
 
 	public AssaultManager AssaultManager { get; }
+
+	/// <summary>The forge: materials and crafts.</summary>
+	public CraftManager CraftManager { get; }
 
 	public static AllianceData ReadAlliance(JObject alliance)
 	{
@@ -268,7 +274,7 @@ public class Game
 		User.Armors.Clear();
 		foreach (JObject armor in armors ?? new JArray())
 		{
-			User.Armors.Add(new ArmorData { Key = (long)armor["key"], Id = (int)armor["id"], Equipped = (bool)armor["equipped"] });
+			User.Armors.Add(new ArmorData { Key = (long)armor["key"], Id = (int)armor["id"], Equipped = (bool)armor["equipped"], ClassType = global::CraftManager.ReadClass(armor["class"]) });
 		}
 		HeroChanged?.Invoke();
 	}

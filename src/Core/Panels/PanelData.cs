@@ -14,4 +14,7 @@ public class PanelData : ControlData
 
 	/// <summary>The place of the map the panel is about.</summary>
 	public Point WorldLocationPoint { get; set; }
+
+	/// <summary>The armor the panel is about.</summary>
+	public Data.ArmorData ArmorData { get; set; }
 }

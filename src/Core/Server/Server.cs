@@ -35,6 +35,7 @@ public class Server
 		Recovery = new RecoveryService(this);
 		World = new WorldService(this);
 		March = new MarchService(this);
+		Craft = new CraftService(this);
 	}
 
 	/// <summary>Tells who waits on the server as requests start and end.</summary>
@@ -71,6 +72,8 @@ public class Server
 	public WorldService World { get; }
 
 	public MarchService March { get; }
+
+	public CraftService Craft { get; }
 
 	/// <summary>The whole state of the account, or null when the server can't be had.</summary>
 	public JObject Login()
