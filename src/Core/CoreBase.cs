@@ -67,6 +67,7 @@ public class CoreBase : MonoBehaviour
 		}
 		Ngui.gui.LoadScreenPanel.Visible = false;
 		Game.BonusManager.OpenDue();
+		LetGetAcquaintedDialog.OpenIfNew();
 	}
 
 	/// <summary>The view switcher and its views: the city built from the model, the world, the kingdoms.</summary>

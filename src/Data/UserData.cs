@@ -23,6 +23,12 @@ namespace Data
 		/// <summary>The points the user buys items of the clan store with.</summary>
 		public long ProwessPoints { get; set; }
 
+		/// <summary>Whether the account's name and avatar were chosen on getting acquainted.</summary>
+		public bool Acquainted { get; set; }
+
+		/// <summary>The counters the server keeps of the user's battles, reinforcements and loot.</summary>
+		public Dictionary<Braredex.Vikings.Server.API.StatisticType, long> Statistics { get; } = new Dictionary<Braredex.Vikings.Server.API.StatisticType, long>();
+
 		public List<BoostData> Boosts { get; } = new List<BoostData>();
 
 		public CityData CurrentCity { get; set; }

@@ -18,6 +18,14 @@ namespace DictionaryInfo
 		ResearchSpeed,
 		HeroXpGainBonus,
 		JewelryMaxQuality,
-		JewelryGemFusingSpeed
+		JewelryGemFusingSpeed,
+		GiveMoreInfoAboutAttack,
+		ResourceProduction,
+		ResourceCapacity,
+		FoodStorageCapacity,
+		WoodStorageCapacity,
+		MetalStorageCapacity,
+		StoneStorageCapacity,
+		SilverStorageCapacity
 	}
 }

@@ -8,6 +8,8 @@ namespace DictionaryInfo
 	{
 		public UnitId Id { get; set; }
 
+		public string Name { get; set; }
+
 		public UnitType Type { get; set; }
 
 		public UnitTier Tier { get; set; }

@@ -301,6 +301,10 @@ namespace GameServer
 					return RelocationConditions(body);
 				case "world/relocate":
 					return Relocate(body);
+				case "profile/get":
+					return Profile(body);
+				case "profile/acquaint":
+					return Acquaint(body);
 				case "craft/craft":
 					return Craft(body);
 				case "craft/finish":

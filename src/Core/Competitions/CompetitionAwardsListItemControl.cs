@@ -86,19 +86,7 @@ public class CompetitionAwardsListItemControl : DynamicControl
 
 	private static string ResourceCaption(ResourceType resource)
 	{
-		switch (resource)
-		{
-			case ResourceType.Food:
-				return Language.Common.Food;
-			case ResourceType.Wood:
-				return Language.Common.Wood;
-			case ResourceType.Metal:
-				return Language.Common.Metal;
-			case ResourceType.Stone:
-				return Language.Common.Stone;
-			default:
-				return Language.Common.Silver;
-		}
+		return DetailResourcesStatistics.Caption(resource);
 	}
 
 	private static string ResourceCaption(string resource)

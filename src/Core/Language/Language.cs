@@ -362,14 +362,39 @@ public static class Language
 		get { return Table<XStronghold_Statistics_AnyResourse_Screen>(); }
 	}
 
+	public static XStronghold_Statistics_Attack_Screen Stronghold_Statistics_Attack_Screen
+	{
+		get { return Table<XStronghold_Statistics_Attack_Screen>(); }
+	}
+
 	public static XStronghold_Statistics_BonusesOfBuildings_Screen Stronghold_Statistics_BonusesOfBuildings_Screen
 	{
 		get { return Table<XStronghold_Statistics_BonusesOfBuildings_Screen>(); }
 	}
 
+	public static XStronghold_Statistics_Defense_Screen Stronghold_Statistics_Defense_Screen
+	{
+		get { return Table<XStronghold_Statistics_Defense_Screen>(); }
+	}
+
+	public static XStronghold_Statistics_Looted_Screen Stronghold_Statistics_Looted_Screen
+	{
+		get { return Table<XStronghold_Statistics_Looted_Screen>(); }
+	}
+
 	public static XStronghold_Statistics_Miscellaneous_Screen Stronghold_Statistics_Miscellaneous_Screen
 	{
 		get { return Table<XStronghold_Statistics_Miscellaneous_Screen>(); }
+	}
+
+	public static XStronghold_Statistics_Power_Screen Stronghold_Statistics_Power_Screen
+	{
+		get { return Table<XStronghold_Statistics_Power_Screen>(); }
+	}
+
+	public static XStronghold_Statistics_Reinforcements_Screen Stronghold_Statistics_Reinforcements_Screen
+	{
+		get { return Table<XStronghold_Statistics_Reinforcements_Screen>(); }
 	}
 
 	public static XTasks Tasks

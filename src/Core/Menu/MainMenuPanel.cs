@@ -38,6 +38,7 @@ public class MainMenuPanel : DialogControl
 			}
 		}));
 		background.AddChild(Entry(Language.Menu_Dialog.Craft, () => Open<CraftContent>()));
+		background.AddChild(Entry(Language.Menu_Dialog.PlayerProfile, () => Open<UserInfoDialog>()));
 	}
 
 	protected virtual DynamicControl CreateBackground()

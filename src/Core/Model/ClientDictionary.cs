@@ -44,6 +44,7 @@ public class ClientDictionary
 			Unit data = new Unit
 			{
 				Id = (UnitId)(int)unit["id"],
+				Name = (string)unit["name"],
 				Type = (UnitType)Enum.Parse(typeof(UnitType), (string)unit["type"]),
 				Tier = (UnitTier)((int?)unit["tier"] ?? 0),
 				BuildingId = (int?)unit["buildingId"] ?? 0,

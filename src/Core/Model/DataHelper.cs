@@ -187,4 +187,20 @@ public static class DataHelper
 		}
 		return count;
 	}
+
+	/// <summary>The bonus of the type that the city's buildings of the type give at their levels, added up.</summary>
+	public static float GetBuildingBonusType(long cityId, BuildingType buildingType, BuildingBonusType bonusType)
+	{
+		float sum = 0;
+		foreach (BuildingData building in CoreBase.Game.User.GetCity(cityId).Buildings.Values)
+		{
+			Level level;
+			float value;
+			if (building.Id == (int)buildingType && building.Building.Levels.TryGetValue(building.Level, out level) && level.Bonuses.TryGetValue(bonusType, out value))
+			{
+				sum += value;
+			}
+		}
+		return sum;
+	}
 }

@@ -34,6 +34,11 @@ public class Game
 		};
 		User.VipStatusData.Id = (int?)user["vipLevel"] ?? 0;
 		User.VipStatusData.RemainingTime = (double?)user["vipRemainingTime"] ?? 0;
+		User.Acquainted = (bool?)user["acquainted"] ?? true;
+		foreach (JProperty counter in (user["statistics"] as JObject ?? new JObject()).Properties())
+		{
+			User.Statistics[(StatisticType)Enum.Parse(typeof(StatisticType), counter.Name)] = (long)counter.Value;
+		}
 		foreach (JObject proposal in user["proposals"] ?? new JArray())
 		{
 			User.Proposals.Add(ReadProposal(proposal));

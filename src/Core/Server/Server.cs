@@ -36,6 +36,7 @@ public class Server
 		World = new WorldService(this);
 		March = new MarchService(this);
 		Craft = new CraftService(this);
+		Profile = new ProfileService(this);
 	}
 
 	/// <summary>Tells who waits on the server as requests start and end.</summary>
@@ -74,6 +75,8 @@ public class Server
 	public MarchService March { get; }
 
 	public CraftService Craft { get; }
+
+	public ProfileService Profile { get; }
 
 	/// <summary>The whole state of the account, or null when the server can't be had.</summary>
 	public JObject Login()
