@@ -63,3 +63,11 @@ namespace Braredex.Vikings.Server.API.Actions
 namespace GameDataInfo
 {
 }
+
+namespace DynamicLoadingFromAssetBundleAssetBundle
+{
+}
+
+namespace TransparentEffectLibrary
+{
+}

@@ -33,6 +33,12 @@ namespace Data
 
 		public List<AllianceMemberData> Members { get; } = new List<AllianceMemberData>();
 
+		/// <summary>The players who asked to join: id, name and power.</summary>
+		public List<AllianceMemberData> Requests { get; } = new List<AllianceMemberData>();
+
+		/// <summary>The players the alliance invited.</summary>
+		public List<AllianceMemberData> Invitations { get; } = new List<AllianceMemberData>();
+
 		/// <summary>The points the alliance procures items for its clan store with.</summary>
 		public long LoyaltyPoints { get; set; }
 

@@ -10,5 +10,11 @@ namespace Data
 		public int Role { get; set; }
 
 		public long Power { get; set; }
+
+		/// <summary>The member as a user: his id and name.</summary>
+		public UserData User
+		{
+			get { return new UserData { Id = Id, Name = Name }; }
+		}
 	}
 }

@@ -20,6 +20,7 @@ namespace EZData
 	/// <summary>Which way a binding target's value goes.</summary>
 	public enum Direction
 	{
-		ReadOnly
+		ReadOnly,
+		WriteOnly
 	}
 }

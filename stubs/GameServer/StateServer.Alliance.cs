@@ -160,25 +160,6 @@ namespace GameServer
 			return new JObject { ["allianceId"] = allianceId, ["userId"] = userId };
 		}
 
-		private JToken Expel(JObject body)
-		{
-			long userId = Number(body, "userId");
-			JObject user = User();
-			long allianceId = user.Value<long>("allianceId");
-			if (allianceId == 0)
-			{
-				throw new InvalidOperationException("not in an alliance");
-			}
-			JObject alliance = Alliance(allianceId);
-			JObject member = Find(alliance["members"], "id", userId) ?? throw new InvalidOperationException("no such member");
-			member.Remove();
-			if (userId == user.Value<long>("id"))
-			{
-				user["allianceId"] = 0;
-			}
-			return new JObject { ["allianceId"] = allianceId, ["userId"] = userId };
-		}
-
 		private JObject Alliance(long allianceId)
 		{
 			return Find(State["alliances"], "id", allianceId) ?? throw new InvalidOperationException("no such alliance");

@@ -204,7 +204,7 @@ namespace GameServer
 				case "alliance/join":
 					return JoinAlliance(body);
 				case "alliance/expel":
-					return Expel(body);
+					return ExpelMember(body);
 				case "alliance/list":
 					return Alliances(body);
 				case "alliance/create":
@@ -301,6 +301,32 @@ namespace GameServer
 					return RelocationConditions(body);
 				case "world/relocate":
 					return Relocate(body);
+				case "alliance/setrole":
+					return SetAllianceRole(body);
+				case "alliance/rename":
+					return RenameAlliance(body);
+				case "alliance/setdescription":
+					return SetAllianceDescription(body);
+				case "alliance/setgerb":
+					return SetAllianceGerb(body);
+				case "alliance/setstatus":
+					return SetAllianceStatus(body);
+				case "alliance/setleader":
+					return SetAllianceLeader(body);
+				case "alliance/answerrequest":
+					return AnswerAllianceRequest(body);
+				case "alliance/cancelinvitation":
+					return CancelAllianceInvitation(body);
+				case "alliance/writeonwall":
+					return WriteOnAllianceWall(body);
+				case "alliance/messagetoall":
+					return MessageToAllMembers(body);
+				case "alliance/statistics":
+					return AllianceStatistics(body);
+				case "alliance/helps":
+					return Helps(UserAlliance());
+				case "alliance/helpall":
+					return HelpAllMembers();
 				case "profile/get":
 					return Profile(body);
 				case "profile/acquaint":

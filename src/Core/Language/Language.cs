@@ -47,6 +47,16 @@ public static class Language
 		get { return Table<XAlliance_PlayerIn_HelpClan_Screen>(); }
 	}
 
+	public static XAlliance_PlayerIn_MessageToAllClanParticipants_Screen Alliance_PlayerIn_MessageToAllClanParticipants_Screen
+	{
+		get { return Table<XAlliance_PlayerIn_MessageToAllClanParticipants_Screen>(); }
+	}
+
+	public static XAlliance_PlayerIn_Statistics_Screen Alliance_PlayerIn_Statistics_Screen
+	{
+		get { return Table<XAlliance_PlayerIn_Statistics_Screen>(); }
+	}
+
 	public static XAlliance_PlayerIn_TransferPower_Screen Alliance_PlayerIn_TransferPower_Screen
 	{
 		get { return Table<XAlliance_PlayerIn_TransferPower_Screen>(); }

@@ -17,4 +17,10 @@ public static class LanguageInitializer
 		LanguageChanged?.Invoke();
 		return true;
 	}
+
+	/// <summary>The sprite of the flag of the language of the code.</summary>
+	public static string getLanguageIcons(string code)
+	{
+		return "flag_" + code;
+	}
 }

@@ -54,7 +54,11 @@ public class SystemMailDialog : DialogControl
 		{
 			_scroll.AddChild(IoCSetup.Resolve<InfoSystemMailControl>("InfoSystemMailControl"));
 		}
-		else if (system.SubType != SystemMailType.AllianceChangeAllianceRole && system.Presents.List.Count == 0)
+		else if (system.SubType == SystemMailType.AllianceChangeAllianceRole)
+		{
+			_scroll.AddChild(IoCSetup.Resolve<AllianceInfoSystemMailControl>());
+		}
+		else if (system.Presents.List.Count == 0)
 		{
 			_scroll.AddChild(IoCSetup.Resolve<InfoViewSystemMailControl>());
 		}

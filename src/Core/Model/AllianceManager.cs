@@ -69,4 +69,19 @@ public class AllianceManager
 			Invitations.Add((long)id);
 		}
 	}
+
+	/// <summary>The alliance's works waiting for help, and the user's points for helping today.</summary>
+	public AllianceHelpsData Helps { get; } = new AllianceHelpsData();
+
+	/// <summary>Sets the works waiting for help and the user's points to what the server sent.</summary>
+	public void ReadHelps(JObject answer)
+	{
+		Helps.List.Clear();
+		foreach (JObject help in answer["helps"] ?? new JArray())
+		{
+			Helps.List.Add(new AllianceHelpData { UserId = (long)help["userId"], UserName = (string)help["userName"], BuildingId = (int)help["buildingId"], Level = (int)help["level"], Time = (int)help["time"], Helps = (int)help["helps"], MaxHelps = (int)help["maxHelps"], Helped = (bool?)help["helped"] ?? false });
+		}
+		Helps.Points = (int)answer["points"];
+		Helps.MaxPoints = (int)answer["maxPoints"];
+	}
 }

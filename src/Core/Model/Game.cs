@@ -171,6 +171,14 @@ public class Game
 		{
 			data.Wall.Add(new AllianceWallMessageData { UserName = (string)message["userName"], Message = (string)message["message"] });
 		}
+		foreach (JObject request in alliance["requests"] ?? new JArray())
+		{
+			data.Requests.Add(new AllianceMemberData { Id = (long)request["userId"], Name = (string)request["name"], Power = (long?)request["power"] ?? 0 });
+		}
+		foreach (JObject invitation in alliance["invitations"] ?? new JArray())
+		{
+			data.Invitations.Add(new AllianceMemberData { Id = (long)invitation["userId"], Name = (string)invitation["name"], Power = (long?)invitation["power"] ?? 0 });
+		}
 		global::AllianceMarketManager.ReadAlliance(data, alliance);
 		return data;
 	}

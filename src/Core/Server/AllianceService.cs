@@ -24,6 +24,12 @@ public class AllianceService
 	/// <summary>Raised when the user's requests to alliances or their invitations change.</summary>
 	public event Action RequestsChanged;
 
+	/// <summary>Raised with the user's alliance when the server changed it: members and roles, name, crest, type, wall, requests.</summary>
+	public event Action<AllianceData> AllianceChanged;
+
+	/// <summary>Raised when the works waiting for help or the user's points for helping change.</summary>
+	public event Action HelpsChanged;
+
 	/// <summary>The alliance as the server tells it now, or null when it can't be had.</summary>
 	public AllianceData Get(long allianceId)
 	{
@@ -109,8 +115,105 @@ public class AllianceService
 		}
 		else
 		{
+			Changed(answer);
 			AllianceRemoveUser?.Invoke();
 		}
+	}
+
+	public bool SetRole(long userId, AllianceMemberRoleType role)
+	{
+		return Changed(_server.Post("alliance/setrole", new JObject { ["userId"] = userId, ["role"] = (int)role }));
+	}
+
+	/// <summary>Renames the alliance and its tag; it takes the item of the kind, or else its price in gold.</summary>
+	public bool Rename(string name, string tag)
+	{
+		return Credited(_server.Post("alliance/rename", new JObject { ["name"] = name, ["tag"] = tag }));
+	}
+
+	public bool SetDescription(string description)
+	{
+		return Changed(_server.Post("alliance/setdescription", new JObject { ["description"] = description }));
+	}
+
+	/// <summary>Changes the crest; it takes the item of the kind, or else its price in gold.</summary>
+	public bool SetGerb(string gerb)
+	{
+		return Credited(_server.Post("alliance/setgerb", new JObject { ["gerb"] = gerb }));
+	}
+
+	public bool SetStatus(AllianceStatusType status)
+	{
+		return Changed(_server.Post("alliance/setstatus", new JObject { ["status"] = status.ToString() }));
+	}
+
+	/// <summary>Hands the leadership to the member; the user becomes a marshal.</summary>
+	public bool SetLeader(long userId)
+	{
+		return Changed(_server.Post("alliance/setleader", new JObject { ["userId"] = userId }));
+	}
+
+	/// <summary>Takes the player who asked to join into the alliance as a karl, or turns him down.</summary>
+	public bool AnswerRequest(long userId, bool accept)
+	{
+		return Changed(_server.Post("alliance/answerrequest", new JObject { ["userId"] = userId, ["accept"] = accept }));
+	}
+
+	public bool CancelInvitation(long userId)
+	{
+		return Changed(_server.Post("alliance/cancelinvitation", new JObject { ["userId"] = userId }));
+	}
+
+	public bool WriteOnWall(string message)
+	{
+		return Changed(_server.Post("alliance/writeonwall", new JObject { ["message"] = message }));
+	}
+
+	/// <summary>Sends a letter of the subject and text to each other member; the letters join the user's.</summary>
+	public bool MessageToAll(string subject, string text)
+	{
+		JObject answer = _server.Post("alliance/messagetoall", new JObject { ["subject"] = subject, ["text"] = text });
+		if (answer == null)
+		{
+			return false;
+		}
+		foreach (JObject mail in answer["mails"])
+		{
+			CoreBase.Game.MailManager.Add(mail);
+		}
+		return true;
+	}
+
+	/// <summary>The alliance's battle statistics by kind, or null when they can't be had.</summary>
+	public Dictionary<AllianceStatisticsType, double> Statistics(long allianceId)
+	{
+		JObject answer = _server.Post("alliance/statistics", new JObject { ["allianceId"] = allianceId });
+		if (answer == null)
+		{
+			return null;
+		}
+		Dictionary<AllianceStatisticsType, double> statistics = new Dictionary<AllianceStatisticsType, double>();
+		foreach (JProperty value in ((JObject)answer["statistics"]).Properties())
+		{
+			AllianceStatisticsType type;
+			if (Enum.TryParse(value.Name, out type))
+			{
+				statistics[type] = (double)value.Value;
+			}
+		}
+		return statistics;
+	}
+
+	/// <summary>Reads the works waiting for help and the user's points for helping into the model.</summary>
+	public bool Helps()
+	{
+		return ReadHelps(_server.Post("alliance/helps", new JObject()));
+	}
+
+	/// <summary>Helps each other member's work the user has not helped yet: the server shortens each and gives the user points up to the day's most.</summary>
+	public bool HelpAll()
+	{
+		return ReadHelps(_server.Post("alliance/helpall", new JObject()));
 	}
 
 	/// <summary>The user is in the alliance of the answer; the requests and invitations are gone.</summary>
@@ -131,6 +234,39 @@ public class AllianceService
 		}
 		CoreBase.Game.AllianceManager.ReadRequests(answer);
 		RequestsChanged?.Invoke();
+		return true;
+	}
+
+	/// <summary>The user's alliance is the one of the answer.</summary>
+	private bool Changed(JObject answer)
+	{
+		if (answer == null)
+		{
+			return false;
+		}
+		CoreBase.Game.User.Alliance = Game.ReadAlliance((JObject)answer["alliance"]);
+		AllianceChanged?.Invoke(CoreBase.Game.User.Alliance);
+		return true;
+	}
+
+	/// <summary>The items and resources of the answer, then the alliance.</summary>
+	private bool Credited(JObject answer)
+	{
+		if (answer != null)
+		{
+			CoreBase.Game.ReadCredit(answer);
+		}
+		return Changed(answer);
+	}
+
+	private bool ReadHelps(JObject answer)
+	{
+		if (answer == null)
+		{
+			return false;
+		}
+		CoreBase.Game.AllianceManager.ReadHelps(answer);
+		HelpsChanged?.Invoke();
 		return true;
 	}
 }

@@ -18,6 +18,8 @@ namespace Braredex.Vikings.Server.API.Dictionary
 		Chest,
 		Teleport,
 		CancelMarch,
-		AssaultSlot
+		AssaultSlot,
+		ChangeAllianceName,
+		ChangeAllianceGerb
 	}
 }
