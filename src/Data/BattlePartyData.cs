@@ -3,18 +3,31 @@ using Braredex.Vikings.Server.API;
 
 namespace Data
 {
-	/// <summary>A party of a fight as a report shows it: its hero's experience and its warriors, sent and survived.</summary>
+	/// <summary>A side of a fight as a report shows it: its player, power and power lost, its hero, its warriors sent and survived, and its reinforcements.</summary>
 	public class BattlePartyData
 	{
 		/// <summary>The hero of the party, or null.</summary>
 		public BattleHeroData Hero { get; set; }
 
 		public UnitsData Units { get; } = new UnitsData();
+
+		public ReportUserData User { get; set; }
+
+		public long Power { get; set; }
+
+		/// <summary>The power the side lost.</summary>
+		public long ReceivePower { get; set; }
+
+		public List<BattlePartyData> Reinforcements { get; } = new List<BattlePartyData>();
 	}
 
 	/// <summary>A hero of a fight: its experience and what the fight gave it.</summary>
 	public class BattleHeroData
 	{
+		public string Name { get; set; }
+
+		public int Level { get; set; }
+
 		public long Xp { get; set; }
 
 		public long ReceiveXp { get; set; }
@@ -26,11 +39,15 @@ namespace Data
 		public List<UnitData> List { get; } = new List<UnitData>();
 	}
 
-	/// <summary>A fight: its kind and whether the side the report is for won.</summary>
+	/// <summary>A fight: its kind, whether the side the report is for won, and its two sides.</summary>
 	public class BattleData
 	{
 		public BattleMailType Type { get; set; }
 
 		public bool Victory { get; set; }
+
+		public BattlePartyData Attacker { get; set; }
+
+		public BattlePartyData Defender { get; set; }
 	}
 }

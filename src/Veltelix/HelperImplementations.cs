@@ -345,7 +345,7 @@ namespace Veltelix
 		protected override string GetAllianceType()
 		{
 			// Only Open counts as open. Every other status shows as closed in red.
-			return _allianceData.AllianceStatus == Plarium.Vikings.Server.API.AllianceStatusType.Open
+			return _allianceData.AllianceStatus == Braredex.Vikings.Server.API.AllianceStatusType.Open
 				? "[6b3005]" + Language.AnotherAlliance_Information_Dialog.Opened + "[-]"
 				: "[8C0000]" + Language.Alliance_PlayerNotIn_Dialog.Closed + "[-]";
 		}
@@ -380,7 +380,7 @@ namespace Veltelix
 
 	public class AllianceUserRequestsControl : global::AllianceUserRequestsControl
 	{
-		public AllianceUserRequestsControl(Plarium.Vikings.Server.API.MessageType requestsType)
+		public AllianceUserRequestsControl(Braredex.Vikings.Server.API.MessageType requestsType)
 			: base(requestsType)
 		{
 		}
@@ -541,22 +541,22 @@ namespace Veltelix
 		protected override string GetPrefabByType()
 		{
 			var bankPrefabName = string.Empty;
-			if (ProposalData.Type == Plarium.Vikings.Server.API.Dictionary.ProposalType.EventOffer)
+			if (ProposalData.Type == Braredex.Vikings.Server.API.Dictionary.ProposalType.EventOffer)
 			{
 				bankPrefabName = "BankPanel/EventTriggerOffer/BankEventTriggerOfferItemInDetailExtended";
 			}
-			else if (ProposalData.Type == Plarium.Vikings.Server.API.Dictionary.ProposalType.Trigger)
+			else if (ProposalData.Type == Braredex.Vikings.Server.API.Dictionary.ProposalType.Trigger)
 			{
 				// A trigger offer with Proposal 0 is free and uses the free detail prefab.
 				bankPrefabName = ProposalData.Proposal == 0f
 					? "BankPanel/TriggerOffer/BankTriggerFreeOfferInDetailExtended"
 					: "BankPanel/TriggerOffer/BankTriggerOfferItemInDetailExtended";
 			}
-			else if (ProposalData.Type == Plarium.Vikings.Server.API.Dictionary.ProposalType.SpecialOffer)
+			else if (ProposalData.Type == Braredex.Vikings.Server.API.Dictionary.ProposalType.SpecialOffer)
 			{
 				bankPrefabName = "BankPanel/SpecialOffer/BankSpecialOfferItemInDetailExtended";
 			}
-			else if (ProposalData.Type == Plarium.Vikings.Server.API.Dictionary.ProposalType.PackageOffer)
+			else if (ProposalData.Type == Braredex.Vikings.Server.API.Dictionary.ProposalType.PackageOffer)
 			{
 				bankPrefabName = "BankPanel/PackageOffer/BankPackageOfferItemInDetailExtended";
 			}
@@ -589,7 +589,7 @@ namespace Veltelix
 		public BankOffer(ProposalData proposalData, int index, string prefabName, HintControl hint)
 			: base(proposalData, index,
 				proposalData.Proposal == 0 &&
-				proposalData.Type == Plarium.Vikings.Server.API.Dictionary.ProposalType.Trigger
+				proposalData.Type == Braredex.Vikings.Server.API.Dictionary.ProposalType.Trigger
 					? FreeOfferPrefabName
 					: prefabName, hint)
 		{
@@ -597,7 +597,7 @@ namespace Veltelix
 			// divider.
 			IsVisibleUpBorder = index != 0;
 			_itemFreeOffer = proposalData.Proposal == 0 &&
-			                 proposalData.Type == Plarium.Vikings.Server.API.Dictionary.ProposalType.Trigger;
+			                 proposalData.Type == Braredex.Vikings.Server.API.Dictionary.ProposalType.Trigger;
 		}
 
 		/// <summary>
@@ -698,7 +698,7 @@ namespace Veltelix
 			{
 				switch (_proposalData.Type)
 				{
-					case Plarium.Vikings.Server.API.Dictionary.ProposalType.Simple:
+					case Braredex.Vikings.Server.API.Dictionary.ProposalType.Simple:
 						// Simple offers have a fixed height of 205 and skip the present rows.
 						return new Point(base.PreferableSize.X, 205);
 					default:
@@ -706,7 +706,7 @@ namespace Veltelix
 						// A free offer is one with Proposal 0 and type Trigger. This is the same
 						// test the constructor uses to pick the free prefab.
 						var offerHeight = _proposalData.Proposal == 0 &&
-						                  _proposalData.Type == Plarium.Vikings.Server.API.Dictionary.ProposalType.Trigger
+						                  _proposalData.Type == Braredex.Vikings.Server.API.Dictionary.ProposalType.Trigger
 							? 720
 							: 940;
 						// Each row holds up to six presents, and each row adds 140 to the height.
@@ -731,7 +731,7 @@ namespace Veltelix
 			ContentPosition = !string.IsNullOrEmpty(_proposalData.ImgUrl)
 				? new UnityEngine.Vector3(384, 0, 0)
 				: new UnityEngine.Vector3(384, 270, 0);
-			if (_proposalData.Type != Plarium.Vikings.Server.API.Dictionary.ProposalType.Simple)
+			if (_proposalData.Type != Braredex.Vikings.Server.API.Dictionary.ProposalType.Simple)
 				HasVisiblePresents = GetVisiblePresents().Count == 0 ? false : true;
 			// The gold amount, name, claim text and money icon are filled only for free trigger
 			// offers. Other offers leave these bound properties null.
@@ -955,10 +955,10 @@ namespace Veltelix
 			// for every other type.
 			switch (_proposalData.Type)
 			{
-				case Plarium.Vikings.Server.API.Dictionary.ProposalType.SpecialOffer:
+				case Braredex.Vikings.Server.API.Dictionary.ProposalType.SpecialOffer:
 					RibbonType = 0;
 					break;
-				case Plarium.Vikings.Server.API.Dictionary.ProposalType.PackageOffer:
+				case Braredex.Vikings.Server.API.Dictionary.ProposalType.PackageOffer:
 					RibbonType = 1;
 					break;
 				default:
@@ -1081,13 +1081,13 @@ namespace Veltelix
 		protected override void AddOffers()
 		{
 			// The call order sets the display order: event, trigger, special, then package offers.
-			AddOffers(Plarium.Vikings.Server.API.Dictionary.ProposalType.EventOffer,
+			AddOffers(Braredex.Vikings.Server.API.Dictionary.ProposalType.EventOffer,
 				"BankPanel/EventTriggerOffer/BankEventTriggerOfferItem", true, true);
-			AddOffers(Plarium.Vikings.Server.API.Dictionary.ProposalType.Trigger,
+			AddOffers(Braredex.Vikings.Server.API.Dictionary.ProposalType.Trigger,
 				"BankPanel/TriggerOffer/BankTriggerOfferItem", true, true);
-			AddOffers(Plarium.Vikings.Server.API.Dictionary.ProposalType.SpecialOffer,
+			AddOffers(Braredex.Vikings.Server.API.Dictionary.ProposalType.SpecialOffer,
 				"BankPanel/SpecialOffer/BankSpecialOfferItem", true, true);
-			AddOffers(Plarium.Vikings.Server.API.Dictionary.ProposalType.PackageOffer,
+			AddOffers(Braredex.Vikings.Server.API.Dictionary.ProposalType.PackageOffer,
 				"BankPanel/PackageOffer/BankPackageOfferItem", true, true);
 		}
 
@@ -1097,11 +1097,11 @@ namespace Veltelix
 			// includes the case of no proposals at all.
 			if (
 				!CoreBase.Game.User.Proposals.Any(
-					p => p.Type != Plarium.Vikings.Server.API.Dictionary.ProposalType.Simple))
+					p => p.Type != Braredex.Vikings.Server.API.Dictionary.ProposalType.Simple))
 			{
 				_scroll.AddChild(new VBorderSpacingControl(40));
 			}
-			AddOffers(Plarium.Vikings.Server.API.Dictionary.ProposalType.Simple,
+			AddOffers(Braredex.Vikings.Server.API.Dictionary.ProposalType.Simple,
 				"BankPanel/SimpleOffer/BankSimpleOfferItem", false, false);
 		}
 
@@ -1109,7 +1109,7 @@ namespace Veltelix
 		{
 			// Non-simple offers with an image get 270 of space before them. Simple offers and
 			// offers without an image get none.
-			if (proposal.Type != Plarium.Vikings.Server.API.Dictionary.ProposalType.Simple && !string.IsNullOrEmpty(proposal.ImgUrl))
+			if (proposal.Type != Braredex.Vikings.Server.API.Dictionary.ProposalType.Simple && !string.IsNullOrEmpty(proposal.ImgUrl))
 				scroll.AddChild(new VBorderSpacingControl(270));
 		}
 
@@ -1119,7 +1119,7 @@ namespace Veltelix
 		}
 
 		protected override bool GetRequireAdditionalSpace(
-			Plarium.Vikings.Server.API.Dictionary.ProposalType type)
+			Braredex.Vikings.Server.API.Dictionary.ProposalType type)
 		{
 			// Every proposal type is treated as needing additional space.
 			return true;
@@ -1164,7 +1164,7 @@ namespace Veltelix
 		{
 		}
 
-		protected override void AddBoostItem(Plarium.Vikings.Server.API.Dictionary.BoostType boostType, BoostItem item)
+		protected override void AddBoostItem(Braredex.Vikings.Server.API.Dictionary.BoostType boostType, BoostItem item)
 		{
 			// A boost with an empty localized name is skipped entirely. It is not registered in
 			// _typeItems, gets no Repositioned handler and is not added to the scroll. The name is

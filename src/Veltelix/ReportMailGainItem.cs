@@ -1,7 +1,7 @@
 using Data;
 using DictionaryInfo;
 using EZData;
-using Plarium.Vikings.Server.API.Dictionary;
+using Braredex.Vikings.Server.API.Dictionary;
 
 namespace Veltelix
 {

@@ -2,7 +2,7 @@ namespace Veltelix
 {
     public class ReportMailResourceGainItem : global::ReportMailResourceGainItem
     {
-        public ReportMailResourceGainItem(Plarium.Vikings.Server.API.Dictionary.ResourceType resourceType, string value)
+        public ReportMailResourceGainItem(Braredex.Vikings.Server.API.Dictionary.ResourceType resourceType, string value)
 			: base(resourceType, value)
         {
         }
@@ -15,23 +15,23 @@ namespace Veltelix
 
             switch (_resourceType)
             {
-                case Plarium.Vikings.Server.API.Dictionary.ResourceType.Food:
+                case Braredex.Vikings.Server.API.Dictionary.ResourceType.Food:
 					NotURLImagePath = "icon_17_food_production_color";
                     Name = Language.Common.Food;
                     break;
-                case Plarium.Vikings.Server.API.Dictionary.ResourceType.Wood:
+                case Braredex.Vikings.Server.API.Dictionary.ResourceType.Wood:
 					NotURLImagePath = "icon_18_wood_production_color";
                     Name = Language.Common.Wood;
                     break;
-				case Plarium.Vikings.Server.API.Dictionary.ResourceType.Metal:
+				case Braredex.Vikings.Server.API.Dictionary.ResourceType.Metal:
 					NotURLImagePath = "icon_20_metal_production_color";
                     Name = Language.Common.Metal;
                     break;
-				case Plarium.Vikings.Server.API.Dictionary.ResourceType.Stone:
+				case Braredex.Vikings.Server.API.Dictionary.ResourceType.Stone:
 					NotURLImagePath = "icon_19_stone_production_color";
                     Name = Language.Common.Stone;
                     break;
-				case Plarium.Vikings.Server.API.Dictionary.ResourceType.Silver:
+				case Braredex.Vikings.Server.API.Dictionary.ResourceType.Silver:
 					NotURLImagePath = "icon_21_silver_production_color";
                     Name = Language.Common.Silver;
                     break;

@@ -13,8 +13,8 @@ namespace Veltelix
 			{
 				// The assault layout is used for the NewTown and AllianceFortress battle types;
 				// the flag is set before the base size is read.
-				_preferableSizeController.SetParameter("isAssault", Mail.Battle.Type == Plarium.Vikings.Server.API.BattleMailType.NewTown
-					|| Mail.Battle.Type == Plarium.Vikings.Server.API.BattleMailType.AllianceFortress);
+				_preferableSizeController.SetParameter("isAssault", Mail.Battle.Type == Braredex.Vikings.Server.API.BattleMailType.NewTown
+					|| Mail.Battle.Type == Braredex.Vikings.Server.API.BattleMailType.AllianceFortress);
                 
 				return base.PreferableSize;
 			}

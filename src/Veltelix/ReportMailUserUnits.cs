@@ -1,6 +1,6 @@
 using EZData;
 using System;
-using Plarium.Vikings.Server.API;
+using Braredex.Vikings.Server.API;
 using UnityEngine;
 
 namespace Veltelix

@@ -327,6 +327,8 @@ namespace GameServer
 					return Helps(UserAlliance());
 				case "alliance/helpall":
 					return HelpAllMembers();
+				case "report/alliancebattles":
+					return AllianceBattles(body);
 				case "profile/get":
 					return Profile(body);
 				case "profile/acquaint":

@@ -84,7 +84,7 @@ public class AllianceExpelUserDialogContent : DynamicControl
 
 	protected virtual void SetTitleText()
 	{
-		Title = Language.Message.YouSureYouWantToExpelPlayerNFromClan + " " + _allianceMemberData.User.Name;
+		Title = string.Format(Language.Message.YouSureYouWantToExpelPlayerNFromClan, _allianceMemberData.User.Name);
 	}
 
 	protected virtual void SetFontStyle(FontStyle style)

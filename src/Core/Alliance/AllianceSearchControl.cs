@@ -63,7 +63,7 @@ public class AllianceSearchControl : DynamicControl
 
 	public virtual void SetFindedAlliances(int count)
 	{
-		InfoTitle = Language.Alliance_PlayerNotIn_Dialog.DataClanAreUpdatedEveryHourFoundClan + " " + count;
+		InfoTitle = string.Format(Language.Alliance_PlayerNotIn_Dialog.DataClanAreUpdatedEveryHourFoundClan, count);
 	}
 
 	public virtual void SetMessage(string message)

@@ -50,7 +50,7 @@ public class AllianceWallWriteMessageDialogContent : DynamicControl
 	public void Send()
 	{
 		string message = (Message ?? "").Trim();
-		string refusal = message.Length == 0 ? Language.Message.EnterTextOfMessage : message.Length > MaxLength ? Language.Alliance_PlayerIn_Dialog.MaxLengthOfMessage150Symbols : null;
+		string refusal = message.Length == 0 ? Language.Message.EnterTextOfMessage : message.Length > MaxLength ? string.Format(Language.Alliance_PlayerIn_Dialog.MaxLengthOfMessage150Symbols, MaxLength) : null;
 		if (AllianceRoles.Check(refusal == null, refusal) && CoreBase.Server.Alliance.WriteOnWall(message))
 		{
 			PanelManager.Instance.Close(FindParent<AllianceWallWriteMessageDialog>());
@@ -66,6 +66,6 @@ public class AllianceWallWriteMessageDialogContent : DynamicControl
 	/// <summary>Tells the message's most length.</summary>
 	protected virtual void SetShortMessage()
 	{
-		ShortMessage = Language.Alliance_PlayerIn_Dialog.MaxLengthOfMessage150Symbols;
+		ShortMessage = string.Format(Language.Alliance_PlayerIn_Dialog.MaxLengthOfMessage150Symbols, MaxLength);
 	}
 }

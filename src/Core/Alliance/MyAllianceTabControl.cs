@@ -5,7 +5,7 @@ using EZData;
 
 /// <summary>
 /// The user's alliance: its crest and name, leader, type, members, power and description, then the
-/// entries to its wall, its members' help, a letter to all members and its statistics.
+/// entries to its wall, its members' help, a letter to all members, its statistics and its members' battles.
 /// </summary>
 public class MyAllianceTabControl : DynamicControl
 {
@@ -97,6 +97,7 @@ public class MyAllianceTabControl : DynamicControl
 		AddScrollBlockSpacing();
 		AddEntry(Language.Alliance_PlayerIn_Dialog.MessageToAllClanParticipants, OpenMessageToAll);
 		AddEntry(Language.Alliance_PlayerIn_Dialog.Statistics, () => MainMenuPanel.Open<AllianceStatisticsPanel>());
+		AddEntry(Language.Alliance_PlayerIn_Dialog.BattlesOfClanParticipants, () => MainMenuPanel.Open<AllianceBattleMailPanel>());
 	}
 
 	protected virtual void TopBorder()

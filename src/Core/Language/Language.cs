@@ -32,6 +32,11 @@ public static class Language
 		get { return Table<XAcquaintanceWithPlayer_Dialog>(); }
 	}
 
+	public static XAlliance_PlayerIn_BattlesOfClanParticipants_Screen Alliance_PlayerIn_BattlesOfClanParticipants_Screen
+	{
+		get { return Table<XAlliance_PlayerIn_BattlesOfClanParticipants_Screen>(); }
+	}
+
 	public static XAlliance_PlayerIn_ChangeName_Screen Alliance_PlayerIn_ChangeName_Screen
 	{
 		get { return Table<XAlliance_PlayerIn_ChangeName_Screen>(); }

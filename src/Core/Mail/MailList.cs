@@ -1,7 +1,8 @@
 using System.Collections.Generic;
+using Data;
 using EZData;
 
-/// <summary>A tab's list of mails, or its message while there are none; this one lists none (the reports').</summary>
+/// <summary>A tab's list of mails, or its message while there are none; it lists a mail anew as it comes.</summary>
 public class MailList : DynamicControl
 {
 	private readonly Property<string> _privateMessageProperty = new Property<string>();
@@ -28,6 +29,7 @@ public class MailList : DynamicControl
 	public override void Clean()
 	{
 		CoreBase.Game.MailManager.MailsChanged -= Fill;
+		CoreBase.Game.MailManager.MailAdded -= Added;
 		base.Clean();
 	}
 
@@ -39,12 +41,18 @@ public class MailList : DynamicControl
 		helper.AddScrollBorder(_scroll);
 		Fill();
 		CoreBase.Game.MailManager.MailsChanged += Fill;
+		CoreBase.Game.MailManager.MailAdded += Added;
 	}
 
 	/// <summary>The list's items, newest first.</summary>
 	protected virtual List<DynamicControl> CreateItems()
 	{
 		return new List<DynamicControl>();
+	}
+
+	private void Added(MailData mail)
+	{
+		Fill();
 	}
 
 	private void Fill()

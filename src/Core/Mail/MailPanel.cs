@@ -23,7 +23,7 @@ public class MailPanel : DialogControl
 		_tabControl = IoCSetup.Resolve<IMailPanelHelper>().AddTabControl(this);
 		_tabControl.AddTab(Language.Mail_Dialog.Tab_Dialogs, IoCSetup.Resolve<PrivateMailMessageList>());
 		_tabControl.AddTab(Language.Mail_Dialog.Tab_System, IoCSetup.Resolve<SystemMailList>());
-		_tabControl.AddTab(Language.Mail_Dialog.Tab_Reports, IoCSetup.Resolve<MailList>());
+		_tabControl.AddTab(Language.Mail_Dialog.Tab_Reports, IoCSetup.Resolve<ReportMailList>());
 		_tabControl.AddTab(Language.Mail_Dialog.Tab_Contacts, IoCSetup.Resolve<ContactsContent>(_tabControl));
 	}
 }

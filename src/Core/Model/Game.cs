@@ -21,6 +21,7 @@ public class Game
 		MarchManager = new MarchManager(this);
 		CraftManager = new CraftManager(this);
 		AssaultManager = new AssaultManager(this);
+		ReportManager = new ReportManager(this);
 		Dictionary = new ClientDictionary((JObject)state["dictionary"]);
 		JObject user = (JObject)state["user"];
 		User = new UserData
@@ -83,7 +84,7 @@ public class Game
 		KingdomManager.ReadWorld(state["world"] as JObject);
 		TaskManager.Read(user["tasks"] as JArray);
 		BonusManager = new BonusManager(state);
-		MailManager = new MailManager(User.Id, state["mails"] as JArray, user["contacts"] as JArray, user["blacklist"] as JArray);
+		MailManager = new MailManager(User.Id, ReportManager, state["mails"] as JArray, user["contacts"] as JArray, user["blacklist"] as JArray);
 	}
 
 	/// <summary>Raised with the ids of the items whose counts changed: Add where the user has some, Remove where none.</summary>
@@ -132,6 +133,9 @@ public class Game
 	public BonusManager BonusManager { get; }
 
 	public MailManager MailManager { get; }
+
+	/// <summary>The reports among the mails.</summary>
+	public ReportManager ReportManager { get; }
 
 	public MarchManager MarchManager { get; }
 

@@ -12,10 +12,12 @@ using Newtonsoft.Json.Linq;
 public class MailManager
 {
 	private readonly long _userId;
+	private readonly ReportManager _reports;
 
-	public MailManager(long userId, JArray mails, JArray contacts, JArray blacklist)
+	public MailManager(long userId, ReportManager reports, JArray mails, JArray contacts, JArray blacklist)
 	{
 		_userId = userId;
+		_reports = reports;
 		foreach (JObject mail in mails ?? new JArray())
 		{
 			Mails.Add(ReadMail(mail));
@@ -40,10 +42,10 @@ public class MailManager
 
 	public List<ContactData> Blacklist { get; } = new List<ContactData>();
 
-	/// <summary>The letters between players, newest first, without those of blocked players.</summary>
+	/// <summary>The letters between players, newest first, without reports and those of blocked players.</summary>
 	public List<MailData> GetPrivateMails()
 	{
-		List<MailData> mails = Mails.FindAll(m => m.System == null && !IsBlocked(OtherId(m)));
+		List<MailData> mails = Mails.FindAll(m => m.System == null && !(m is ReportMailData) && !IsBlocked(OtherId(m)));
 		mails.Sort((a, b) => b.Time.CompareTo(a.Time));
 		return mails;
 	}
@@ -107,9 +109,10 @@ public class MailManager
 		return Allowed(refusal) && CoreBase.Server.Mail.Block(name.Trim(), comment);
 	}
 
-	public static MailData ReadMail(JObject mail)
+	/// <summary>A mail as the server sends it; one with a "report" reads as a ReportMailData.</summary>
+	public MailData ReadMail(JObject mail)
 	{
-		return ReadMail(new MailData(), mail);
+		return ReadMail(mail["report"] is JObject report ? _reports.Read(report) : new MailData(), mail);
 	}
 
 	/// <summary>Sets the letter of the same id to what the server sent.</summary>

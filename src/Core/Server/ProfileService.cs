@@ -1,4 +1,5 @@
 using System;
+using Braredex.Vikings.Server.API;
 using Data;
 using Newtonsoft.Json.Linq;
 
@@ -28,14 +29,24 @@ public class ProfileService
 		{
 			user.Alliance = Game.ReadAlliance(alliance);
 		}
-		return new UserStatistic
+		UserStatistic statistic = new UserStatistic
 		{
 			User = user,
 			CityName = (string)answer["city"],
 			Point = new Point((int)point["x"], (int)point["y"], (int)point["z"]),
 			HeroLevel = (int?)answer["heroLevel"] ?? 0,
-			LastVisit = (double?)answer["lastVisit"] ?? 0
+			LastVisit = (double?)answer["lastVisit"] ?? 0,
+			Hero = MarchManager.ReadHero(answer["hero"])
 		};
+		foreach (JObject armor in answer["armors"] ?? new JArray())
+		{
+			statistic.Armors.Add(new ArmorData { Key = (long)armor["key"], Id = (int)armor["id"], Equipped = (bool)armor["equipped"], ClassType = CraftManager.ReadClass(armor["class"]) });
+		}
+		foreach (JProperty counter in (answer["statistics"] as JObject ?? new JObject()).Properties())
+		{
+			statistic.Statistics[(StatisticType)Enum.Parse(typeof(StatisticType), counter.Name)] = (long)counter.Value;
+		}
+		return statistic;
 	}
 
 	/// <summary>Saves the name and avatar of a new account; the account is then acquainted.</summary>

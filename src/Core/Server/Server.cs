@@ -37,6 +37,7 @@ public class Server
 		March = new MarchService(this);
 		Craft = new CraftService(this);
 		Profile = new ProfileService(this);
+		Report = new ReportService(this);
 	}
 
 	/// <summary>Tells who waits on the server as requests start and end.</summary>
@@ -77,6 +78,8 @@ public class Server
 	public CraftService Craft { get; }
 
 	public ProfileService Profile { get; }
+
+	public ReportService Report { get; }
 
 	/// <summary>The whole state of the account, or null when the server can't be had.</summary>
 	public JObject Login()

@@ -1,6 +1,6 @@
 namespace Braredex.Vikings.Server.API
 {
-	/// <summary>The kind of a fight a battle report tells of.</summary>
+	/// <summary>The kind of a report: a fight's kind, a spying, resources gathered or come, a monster attack.</summary>
 	public enum BattleMailType
 	{
 		Siege_attack,
@@ -8,6 +8,12 @@ namespace Braredex.Vikings.Server.API
 		City_attack,
 		Custom_attack,
 		City_defence,
-		Custom_defence
+		Custom_defence,
+		NewTown,
+		AllianceFortress,
+		Spy,
+		Resource_collect,
+		Resources_come,
+		Monster_attack
 	}
 }

@@ -15,6 +15,7 @@ namespace Braredex.Vikings.Server.API.Dictionary
 		Empty,
 		Monster,
 		Invaders,
-		MonsterDen
+		MonsterDen,
+		AbandonedMine
 	}
 }
