@@ -33,6 +33,15 @@ namespace Data
 		/// <summary>Whether the hero is away on a march.</summary>
 		public bool OnMarch { get; set; }
 
+		/// <summary>Where the hero is: at home, or away on a march.</summary>
+		public Braredex.Vikings.Server.API.HeroStateType State
+		{
+			get { return OnMarch ? Braredex.Vikings.Server.API.HeroStateType.March : Braredex.Vikings.Server.API.HeroStateType.Idle; }
+		}
+
+		/// <summary>The phantom hero that may lead in the hero's place; 0 where there is none.</summary>
+		public int FantomId { get; set; }
+
 		public bool HeroBusy()
 		{
 			return OnMarch;

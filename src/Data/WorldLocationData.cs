@@ -26,5 +26,14 @@ namespace Data
 
 		/// <summary>Who holds the location, or null where it is free.</summary>
 		public UserData User { get; set; }
+
+		/// <summary>The state of a wonder's place.</summary>
+		public WonderLocationState WonderState { get; set; }
+
+		/// <summary>The game time a wonder's state ends at.</summary>
+		public float WonderEndTime { get; set; }
+
+		/// <summary>The warriors an ally's place still takes as reinforcements; -1 where unbound.</summary>
+		public long Room { get; set; } = -1;
 	}
 }

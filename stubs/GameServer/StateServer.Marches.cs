@@ -1,4 +1,4 @@
-// The game server stand-in: marches (recalled for an item or its gold, arriving and coming home), reinforcements (sent back, called home) and the alliance's assaults (joined with the city's warriors, left, a slot unlocked, a sooner start).
+// The game server stand-in: marches (recalled for an item or its gold, arriving and coming home), reinforcements (sent back, called home) and the alliance's assaults (joined with the city's warriors, left, a slot unlocked, a sooner start); marches sent from the world map end through StateServer.Send's Arrive.
 using System;
 using System.Collections.Generic;
 using Newtonsoft.Json.Linq;
@@ -26,6 +26,11 @@ namespace GameServer
 		{
 			JObject city = City(body);
 			JObject march = March(city, body);
+			JObject arrived = Arrive(city, march);
+			if (arrived != null)
+			{
+				return arrived;
+			}
 			if (march.Value<string>("type") == "out")
 			{
 				Home(march, march.Value<long>("total"));
@@ -227,7 +232,7 @@ namespace GameServer
 			marches.Add(new JObject { ["id"] = id + 1, ["type"] = "in", ["marchType"] = "Return", ["assault"] = assault, ["target"] = target, ["units"] = units.DeepClone(), ["walkers"] = 1, ["time"] = way, ["total"] = way });
 		}
 
-		/// <summary>The city's warriors, resources, marches and reinforcements, the user's items and boosts, and the alliance's assaults.</summary>
+		/// <summary>The city's warriors, resources, marches, reinforcements and hero, the user's items and boosts, and the alliance's assaults.</summary>
 		private JObject Marches(JObject city)
 		{
 			JObject user = User();
@@ -237,6 +242,7 @@ namespace GameServer
 			answer["marches"] = city["marches"]?.DeepClone() ?? new JArray();
 			answer["reinforcements"] = city["reinforcements"]?.DeepClone() ?? new JArray();
 			answer["sentReinforcements"] = city["sentReinforcements"]?.DeepClone() ?? new JArray();
+			answer["hero"] = city["hero"]?.DeepClone();
 			JArray assaults = new JArray();
 			foreach (JToken assault in State["assaults"] ?? new JArray())
 			{

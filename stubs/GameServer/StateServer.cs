@@ -343,6 +343,12 @@ namespace GameServer
 					return RecallMarch(body);
 				case "march/finish":
 					return FinishMarch(body);
+				case "march/send":
+					return SendMarch(body);
+				case "market/sendresources":
+					return SendResources(body);
+				case "wonder/givedignity":
+					return GiveDignity(body);
 				case "march/sendback":
 					return SendBack(body);
 				case "march/recallreinforcement":

@@ -1,7 +1,9 @@
+using Braredex.Vikings.Server.API.Dictionary;
+using Data;
 using EZData;
 using UnityEngine;
 
-/// <summary>The buttons of another player's location: attack it, or reinforce a teammate.</summary>
+/// <summary>The buttons of another player's location: attack it, or reinforce a teammate or send him resources; its king gives a player a dignity.</summary>
 public class WorldEnemyUserButtonBlock : WorldLocationBlock
 {
 	private readonly Property<string> _privateLeftTextProperty = new Property<string>();
@@ -58,9 +60,32 @@ public class WorldEnemyUserButtonBlock : WorldLocationBlock
 	protected override void CreateControls()
 	{
 		base.CreateControls();
+		KingdomData kingdom;
+		UserData holder = Location.Data.User;
+		HasDignityMechanics = Location.Data.Type == LocationType.City && holder != null && holder.Id != CoreBase.Game.User.Id
+			&& CoreBase.Game.KingdomManager.KingdomsById.TryGetValue(Location.Data.Point.Z, out kingdom) && kingdom.KingId == CoreBase.Game.User.Id;
 		LeftText = isTeamMate() ? Language.Common.Reinforcement : Language.Common.Attack;
 		SetDignityPosition();
 		SetCenterButtonsPosition();
+	}
+
+	/// <summary>Opens the dignities the user, king of the location's kingdom, may give its holder.</summary>
+	public void Dignity()
+	{
+		if (HasDignityMechanics)
+		{
+			PanelManager.Instance.OpenPanel(IoCSetup.Resolve<DignitySelectPanel>(), Data);
+		}
+	}
+
+	/// <summary>Opens the sending of resources to the teammate holding the location.</summary>
+	public void SendResources()
+	{
+		AllianceMemberData member = isTeamMate() ? CoreBase.Game.User.Alliance.Members.Find(m => m.Id == Location.Data.User.Id) : null;
+		if (member != null)
+		{
+			SendResourcesPanel.Open(Data.CityId, member);
+		}
 	}
 
 	/// <summary>Whether the location's holder is in the user's alliance.</summary>

@@ -34,10 +34,11 @@ public class WorldLocationDialog : CompactDialog
 		get { return Data.WorldLocation; }
 	}
 
+	/// <summary>Opens the location's dialog; a wonder's (Capital) is WorldWonderLocationDialog.</summary>
 	public static void Open(WorldLocationData location)
 	{
 		PanelData data = new PanelData { CityId = CoreBase.Game.User.CurrentCity.Id, WorldLocation = location, WorldLocationPoint = location.Data.Point };
-		PanelManager.Instance.OpenPanel(IoCSetup.Resolve<WorldLocationDialog>(), data);
+		PanelManager.Instance.OpenPanel(location.Data.Type == LocationType.Capital ? (DynamicControl)IoCSetup.Resolve<WorldWonderLocationDialog>() : IoCSetup.Resolve<WorldLocationDialog>(), data);
 	}
 
 	/// <summary>A location's name: its holder's, else its kind's.</summary>

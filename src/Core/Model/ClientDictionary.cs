@@ -135,6 +135,10 @@ public class ClientDictionary
 		{
 			Wonders[(int)wonder["id"]] = new Wonder { Id = (int)wonder["id"], Icon = (string)wonder["icon"], EmailIconSmall = (string)wonder["emailIconSmall"] };
 		}
+		foreach (JObject dignity in state["dignities"] ?? new JArray())
+		{
+			Dignities[(int)dignity["id"]] = new Dignity { Id = (int)dignity["id"], Value = (float)dignity["value"] };
+		}
 		foreach (JProperty common in (state["commons"] as JObject ?? new JObject()).Properties())
 		{
 			CommonConstants name;
@@ -237,6 +241,9 @@ public class ClientDictionary
 
 	/// <summary>The kinds of the kingdoms' wonders by id.</summary>
 	public Dictionary<int, Wonder> Wonders { get; } = new Dictionary<int, Wonder>();
+
+	/// <summary>The dignities a kingdom's king gives, by id.</summary>
+	public Dictionary<int, Dignity> Dignities { get; } = new Dictionary<int, Dignity>();
 
 	/// <summary>The game's constants by name.</summary>
 	public Dictionary<CommonConstants, Common> Commons { get; } = new Dictionary<CommonConstants, Common>();

@@ -203,4 +203,10 @@ public static class DataHelper
 		}
 		return sum;
 	}
+
+	/// <summary>A player's name as lists show it.</summary>
+	public static string GetUserName(UserData user)
+	{
+		return user == null ? string.Empty : user.Name;
+	}
 }

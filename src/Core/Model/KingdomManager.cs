@@ -40,7 +40,11 @@ public class KingdomManager
 	{
 		foreach (JObject kingdom in kingdoms ?? new JArray())
 		{
-			KingdomData data = new KingdomData { Id = (int)kingdom["id"], Name = (string)kingdom["name"], WonderType = (int?)kingdom["wonderType"] ?? 0 };
+			KingdomData data = new KingdomData { Id = (int)kingdom["id"], Name = (string)kingdom["name"], WonderType = (int?)kingdom["wonderType"] ?? 0, KingId = (long?)kingdom["kingId"] ?? 0 };
+			foreach (JObject dignity in kingdom["dignities"] ?? new JArray())
+			{
+				data.Dignities.Add(new DignityInfoData { Id = (int)dignity["dignityId"], User = new UserData { Id = (long)dignity["userId"], Name = (string)dignity["userName"] } });
+			}
 			KingdomsById[data.Id] = data;
 		}
 	}
@@ -131,7 +135,10 @@ public class KingdomManager
 			Point = new Point((int)location["x"], (int)location["y"], (int)location["z"]),
 			Level = (int?)location["level"] ?? 0,
 			Amount = (long?)location["amount"] ?? 0,
-			CityId = (long?)location["cityId"] ?? 0
+			CityId = (long?)location["cityId"] ?? 0,
+			WonderState = (WonderLocationState)Enum.Parse(typeof(WonderLocationState), (string)location["wonderState"] ?? "Open"),
+			WonderEndTime = UnityEngine.Time.time + ((long?)location["time"] ?? 0),
+			Room = (long?)location["room"] ?? -1
 		};
 		if (user != null)
 		{

@@ -61,7 +61,8 @@ public class MarchService
 		return Read(_server.Post("assault/starttime", new JObject { ["cityId"] = cityId, ["assaultId"] = assaultId, ["timeIndex"] = timeIndex }));
 	}
 
-	private static bool Read(JObject answer)
+	/// <summary>Sets the city's warriors, resources, marches, hero and the assaults to a march answer; a report mail it carries joins the mails.</summary>
+	public static bool Read(JObject answer)
 	{
 		if (answer == null)
 		{
@@ -72,6 +73,11 @@ public class MarchService
 		CoreBase.Game.ReadBoosts((JArray)answer["boosts"]);
 		CoreBase.Game.UnitsManager.Read(city, answer);
 		CoreBase.Game.MarchManager.Read(city, answer);
+		CoreBase.Game.ReadHero(city, answer["hero"] as JObject);
+		if (answer["mail"] is JObject mail)
+		{
+			CoreBase.Game.MailManager.Add(mail);
+		}
 		CoreBase.Game.AssaultManager.Read((JArray)answer["assaults"]);
 		return true;
 	}

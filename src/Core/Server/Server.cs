@@ -35,6 +35,7 @@ public class Server
 		Recovery = new RecoveryService(this);
 		World = new WorldService(this);
 		March = new MarchService(this);
+		WorldSend = new WorldSendService(this);
 		Craft = new CraftService(this);
 		Profile = new ProfileService(this);
 		Report = new ReportService(this);
@@ -74,6 +75,8 @@ public class Server
 	public WorldService World { get; }
 
 	public MarchService March { get; }
+
+	public WorldSendService WorldSend { get; }
 
 	public CraftService Craft { get; }
 
