@@ -13,5 +13,8 @@ namespace Data
 
 		/// <summary>Its quality: crafting draws it, improving raises it.</summary>
 		public MaterialClassType ClassType { get; set; }
+
+		/// <summary>The stones inlaid, by slot.</summary>
+		public System.Collections.Generic.Dictionary<int, JewelData> Jewels { get; } = new System.Collections.Generic.Dictionary<int, JewelData>();
 	}
 }

@@ -61,6 +61,12 @@ namespace Data
 		/// <summary>The forge's crafts running.</summary>
 		public List<CraftData> CraftQueue { get; } = new List<CraftData>();
 
+		/// <summary>The stones held, by kind and then class.</summary>
+		public List<JewelData> Jewels { get; } = new List<JewelData>();
+
+		/// <summary>The jewelry's combinations running, by key.</summary>
+		public Dictionary<long, JewelCraftData> JewelCraftQueue { get; } = new Dictionary<long, JewelCraftData>();
+
 		/// <summary>How many bookmarks the user may keep.</summary>
 		public int BookmarkQuantity { get; set; }
 

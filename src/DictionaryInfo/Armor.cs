@@ -35,5 +35,8 @@ namespace DictionaryInfo
 
 		/// <summary>The percent its bonuses gain at each class.</summary>
 		public Dictionary<MaterialClassType, float> MaterialBoosts { get; } = new Dictionary<MaterialClassType, float>();
+
+		/// <summary>Its slots for stones: the highest class each takes.</summary>
+		public List<MaterialClassType> JewelSlots { get; } = new List<MaterialClassType>();
 	}
 }

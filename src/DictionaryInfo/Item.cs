@@ -27,5 +27,8 @@ namespace DictionaryInfo
 
 		/// <summary>The power the user needs to use it.</summary>
 		public long MinPower { get; set; }
+
+		/// <summary>The class of an extraction item: it takes out stones up to it.</summary>
+		public MaterialClassType ClassType { get; set; }
 	}
 }

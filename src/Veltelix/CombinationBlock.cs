@@ -1,7 +1,5 @@
 using EZData;
 using UnityEngine;
-using Data = Braredex.Vikings.Data.Json;
-using DictionaryInfo=Braredex.Vikings.DictionaryInfo;
 using Server = Braredex.Vikings.Server.API;
 
 namespace Veltelix

@@ -1,6 +1,7 @@
 using DictionaryInfo;
 using Data;
 using UnityEngine;
+using Braredex.Vikings.Server.API.Dictionary;
 using Braredex.Vikings.Server.API;
 
 namespace Veltelix {

@@ -1,14 +1,10 @@
 using UnityEngine;
 using EZData;
-using UIButton = global::UIButton;
-using UIAtlasHelper = global::UIAtlasHelper;
 using UISprite = global::UISprite;
 using ClientDictionary = global::ClientDictionary;
-using DictionaryInfo = global::DictionaryInfo;
 using Language = global::Language;
-using Helper = global::Helper;
 using System.Linq;
-using Plarium.Vikings.Server.API.Dictionary;
+using Braredex.Vikings.Server.API.Dictionary;
 using ControlData = global::Zigfrid.EasyDynamicPanels.ControlData;
 
 namespace Veltelix

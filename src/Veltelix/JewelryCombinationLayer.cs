@@ -1,4 +1,4 @@
-using Plarium.Vikings.Server.API.Dictionary;
+using Braredex.Vikings.Server.API.Dictionary;
 using Point = Zigfrid.EasyDynamicPanels.Point;
 using ControlData = global::Zigfrid.EasyDynamicPanels.ControlData;
 

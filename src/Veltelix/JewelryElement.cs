@@ -1,5 +1,5 @@
 using UILabel = global::UILabel;
-using Plarium.Vikings.Server.API.Dictionary;
+using Braredex.Vikings.Server.API.Dictionary;
 
 namespace Veltelix
 {

@@ -1,6 +1,7 @@
 using DictionaryInfo;
 using EZData;
 using UnityEngine;
+using Braredex.Vikings.Server.API.Dictionary;
 
 namespace Veltelix
 {

@@ -2,6 +2,7 @@ using System;
 using Data;
 using EZData;
 using UnityEngine;
+using Braredex.Vikings.Server.API.Dictionary;
 
 namespace Veltelix
 {

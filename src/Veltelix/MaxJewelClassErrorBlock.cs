@@ -1,5 +1,5 @@
 using PanelData = global::PanelData;
-using Plarium.Vikings.Server.API;
+using Braredex.Vikings.Server.API;
 
 namespace Veltelix
 {

@@ -1,9 +1,8 @@
 using DictionaryInfo = global::DictionaryInfo;
-using Language = global::Language;
 using IoCSetup = global::IoCSetup;
 using ClientDictionary = global::ClientDictionary;
 using ColorsHelper = global::ColorsHelper;
-using Plarium.Vikings.Server.API.Dictionary;
+using Braredex.Vikings.Server.API.Dictionary;
 using ControlData = global::Zigfrid.EasyDynamicPanels.ControlData;
 
 namespace Veltelix

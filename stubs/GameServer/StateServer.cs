@@ -339,6 +339,14 @@ namespace GameServer
 					return FinishCraft(body);
 				case "craft/improve":
 					return ImproveArmor(body);
+				case "jewel/combine":
+					return CombineJewels(body);
+				case "jewel/finish":
+					return FinishJewels(body);
+				case "jewel/inlay":
+					return InlayJewel(body);
+				case "jewel/extract":
+					return ExtractJewel(body);
 				case "march/recall":
 					return RecallMarch(body);
 				case "march/finish":

@@ -1,7 +1,7 @@
 // Stand-in for the Unity engine: an image; it keeps only its name.
 namespace UnityEngine
 {
-	public class Texture2D : Object
+	public class Texture2D : Texture
 	{
 	}
 }

@@ -24,6 +24,8 @@ public static class BuildingContents
 				return hospital;
 			case BuildingType.Forge:
 				return IoCSetup.Resolve<CraftContent>();
+			case BuildingType.Jewelry:
+				return new JewelryTabs();
 			case BuildingType.Embassy:
 				return new EmbassyTabs();
 			case BuildingType.CommandCenter:

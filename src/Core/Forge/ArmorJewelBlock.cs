@@ -1,6 +1,8 @@
+using System.Collections.Generic;
+using Data;
 using EZData;
 
-/// <summary>The jewels inlaid in an armor; the jewelry fills its slots, until then it says they are empty.</summary>
+/// <summary>The stones of the armor its details show: a line for each slot, its stone and what it adds, empty, or not open.</summary>
 public class ArmorJewelBlock : DynamicControl
 {
 	private readonly Property<string> _privateTextProperty = new Property<string>();
@@ -23,6 +25,13 @@ public class ArmorJewelBlock : DynamicControl
 
 	protected override void CreateControls()
 	{
-		Text = Language.Jewellery_Dialog.Empty;
+		ArmorDetailsContent details = FindParent<ArmorDetailsContent>();
+		ArmorData armor = details == null ? null : details.Data.ArmorData;
+		List<string> lines = new List<string>();
+		for (int slot = 0; armor != null && slot < JewelryActions.SlotCount(armor); slot++)
+		{
+			lines.Add(JewelryActions.SlotText(armor, slot));
+		}
+		Text = lines.Count == 0 ? Language.Jewellery_Dialog.Empty : string.Join("\n", lines);
 	}
 }

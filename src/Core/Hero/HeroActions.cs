@@ -35,7 +35,7 @@ public static class HeroActions
 		return type <= HeroSkillsType.HeroesXPBonus ? 0 : 2;
 	}
 
-	/// <summary>The hero's characteristics: what its level, the armors it wears (raised by their class) and its skills add up to.</summary>
+	/// <summary>The hero's characteristics: what its level, the armors it wears (raised by their class, with their stones) and its skills add up to.</summary>
 	public static SortedDictionary<HeroSkillsType, float> Characteristics(HeroData hero)
 	{
 		SortedDictionary<HeroSkillsType, float> sum = new SortedDictionary<HeroSkillsType, float>();
@@ -55,6 +55,10 @@ public static class HeroActions
 				foreach (KeyValuePair<HeroSkillsType, float> bonus in CoreBase.Game.Dictionary.Armors[armor.Id].Bonuses)
 				{
 					Add(sum, bonus.Key, bonus.Value * rate);
+				}
+				foreach (KeyValuePair<HeroSkillsType, float> bonus in JewelryActions.Bonuses(armor))
+				{
+					Add(sum, bonus.Key, bonus.Value);
 				}
 			}
 		}

@@ -28,7 +28,7 @@ public class ClientDictionary
 			Enum.TryParse((string)item["type"], out type);
 			BoostType boostType;
 			Enum.TryParse((string)item["boostType"], out boostType);
-			Items[(int)item["id"]] = new Item { Id = (int)item["id"], Type = type, IconURL = (string)item["iconUrl"], RealMoney = (int?)item["realMoney"] ?? 0, Resource = (string)item["resource"], Value = (int?)item["value"] ?? 0, BoostType = boostType, Time = (int?)item["time"] ?? 0, MinPower = (long?)item["minPower"] ?? 0 };
+			Items[(int)item["id"]] = new Item { Id = (int)item["id"], Type = type, IconURL = (string)item["iconUrl"], RealMoney = (int?)item["realMoney"] ?? 0, Resource = (string)item["resource"], Value = (int?)item["value"] ?? 0, BoostType = boostType, Time = (int?)item["time"] ?? 0, MinPower = (long?)item["minPower"] ?? 0, ClassType = CraftManager.ReadClass(item["class"]) };
 		}
 		foreach (JObject entry in state["clanStore"] ?? new JArray())
 		{
@@ -96,11 +96,29 @@ public class ClientDictionary
 			{
 				data.MaterialBoosts[(MaterialClassType)Enum.Parse(typeof(MaterialClassType), boost.Name)] = (float)boost.Value;
 			}
+			foreach (JToken slot in armor["jewelSlots"] ?? new JArray())
+			{
+				data.JewelSlots.Add(CraftManager.ReadClass(slot));
+			}
 			Armors[data.Id] = data;
 		}
 		foreach (JObject material in state["materials"] ?? new JArray())
 		{
 			Materials[(int)material["id"]] = new Material { Id = (int)material["id"], Name = (string)material["name"] };
+		}
+		foreach (JObject jewel in state["jewels"] ?? new JArray())
+		{
+			Jewel data = new Jewel { Id = (int)jewel["id"], Icon = (string)jewel["icon"], Bonus = (HeroSkillsType)Enum.Parse(typeof(HeroSkillsType), (string)jewel["bonus"]) };
+			foreach (JObject level in jewel["levels"] ?? new JArray())
+			{
+				JewelLevel read = new JewelLevel { Value = (float)level["value"], Time = (int?)level["time"] ?? 0 };
+				foreach (JProperty cost in (level["resources"] as JObject ?? new JObject()).Properties())
+				{
+					read.Resources[cost.Name] = (long)cost.Value;
+				}
+				data.JewelLevels[(int)CraftManager.ReadClass(level["class"])] = read;
+			}
+			Jewels[data.Id] = data;
 		}
 		foreach (JObject skin in state["heroSkins"] ?? new JArray())
 		{
@@ -182,6 +200,9 @@ public class ClientDictionary
 
 	/// <summary>The materials by id.</summary>
 	public Dictionary<int, Material> Materials { get; } = new Dictionary<int, Material>();
+
+	/// <summary>The kinds of stones by id.</summary>
+	public Dictionary<int, Jewel> Jewels { get; } = new Dictionary<int, Jewel>();
 
 	public Dictionary<int, HeroSkin> HeroSkins { get; } = new Dictionary<int, HeroSkin>();
 

@@ -4,7 +4,7 @@ using Braredex.Vikings.Server.API.Dictionary;
 using Data;
 using Newtonsoft.Json.Linq;
 
-/// <summary>The forge's part of the model: the materials the user holds and the craft running.</summary>
+/// <summary>The forge's and the jewelry's part of the model: the materials and stones the user holds, the craft and the combinations running.</summary>
 public class CraftManager
 {
 	private readonly Game _game;
@@ -64,5 +64,63 @@ public class CraftManager
 			_game.User.CraftQueue.Add(craft);
 		}
 		CraftChanged?.Invoke();
+	}
+
+	/// <summary>Raised when the stones held change.</summary>
+	public event Action JewelsChanged;
+
+	/// <summary>Raised when a combination of stones starts or ends.</summary>
+	public event Action JewelCraftChanged;
+
+	/// <summary>Raised with a combination that ended: its stone is the user's.</summary>
+	public event Action<JewelCraftData> JewelAdded;
+
+	/// <summary>How many stones of the kind in the class the user holds.</summary>
+	public int JewelCount(int jewelId, MaterialClassType classType)
+	{
+		JewelData held = _game.User.Jewels.Find(j => j.Id == jewelId && j.ClassType == classType);
+		return held == null ? 0 : held.Count;
+	}
+
+	/// <summary>Sets the user's stones to the list the server sent, by kind and then class.</summary>
+	public void ReadJewels(JArray jewels)
+	{
+		_game.User.Jewels.Clear();
+		foreach (JObject jewel in jewels ?? new JArray())
+		{
+			_game.User.Jewels.Add(new JewelData { Id = (int)jewel["id"], ClassType = ReadClass(jewel["class"]), Count = (int)jewel["count"] });
+		}
+		_game.User.Jewels.Sort((a, b) => a.Id != b.Id ? a.Id.CompareTo(b.Id) : a.ClassType.CompareTo(b.ClassType));
+		JewelsChanged?.Invoke();
+	}
+
+	/// <summary>
+	/// Sets the combinations running to what the server sent: a new one's end is awaited, then the server asked to
+	/// finish it; one gone has ended and its stone is added.
+	/// </summary>
+	public void ReadJewelQueue(JArray queue)
+	{
+		Dictionary<long, JewelCraftData> before = new Dictionary<long, JewelCraftData>(_game.User.JewelCraftQueue);
+		_game.User.JewelCraftQueue.Clear();
+		foreach (JObject work in queue ?? new JArray())
+		{
+			JewelCraftData craft = new JewelCraftData { Key = (long)work["key"], Id = (int)work["id"], ClassType = ReadClass(work["class"]), Time = (int)work["time"], EndTime = UnityEngine.Time.time + (int)work["time"] };
+			JewelCraftData was;
+			if (before.TryGetValue(craft.Key, out was))
+			{
+				craft.EndTime = was.EndTime;
+				before.Remove(craft.Key);
+			}
+			else if (CoreBase.Instance)
+			{
+				Helper.Wait(craft.Time, () => CoreBase.Server.Jewelry.Finish(craft.Key));
+			}
+			_game.User.JewelCraftQueue[craft.Key] = craft;
+		}
+		JewelCraftChanged?.Invoke();
+		foreach (JewelCraftData ended in before.Values)
+		{
+			JewelAdded?.Invoke(ended);
+		}
 	}
 }

@@ -20,6 +20,7 @@ public class Game
 		AllianceMarketManager = new AllianceMarketManager(this);
 		MarchManager = new MarchManager(this);
 		CraftManager = new CraftManager(this);
+		CityManager = new CityManager(this);
 		AssaultManager = new AssaultManager(this);
 		ReportManager = new ReportManager(this);
 		Dictionary = new ClientDictionary((JObject)state["dictionary"]);
@@ -69,6 +70,8 @@ public class Game
 		ReadArmors(user["armors"] as JArray);
 		CraftManager.ReadMaterials(user["materials"] as JArray);
 		CraftManager.ReadQueue(user["craftQueue"] as JArray);
+		CraftManager.ReadJewels(user["jewels"] as JArray);
+		CraftManager.ReadJewelQueue(user["jewelCraftQueue"] as JArray);
 		foreach (JToken enabled in user["pushNotifications"] ?? new JArray())
 		{
 			User.PushNotifications.Add((bool)enabled);
@@ -143,6 +146,9 @@ public class Game
 
 	/// <summary>The forge: materials and crafts.</summary>
 	public CraftManager CraftManager { get; }
+
+	/// <summary>The cities' events.</summary>
+	public CityManager CityManager { get; }
 
 	public static AllianceData ReadAlliance(JObject alliance)
 	{
@@ -291,7 +297,12 @@ public class Game
 		User.Armors.Clear();
 		foreach (JObject armor in armors ?? new JArray())
 		{
-			User.Armors.Add(new ArmorData { Key = (long)armor["key"], Id = (int)armor["id"], Equipped = (bool)armor["equipped"], ClassType = global::CraftManager.ReadClass(armor["class"]) });
+			ArmorData data = new ArmorData { Key = (long)armor["key"], Id = (int)armor["id"], Equipped = (bool)armor["equipped"], ClassType = global::CraftManager.ReadClass(armor["class"]) };
+			foreach (JObject jewel in armor["jewels"] ?? new JArray())
+			{
+				data.Jewels[(int)jewel["slot"]] = new JewelData { Id = (int)jewel["id"], ClassType = global::CraftManager.ReadClass(jewel["class"]), Count = 1 };
+			}
+			User.Armors.Add(data);
 		}
 		HeroChanged?.Invoke();
 	}

@@ -37,6 +37,7 @@ public class Server
 		March = new MarchService(this);
 		WorldSend = new WorldSendService(this);
 		Craft = new CraftService(this);
+		Jewelry = new JewelryService(this);
 		Profile = new ProfileService(this);
 		Report = new ReportService(this);
 	}
@@ -79,6 +80,8 @@ public class Server
 	public WorldSendService WorldSend { get; }
 
 	public CraftService Craft { get; }
+
+	public JewelryService Jewelry { get; }
 
 	public ProfileService Profile { get; }
 

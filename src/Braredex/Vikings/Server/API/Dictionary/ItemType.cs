@@ -20,6 +20,7 @@ namespace Braredex.Vikings.Server.API.Dictionary
 		CancelMarch,
 		AssaultSlot,
 		ChangeAllianceName,
-		ChangeAllianceGerb
+		ChangeAllianceGerb,
+		JewelExtraction
 	}
 }
