@@ -21,17 +21,16 @@ public class BoostPanelContent : DynamicControl
 		base.Clean();
 	}
 
-	/// <summary>The skin's helper comes with the skin's helper implementations; until then no borders.</summary>
 	protected override void CreateControls()
 	{
 		IBoostPanelContentHelper helper = IoCSetup.Resolve<IBoostPanelContentHelper>();
-		helper?.AddTopBorder(this);
+		helper.AddTopBorder(this);
 		_scroll = AddChild<Scroll>();
 		foreach (BoostType type in Enum.GetValues(typeof(BoostType)))
 		{
 			AddBoostItem(type, new BoostItem(type));
 		}
-		helper?.AddBottomBorder(this);
+		helper.AddBottomBorder(this);
 		CoreBase.Game.BoostsChanged += BoostsChanged;
 		CoreBase.Game.ItemsChanged += ItemsChanged;
 	}

@@ -10,21 +10,20 @@ public class BoostShopPanelContent : DynamicControl
 		RequireContextBinding = false;
 	}
 
-	/// <summary>The skin's helper comes with the skin's helper implementations; until then the plain items and no borders.</summary>
 	protected override void CreateControls()
 	{
 		IBoostShopPanelContentHelper helper = IoCSetup.Resolve<IBoostShopPanelContentHelper>();
-		helper?.AddTopBorder(this);
+		helper.AddTopBorder(this);
 		Scroll scroll = AddChild<Scroll>();
 		foreach (Item item in CoreBase.Game.Dictionary.Items.Values)
 		{
 			if (item.Type == ItemType.Boost)
 			{
-				BuyableItem buyable = helper == null ? new BuyableBoostItem() : helper.CreateBuyableItem(item);
+				BuyableItem buyable = helper.CreateBuyableItem(item);
 				buyable.Item = item;
 				scroll.AddChild(buyable);
 			}
 		}
-		helper?.AddBottomBorder(this);
+		helper.AddBottomBorder(this);
 	}
 }

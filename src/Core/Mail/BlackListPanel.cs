@@ -61,19 +61,18 @@ public class BlackListPanel : DialogControl
 		base.Clean();
 	}
 
-	/// <summary>The skin's helper comes with the skin's helper implementations; until then no borders.</summary>
 	protected override void CreateControls()
 	{
 		Caption = Language.Blacklist_Dialog.Win_Name;
 		Description = Language.Blacklist_Dialog.BlockedUserWontSendYouLettersAndYouWontSeeHisChatMessages;
 		AddCaption = Language.Common.Add;
 		_helper = IoCSetup.Resolve<IBlackListPanelHelper>();
-		_helper?.AddTopControl(this);
-		_helper?.BackTopSpacing(this);
+		_helper.AddTopControl(this);
+		_helper.BackTopSpacing(this);
 		DynamicControl bg = AddChild<BackgroundControl>();
-		_helper?.ScrollTopSpacing(bg);
+		_helper.ScrollTopSpacing(bg);
 		_list = bg.AddChild<Scroll>().AddChild(new VerticalLayout(VerticalAnchor.Center, "BlackListItems"));
-		_helper?.BackBottomSpacing(this);
+		_helper.BackBottomSpacing(this);
 		Fill();
 		CoreBase.Game.MailManager.BlacklistChanged += Fill;
 	}
@@ -83,7 +82,7 @@ public class BlackListPanel : DialogControl
 		_list.CleanChilds();
 		foreach (ContactData blocked in CoreBase.Game.MailManager.Blacklist)
 		{
-			_helper?.AddItemSpacing(_list);
+			_helper.AddItemSpacing(_list);
 			_list.AddChild(IoCSetup.Resolve<BlackListItem>(blocked));
 		}
 		Message = CoreBase.Game.MailManager.Blacklist.Count == 0 ? Language.Blacklist_Dialog.ContactsNotFound : "";
