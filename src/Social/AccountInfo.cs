@@ -62,17 +62,9 @@ namespace Social
 			public static UserData Current()
 			{
 				global::Data.CityData city = CoreBase.Game.User.CurrentCity;
-				int palaceLevel = 0;
-				foreach (global::Data.BuildingData building in city.Buildings.Values)
-				{
-					if (building.Id == (int)global::DictionaryInfo.BuildingType.Manor)
-					{
-						palaceLevel = building.Level;
-					}
-				}
 				global::Data.KingdomData kingdom;
 				CoreBase.Game.KingdomManager.KingdomsById.TryGetValue(city.Point.Z, out kingdom);
-				return new UserData { Name = CoreBase.Game.User.Name, Kingdom = kingdom == null ? null : kingdom.Name, PalaceLevel = palaceLevel };
+				return new UserData { Name = CoreBase.Game.User.Name, Kingdom = kingdom == null ? null : kingdom.Name, PalaceLevel = DataHelper.GetCityLevel(city) };
 			}
 		}
 	}

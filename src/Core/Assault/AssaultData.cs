@@ -69,7 +69,6 @@ public class AssaultData
 	/// <summary>Whether the city has the buildings the assault needs.</summary>
 	public bool RequirementsMet(CityData city)
 	{
-		List<BuildingData> buildings = new List<BuildingData>(city.Buildings.Values);
-		return Requirements.TrueForAll(r => buildings.Exists(b => b.Id == r.BuildingId && b.Level >= r.Level));
+		return Requirements.TrueForAll(r => DataHelper.IsRequirementMet(city, r));
 	}
 }

@@ -69,7 +69,7 @@ public class BuildingImproveBlock : DynamicControl
 	public static Requirement Missing(long cityId, Level level)
 	{
 		CityData city = CoreBase.Game.User.GetCity(cityId);
-		return level.Requirements.Find(r => !new List<BuildingData>(city.Buildings.Values).Exists(b => b.Id == r.BuildingId && b.Level >= r.Level));
+		return level.Requirements.Find(r => !DataHelper.IsRequirementMet(city, r));
 	}
 
 	/// <summary>Whether the city has each resource the level costs.</summary>

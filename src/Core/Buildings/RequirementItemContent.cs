@@ -13,7 +13,7 @@ public class RequirementItemContent : DynamicControl
 		: base("RequirementItemContent")
 	{
 		Text = Describe(requirement);
-		Met = new List<BuildingData>(CoreBase.Game.User.GetCity(cityId).Buildings.Values).Exists(b => b.Id == requirement.BuildingId && b.Level >= requirement.Level);
+		Met = DataHelper.IsRequirementMet(CoreBase.Game.User.GetCity(cityId), requirement);
 	}
 
 	public Property<string> TextProperty

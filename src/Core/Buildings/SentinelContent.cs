@@ -13,14 +13,8 @@ public class SentinelContent : DynamicControl
 	protected override void CreateControls()
 	{
 		CityData city = CoreBase.Game.User.CurrentCity;
-		int level = 0;
-		foreach (BuildingData building in city.Buildings.Values)
-		{
-			if (building.Id == (int)BuildingType.Watchtower)
-			{
-				level = building.Level;
-			}
-		}
+		BuildingData watchtower = DataHelper.GetBuildingByType(BuildingType.Watchtower, city.Id);
+		int level = watchtower == null ? 0 : watchtower.Level;
 		BeforeScrollSpacing();
 		Scroll scroll = AddChild<Scroll>();
 		foreach (IncomingMarchData march in city.IncomingMarches)

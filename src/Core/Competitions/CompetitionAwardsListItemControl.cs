@@ -14,7 +14,7 @@ public class CompetitionAwardsListItemControl : DynamicControl
 		: base("Competitions/CompetitionAwardsListItemControl")
 	{
 		AlternateTextColour = alternateTextColour;
-		TitleText = presentType == PresentType.Resource ? ResourceCaption(resourceType) : string.Empty;
+		TitleText = presentType == PresentType.Resource ? DetailResourcesStatistics.Caption(resourceType) : string.Empty;
 		CountValue = (increment ? "+" : "x") + Helper.FormatNumberWithSeparator(presentValue);
 	}
 
@@ -82,11 +82,6 @@ public class CompetitionAwardsListItemControl : DynamicControl
 			default:
 				return string.Empty;
 		}
-	}
-
-	private static string ResourceCaption(ResourceType resource)
-	{
-		return DetailResourcesStatistics.Caption(resource);
 	}
 
 	private static string ResourceCaption(string resource)

@@ -67,10 +67,7 @@ public class EmbassyClassListContent : DynamicControl
 	/// <summary>The warriors the city's embassy hosts at most.</summary>
 	private static int Room(long cityId)
 	{
-		BuildingData embassy = DataHelper.GetBuildingByType(BuildingType.Embassy, cityId);
-		Level level;
-		float room;
-		return embassy != null && embassy.Building.Levels.TryGetValue(embassy.Level, out level) && level.Bonuses.TryGetValue(BuildingBonusType.MaxNumberOfReinforcements, out room) ? (int)room : 0;
+		return (int)DataHelper.GetBuildingBonusType(cityId, BuildingType.Embassy, BuildingBonusType.MaxNumberOfReinforcements);
 	}
 
 	private void Refresh()

@@ -235,7 +235,7 @@ public class JewelryCombinationBlock : DynamicControl
 	/// <summary>The jewelry of the current city.</summary>
 	protected BuildingData GetJewelryBuilding()
 	{
-		return CoreBase.Game.User.CurrentCity.Buildings.Values.FirstOrDefault(b => b.Id == (int)BuildingType.Jewelry);
+		return DataHelper.GetBuildingByType(BuildingType.Jewelry, CoreBase.Game.User.CurrentCity.Id);
 	}
 
 	protected virtual void UpdateTilesUnabledOnJewelAdded()
@@ -319,13 +319,7 @@ public class JewelryCombinationBlock : DynamicControl
 	/// <summary>The seconds combining into the class above takes, shortened by the jewelry's fusing speed.</summary>
 	private int FusingTime(Jewel jewel, MaterialClassType classType)
 	{
-		BuildingData jewelry = GetJewelryBuilding();
-		Level level;
-		float speed = 0;
-		if (jewelry != null && jewelry.Building.Levels.TryGetValue(jewelry.Level, out level))
-		{
-			level.Bonuses.TryGetValue(BuildingBonusType.JewelryGemFusingSpeed, out speed);
-		}
+		float speed = DataHelper.GetBuildingBonusType(CoreBase.Game.User.CurrentCity.Id, BuildingType.Jewelry, BuildingBonusType.JewelryGemFusingSpeed);
 		return (int)Math.Ceiling(jewel.JewelLevels[(int)classType + 1].Time / (1 + speed / 100));
 	}
 }

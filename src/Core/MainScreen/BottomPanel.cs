@@ -120,13 +120,10 @@ public class BottomPanel : Control
 	/// <summary>The barracks of the current city.</summary>
 	public void OpenForcesTraining()
 	{
-		foreach (Data.BuildingData building in CoreBase.Game.User.CurrentCity.Buildings.Values)
+		Data.BuildingData barracks = DataHelper.GetBuildingByType(DictionaryInfo.BuildingType.Barracks, CoreBase.Game.User.CurrentCity.Id);
+		if (barracks != null)
 		{
-			if (building.Id == (int)DictionaryInfo.BuildingType.Barracks)
-			{
-				BuildingPanel.Open(building);
-				return;
-			}
+			BuildingPanel.Open(barracks);
 		}
 	}
 

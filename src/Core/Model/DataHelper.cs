@@ -29,6 +29,19 @@ public static class DataHelper
 		return building.Levels.TryGetValue(level, out found) ? found.Time : 0;
 	}
 
+	/// <summary>Whether the city has a building of the requirement's type at its level or above.</summary>
+	public static bool IsRequirementMet(CityData city, Requirement requirement)
+	{
+		foreach (BuildingData building in city.Buildings.Values)
+		{
+			if (building.Id == requirement.BuildingId && building.Level >= requirement.Level)
+			{
+				return true;
+			}
+		}
+		return false;
+	}
+
 	/// <summary>What training the count of the unit in the city lacks: requirements not met, resources short (the rate scales the cost).</summary>
 	public static UpgradeCondition GetUpgradeProblems(long cityId, Unit unit, int count, float rate)
 	{
@@ -36,7 +49,7 @@ public static class DataHelper
 		UpgradeCondition condition = new UpgradeCondition();
 		foreach (Requirement requirement in unit.Requirements)
 		{
-			if (!new List<BuildingData>(city.Buildings.Values).Exists(b => b.Id == requirement.BuildingId && b.Level >= requirement.Level))
+			if (!IsRequirementMet(city, requirement))
 			{
 				condition.Requirements.Add(requirement);
 			}
@@ -134,14 +147,8 @@ public static class DataHelper
 	/// <summary>The city's level: its manor's.</summary>
 	public static int GetCityLevel(CityData city)
 	{
-		foreach (BuildingData building in city.Buildings.Values)
-		{
-			if (building.Id == (int)BuildingType.Manor)
-			{
-				return building.Level;
-			}
-		}
-		return 0;
+		BuildingData manor = GetBuildingByType(BuildingType.Manor, city.Id);
+		return manor == null ? 0 : manor.Level;
 	}
 
 	/// <summary>The dictionary's wonder of the id, or a blank one.</summary>

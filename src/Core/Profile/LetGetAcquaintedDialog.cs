@@ -38,16 +38,6 @@ public class LetGetAcquaintedDialog : DialogControl
 		AddChild(IoCSetup.Resolve<LetGetAcquaintedContent>());
 	}
 
-	/// <summary>Lays the dialog out anew as it changes.</summary>
-	protected virtual void UpdateControls()
-	{
-	}
-
-	protected override void PostUpdateLayout()
-	{
-		UpdateControls();
-	}
-
 	/// <summary>Centres the dialog at its size.</summary>
 	protected void UpdatePosition()
 	{
