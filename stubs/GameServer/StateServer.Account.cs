@@ -40,18 +40,8 @@ namespace GameServer
 			{
 				throw new InvalidOperationException("no such avatar");
 			}
-			JObject info = ItemOfType("RenameUser");
 			JObject city = Find(State["cities"], "id", user.Value<long>("currentCityId")) ?? throw new InvalidOperationException("no current city");
-			if (!UseItem("RenameUser"))
-			{
-				long price = info?.Value<long>("realMoney") ?? 0;
-				long gold = city["resources"].Value<long>("gold");
-				if (gold < price)
-				{
-					throw new InvalidOperationException("not enough gold");
-				}
-				city["resources"]["gold"] = gold - price;
-			}
+			Pay(city, "RenameUser");
 			user["avatar"] = avatar;
 			return new JObject { ["avatar"] = avatar, ["items"] = user["items"].DeepClone(), ["cityId"] = city["id"], ["resources"] = city["resources"].DeepClone() };
 		}

@@ -300,16 +300,7 @@ namespace GameServer
 		private JObject PayItem(string type)
 		{
 			JObject city = CurrentCity();
-			if (!UseItem(type))
-			{
-				long price = ItemOfType(type)?.Value<long>("realMoney") ?? 0;
-				long gold = city["resources"].Value<long>("gold");
-				if (gold < price)
-				{
-					throw new InvalidOperationException("not enough gold");
-				}
-				city["resources"]["gold"] = gold - price;
-			}
+			Pay(city, type);
 			return Items(city);
 		}
 
