@@ -37,6 +37,15 @@ namespace Tests
 		}
 
 		[Fact]
+		public void AWorksTimeLeftCountsDownAndAReopenedPanelShowsWhatRemains()
+		{
+			Run("send Building_2 OnClick", "click BuildingImproveBlock Improve", "wait 20");
+			Assert.Contains(Screen(), l => l.Contains("BuildingIsInProcessContainer") && l.Contains("TimeLeft=1m 8s"));
+			Run("click BuildingPanel Close", "wait 10", "send Building_2 OnClick");
+			Assert.Contains(Screen(), l => l.Contains("BuildingIsInProcessContainer") && l.Contains("TimeLeft=54s"));
+		}
+
+		[Fact]
 		public void AnUnmetRequirementOrAShortResourceIsRefusedAndSpendsNothing()
 		{
 			Run("send Building_3 OnClick");

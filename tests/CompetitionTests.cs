@@ -50,7 +50,7 @@ namespace Tests
 		public void TheRatingEntryListsTheCompetitionsAndOneShowsItsRatingAwardsAndTheUsersPlace()
 		{
 			OpenList();
-			Assert.True(Shows("CompetitionListItemContainer", "Name=" + Name(0), "Status=" + Language.DailyCompetitions_Dialog.Active, "TimeCaption=" + Language.DailyCompetitions_Dialog.TillEndOfCompetitionLeft, "TimeLeft=2" + Language.Common.Timer_Hour + " ", "Points=1,200"));
+			Assert.True(Shows("CompetitionListItemContainer", "Name=" + Name(0), "Status=" + Language.DailyCompetitions_Dialog.Active, "TimeCaption=" + Language.DailyCompetitions_Dialog.TillEndOfCompetitionLeft, "TimeLeft=1" + Language.Common.Timer_Hour + " 59" + Language.Common.Timer_Minute + " 58" + Language.Common.Timer_Second, "Points=1,200"));
 			Assert.True(Shows("SpecialCompetitionListItemContainer", "Name=" + Name(2), "Status=" + Language.DailyCompetitions_Dialog.Upcoming, "TimeCaption=" + Language.DailyCompetitions_Dialog.CompetitionWillStartIn));
 			Assert.True(Shows("CompetitionListItemContainer", "Name=" + Name(3), "Status=" + Language.DailyCompetitions_Dialog.Ended));
 			Run("click CompetitionsListPanel Close", "wait 60");

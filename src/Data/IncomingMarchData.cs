@@ -11,8 +11,8 @@ namespace Data
 
 		public string Type { get; set; }
 
-		/// <summary>The seconds until it arrives.</summary>
-		public int Arrival { get; set; }
+		/// <summary>The game time it arrives at.</summary>
+		public float Arrival { get; set; }
 
 		/// <summary>Its warriors' counts by unit id.</summary>
 		public Dictionary<int, int> Units { get; } = new Dictionary<int, int>();

@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using EZData;
 
 /// <summary>The text field of the letter to all members: at least its least size, growing a line for each LineLength symbols typed.</summary>
@@ -36,8 +35,7 @@ public class AllianceMessageToAllControl : DynamicControl
 
 	protected override void CreateControls()
 	{
-		FrameUpdate();
-		CoreBase.Instance.StartCoroutine(Frames());
+		UpdateEachFrame(FrameUpdate);
 	}
 
 	/// <summary>Called each frame while the field is shown: sizes it to its text.</summary>
@@ -45,14 +43,5 @@ public class AllianceMessageToAllControl : DynamicControl
 	{
 		Width = MinFieldWidth;
 		Height = Math.Max(MinFieldHeight, LineHeight * ((Text ?? "").Length / LineLength + 1));
-	}
-
-	private IEnumerator Frames()
-	{
-		while (Instance)
-		{
-			FrameUpdate();
-			yield return null;
-		}
 	}
 }

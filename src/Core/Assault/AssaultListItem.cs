@@ -76,7 +76,7 @@ public class AssaultListItem : DynamicControl
 		Target = _assaultData.Target;
 		Members = FormatAssaultMembers();
 		Forces = FormatMilitaryCount();
-		Time = Language.WarBloc_Dialog.TimeUntilBeginningOfOnslaught + " " + Helper.SecondsToString(_assaultData.RemainingTime);
+		UpdateEachFrame(() => Time = Language.WarBloc_Dialog.TimeUntilBeginningOfOnslaught + " " + Helper.SecondsToString(_assaultData.RemainingTime));
 	}
 
 	protected virtual string FormatAssaultMembers()

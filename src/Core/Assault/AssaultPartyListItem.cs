@@ -192,7 +192,7 @@ public class AssaultPartyListItem : DynamicControl
 		{
 			PlayerName = _partyData.Name;
 			WarriorsCount = FormatWarriorsCount();
-			Progress = FormatProgressString();
+			UpdateEachFrame(() => Progress = FormatProgressString());
 			CanLeave = _partyData.UserId == CoreBase.Game.User.Id;
 			AddSpacingBeforeHero();
 			if (_partyData.Hero != null)

@@ -1,4 +1,3 @@
-using System.Collections;
 using EZData;
 
 /// <summary>
@@ -71,7 +70,7 @@ public class BankOfferDetailInfoControl : DynamicControl
 		Gold = Helper.FormatNumberWithSeparator(_proposalData.FullMoney);
 		SetAdditionalPercentageValue();
 		AddAdditionalGoldBlock();
-		CoreBase.Instance.StartCoroutine(Frames());
+		UpdateEachFrame(FrameUpdate);
 	}
 
 	protected virtual void SetAdditionalPercentageValue()
@@ -91,14 +90,5 @@ public class BankOfferDetailInfoControl : DynamicControl
 	/// <summary>Called each frame while the control is shown.</summary>
 	protected virtual void FrameUpdate()
 	{
-	}
-
-	private IEnumerator Frames()
-	{
-		while (Instance)
-		{
-			FrameUpdate();
-			yield return null;
-		}
 	}
 }

@@ -1,6 +1,6 @@
 using EZData;
 
-/// <summary>The work of a building running: what it does and the seconds it takes (data "value").</summary>
+/// <summary>The work of a building running: what it does and the time left until its end (data "value", a game time).</summary>
 public class BuildingIsInProcessContainer : DynamicControl
 {
 	private readonly Property<string> _privateCaptionProperty = new Property<string>();
@@ -55,6 +55,7 @@ public class BuildingIsInProcessContainer : DynamicControl
 	{
 		Data.BuildingData building = Data.Get<Data.BuildingData>("buildingData");
 		Caption = building.Level == 0 ? Language.BuildingInfo.BuildingsConstructionInProgress : Language.BuildingInfo.BuildingsImprovementInProgress;
-		TimeLeft = Helper.SecondsToString(Data.Get<float>("value"));
+		float endTime = Data.Get<float>("value");
+		UpdateEachFrame(() => TimeLeft = Helper.SecondsToString(endTime - UnityEngine.Time.time));
 	}
 }

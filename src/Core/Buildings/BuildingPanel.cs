@@ -95,7 +95,7 @@ public class BuildingPanel : DialogControl
 		if (work != null)
 		{
 			DynamicControl progress = CoreBase.Game.User.Builders > 1 ? IoCSetup.Resolve<BuildingIsInProgressWithSecondBuilder>() : IoCSetup.Resolve<BuildingIsInProcessContainer>();
-			progress.Data = ValueData(work.Time);
+			progress.Data = ValueData(work.EndTime);
 			AddChild(progress);
 		}
 		else if (building.Level < building.Building.MaxLevel && building.Building.Levels.ContainsKey(building.Level + 1))

@@ -1,9 +1,10 @@
+using Data;
 using DictionaryInfo;
 using EZData;
 
 /// <summary>
-/// A research: its name, level and next level's time; starting it is refused while a requirement is
-/// missing, a resource short or no researcher free.
+/// A research: its name, level and next level's time, or the time left while it runs; starting it is
+/// refused while a requirement is missing, a resource short or no researcher free.
 /// </summary>
 public class ResearchItem : DynamicControl
 {
@@ -99,6 +100,11 @@ public class ResearchItem : DynamicControl
 		if (Next != null)
 		{
 			BuildingImproveBlock.AddCosts(this, CoreBase.Game.User.CurrentCity.Id, Next);
+		}
+		WorkData work = CoreBase.Game.User.ResearchQueue.Find(w => w.Key == _research.Id);
+		if (work != null)
+		{
+			UpdateEachFrame(() => NeedTime = Helper.SecondsToString(work.EndTime - UnityEngine.Time.time));
 		}
 	}
 }

@@ -16,13 +16,15 @@ public class SentinelItemContent : DynamicControl
 	public const int TypeLevel = 2;
 	public const int UnitsLevel = 4;
 
+	private readonly IncomingMarchData _march;
+
 	public SentinelItemContent(IncomingMarchData march, int level)
 		: base("SentinelItemContent")
 	{
 		Width = SentinelItemContentConst.ControlWidth;
 		Height = SentinelItemContentConst.ControlHeight;
+		_march = march;
 		Player = march.Player;
-		Arrival = Helper.SecondsToString(march.Arrival);
 		MarchType = level >= TypeLevel ? march.Type : Language.Message.Unknown;
 		List<string> units = new List<string>();
 		foreach (KeyValuePair<int, int> unit in march.Units)
@@ -74,5 +76,10 @@ public class SentinelItemContent : DynamicControl
 	{
 		get { return UnitsProperty.GetValue(); }
 		set { UnitsProperty.SetValue(value); }
+	}
+
+	protected override void CreateControls()
+	{
+		UpdateEachFrame(() => Arrival = Helper.SecondsToString(_march.Arrival - UnityEngine.Time.time));
 	}
 }

@@ -5,7 +5,7 @@ using EZData;
 
 /// <summary>
 /// A march shown: what it goes for, its target and warriors in the skin's colours, its time left and
-/// the way made, kept up to date each second while it shows.
+/// the way made, kept up to date while it shows.
 /// </summary>
 public class MarchInfoBase : DynamicControl
 {
@@ -115,7 +115,7 @@ public class MarchInfoBase : DynamicControl
 	protected override void CreateControls()
 	{
 		UpdateDescription();
-		Tick();
+		UpdateEachFrame(Tick);
 	}
 
 	/// <summary>The march's title, and its target and warriors in the skin's colours.</summary>
@@ -125,16 +125,12 @@ public class MarchInfoBase : DynamicControl
 		Description = "[" + _helper.LocationNameColor + "]" + _marchBase.Target + "[-] [" + _helper.DescriptionColor + "]" + Language.CommandCenter_Dialog.NumberOfForces + " " + Helper.FormatNumberWithSeparator(DataHelper.GetUnitsCount(_marchBase.Units)) + "[-]";
 	}
 
-	/// <summary>Shows the time left and the way made; again after a second while the march shows.</summary>
+	/// <summary>Shows the time left and the way made.</summary>
 	private void Tick()
 	{
 		float left = Math.Max(0f, _marchBase.EndTime - UnityEngine.Time.time);
 		Time = Helper.SecondsToString(left);
 		Progress = _marchBase.Time > 0 ? 1f - left / _marchBase.Time : 1f;
 		ProgressSliderPosition = _helper.GetProgressSliderPosition(March == null || March.IsOut, Progress);
-		if (Instance && left > 0)
-		{
-			Helper.Wait(1f, Tick);
-		}
 	}
 }

@@ -104,9 +104,12 @@ public class CompetitionListItemContainer : DynamicControl
 	{
 		Name = CompetitionManager.GetName(_competitionData);
 		TypeName = CompetitionManager.GetTypeCaption(_competitionData.Type);
-		Status = CompetitionManager.GetStatus(_competitionData);
-		TimeCaption = CompetitionManager.GetTimeCaption(_competitionData);
-		TimeLeft = CompetitionManager.GetTimeLeft(_competitionData);
+		UpdateEachFrame(() =>
+		{
+			Status = CompetitionManager.GetStatus(_competitionData);
+			TimeCaption = CompetitionManager.GetTimeCaption(_competitionData);
+			TimeLeft = CompetitionManager.GetTimeLeft(_competitionData);
+		});
 		CompetitionMemberData member = CoreBase.Game.CompetitionManager.GetUserMember(_competitionData);
 		Points = Helper.FormatNumberWithSeparator(member == null ? 0 : member.Points);
 	}

@@ -49,8 +49,11 @@ public class CompetitionTimeEllapsedControl : DynamicControl
 	protected override void CreateControls()
 	{
 		CompetitionData competition = FindParent<CompetitionInfoPanel>().Competition;
-		Caption = CompetitionManager.GetTimeCaption(competition);
-		TimeLeft = CompetitionManager.GetTimeLeft(competition);
-		Status = CompetitionManager.GetStatus(competition);
+		UpdateEachFrame(() =>
+		{
+			Caption = CompetitionManager.GetTimeCaption(competition);
+			TimeLeft = CompetitionManager.GetTimeLeft(competition);
+			Status = CompetitionManager.GetStatus(competition);
+		});
 	}
 }

@@ -42,6 +42,6 @@ public class CraftProgressLayer : DynamicControl
 	protected override void CreateControls()
 	{
 		Name = (string)Language.Items.Name[_craftData.ArmorId];
-		TimeLeft = Helper.SecondsToString(_craftData.EndTime - UnityEngine.Time.time);
+		UpdateEachFrame(() => TimeLeft = Helper.SecondsToString(_craftData.EndTime - UnityEngine.Time.time));
 	}
 }

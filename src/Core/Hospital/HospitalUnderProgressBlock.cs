@@ -47,7 +47,7 @@ public class HospitalUnderProgressBlock : DynamicControl
 	{
 		Data = new PanelData { CityId = CoreBase.Game.User.CurrentCity.Id, QueueKey = entry.Key };
 		Text = GetRecoveringWarriorsColor() + Language.Lazaret_Dialog.RecoveringWarriors + "[-] " + GetRecoveryQueueColor() + (string)Language.Units.Name[entry.UnitId] + " x" + Helper.FormatNumberWithSeparator(entry.Count) + "[-]";
-		TimeLeft = Helper.SecondsToString(entry.EndTime - UnityEngine.Time.time);
+		UpdateEachFrame(() => TimeLeft = Helper.SecondsToString(entry.EndTime - UnityEngine.Time.time));
 	}
 
 	protected virtual string GetRecoveringWarriorsColor()

@@ -92,6 +92,6 @@ public class BoostItem : DynamicControl
 	protected override void CreateControls()
 	{
 		Name = (string)Language.Boosts.BoostsName[(int)Type];
-		Refresh();
+		UpdateEachFrame(Refresh);
 	}
 }

@@ -12,11 +12,13 @@ public class SpeedupBlock : DynamicControl
 	private readonly Property<int> _privateProgressWidthProperty = new Property<int>();
 	private readonly Property<int> _privateProgressPositionProperty = new Property<int>();
 
+	private readonly float _endTime;
+
 	public SpeedupBlock(string caption, float endTime)
 		: base("SpeedupBlock")
 	{
 		Caption = caption;
-		TimeLeft = Helper.SecondsToString(endTime - UnityEngine.Time.time);
+		_endTime = endTime;
 		bool boost = CoreBase.Game.User.Boosts.Count > 0;
 		TimerPosition = boost ? Veltelix.SpeedupBlockConst.TimerPositionBoostEnabled : Veltelix.SpeedupBlockConst.TimerPositionBoostDisabled;
 		ProgressWidth = boost ? Veltelix.SpeedupBlockConst.ProgressWidthBoostEnabled : Veltelix.SpeedupBlockConst.ProgressWidthBoostDisabled;
@@ -76,5 +78,10 @@ public class SpeedupBlock : DynamicControl
 	{
 		get { return ProgressPositionProperty.GetValue(); }
 		set { ProgressPositionProperty.SetValue(value); }
+	}
+
+	protected override void CreateControls()
+	{
+		UpdateEachFrame(() => TimeLeft = Helper.SecondsToString(_endTime - UnityEngine.Time.time));
 	}
 }

@@ -59,7 +59,7 @@ public class JewelryCombinationLayer : DynamicControl
 	{
 		Name = Language.Jewellery_Dialog.ProcessCombineGems + ": " + JewelryActions.StoneName(_craftData.Id);
 		SetResultClassName();
-		TimeLeft = Helper.SecondsToString(_craftData.EndTime - UnityEngine.Time.time);
+		UpdateEachFrame(() => TimeLeft = Helper.SecondsToString(_craftData.EndTime - UnityEngine.Time.time));
 	}
 
 	protected virtual void SetResultClassName()

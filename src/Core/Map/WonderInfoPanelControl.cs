@@ -77,10 +77,13 @@ public abstract class WonderInfoPanelControl : DynamicControl
 		Alliance = Language.Locations_Dialog.Alliance + ": " + (king == null || king.Alliance == null ? "" : king.Alliance.Name);
 		King = Language.PlaceOfPower_Title_Dialog.PlaceOfPowerKonung + ": " + (king == null ? "" : king.Name);
 		SetStatusText();
-		double left = location.WonderEndTime - UnityEngine.Time.time;
-		TimerVisible = left > 0;
-		Timer = TimerVisible ? Language.PlaceOfPower_Title_Dialog.Duration + ": " + left.SecondsToString() : "";
-		SetTimerPosition(TimerVisible);
+		UpdateEachFrame(() =>
+		{
+			double left = location.WonderEndTime - UnityEngine.Time.time;
+			TimerVisible = left > 0;
+			Timer = TimerVisible ? Language.PlaceOfPower_Title_Dialog.Duration + ": " + left.SecondsToString() : "";
+			SetTimerPosition(TimerVisible);
+		});
 	}
 
 	/// <summary>Shows the wonder's state in Status.</summary>

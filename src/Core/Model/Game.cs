@@ -396,7 +396,7 @@ public class Game
 		}
 		foreach (JObject march in state["incomingMarches"] ?? new JArray())
 		{
-			IncomingMarchData incoming = new IncomingMarchData { Id = (long)march["id"], Player = (string)march["player"], Type = (string)march["type"], Arrival = (int)march["arrival"] };
+			IncomingMarchData incoming = new IncomingMarchData { Id = (long)march["id"], Player = (string)march["player"], Type = (string)march["type"], Arrival = UnityEngine.Time.time + (int)march["arrival"] };
 			foreach (JObject unit in march["units"])
 			{
 				incoming.Units[(int)unit["unitId"]] = (int)unit["count"];

@@ -46,6 +46,6 @@ public class UnitProgressBlock : BaseBlock
 		UnitQueueData work = DataHelper.GetUnitQueueData(Data.CityId, Data.Get<UnitId>("unitId"));
 		Visible = work != null;
 		Title = work == null ? "" : Language.Barracks_Dialog.Training;
-		TimeLeft = work == null ? "" : Helper.SecondsToString(work.EndTime - UnityEngine.Time.time);
+		UpdateEachFrame(() => TimeLeft = work == null ? "" : Helper.SecondsToString(work.EndTime - UnityEngine.Time.time));
 	}
 }

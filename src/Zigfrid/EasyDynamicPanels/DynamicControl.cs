@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using EZData;
 using UnityEngine;
@@ -18,6 +19,8 @@ namespace Zigfrid.EasyDynamicPanels
 		private readonly List<DynamicControl> _children = new List<DynamicControl>();
 
 		protected LayoutType _layoutType = LayoutType.Vertical;
+
+		private Action _frameUpdate;
 
 		public DynamicControl(string prefabName = null)
 		{
@@ -295,12 +298,38 @@ namespace Zigfrid.EasyDynamicPanels
 			SetImage(property, assetId);
 		}
 
+		/// <summary>
+		/// Calls the update now and each frame after while the control is shown, as a time left counts
+		/// down; a later call takes the place of the earlier one.
+		/// </summary>
+		protected void UpdateEachFrame(Action update)
+		{
+			bool running = _frameUpdate != null;
+			_frameUpdate = update;
+			update();
+			if (!running)
+			{
+				CoreBase.Instance.StartCoroutine(FrameUpdates());
+			}
+		}
+
 		protected virtual void CreateControls()
 		{
 		}
 
 		protected virtual void PostUpdateLayout()
 		{
+		}
+
+		private IEnumerator FrameUpdates()
+		{
+			yield return null;
+			while (Instance)
+			{
+				_frameUpdate();
+				yield return null;
+			}
+			_frameUpdate = null;
 		}
 
 		private Transform ChildTransform()
