@@ -83,6 +83,7 @@ namespace Tests
 			Assert.Equal(1, (int)Hero()["skills"].Single(s => (int)s["skillId"] == 2)["level"]);
 			Assert.Equal(0, (int)Hero()["skillPoints"]);
 			Assert.True(Shows("HeroSkillDetailsContent", "Points=0"));
+			Assert.True(Shows("HeroSkillDescriptionBlock", "AdditionalInfo=[6b3005]Level 1[-][746355] of 5[-]"));
 			Run("click HeroSkillDetailsContent Learn");
 			Assert.True(Shows("AlertDialog", "Text=" + Language.Message.NecessaryPointAmountPurchasedItem));
 			Assert.Equal(1, (int)Hero()["skills"].Single(s => (int)s["skillId"] == 2)["level"]);

@@ -70,6 +70,7 @@ namespace Tests
 			Run("click AlliancePlayerMenuDialogContent ChangeRole", "click MainMenuBlock Open 2");
 			Assert.Equal(3, (long)Member(5)["role"]);
 			Assert.Equal(3, CoreBase.Game.User.Alliance.Members.Single(m => m.Id == 5).Role);
+			Assert.True(Shows("AllianceMemberMenuItem", "Name=Bjorn Position=Veteran"));
 			Assert.Null(PanelManager.Instance.GetPanel<AlliancePlayerMenuDialog>());
 			Click("AllianceMemberMenuItem", "Menu", "Name=Ulf");
 			Run("click AlliancePlayerMenuDialogContent Expel");

@@ -105,6 +105,6 @@ public class AllianceChangeNameDialogContent : DynamicControl
 	/// <summary>Tells which item renaming takes.</summary>
 	protected virtual void SetItemBlockText()
 	{
-		ItemBlockText = Language.Alliance_PlayerIn_ChangeName_Screen.WithHelpOfItemChangeClanNameYouCanChangeTagAndClanName + " " + (string)Language.Items.Name[_dictionaryItem.Id];
+		ItemBlockText = string.Format(Language.Alliance_PlayerIn_ChangeName_Screen.WithHelpOfItemChangeClanNameYouCanChangeTagAndClanName, (string)Language.Items.Name[_dictionaryItem.Id]);
 	}
 }

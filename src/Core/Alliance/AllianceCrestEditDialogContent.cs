@@ -124,7 +124,7 @@ public class AllianceCrestEditDialogContent : DynamicControl
 	/// <summary>Tells which item changing the crest takes.</summary>
 	protected virtual void SetItemDescription()
 	{
-		ItemBlockText = Language.Alliance_PlayerIn_Dialog.WithHelpOfItemChangeClanEmblemYouCanChangeYourClanEmblem + " " + (string)Language.Items.Name[_dictionaryItem.Id];
+		ItemBlockText = string.Format(Language.Alliance_PlayerIn_Dialog.WithHelpOfItemChangeClanEmblemYouCanChangeYourClanEmblem, (string)Language.Items.Name[_dictionaryItem.Id]);
 	}
 
 	/// <summary>A list box of a crest for each key, in the keys' order; a click chooses the key.</summary>

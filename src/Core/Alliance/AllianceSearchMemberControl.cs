@@ -75,6 +75,6 @@ public class AllianceSearchMemberControl : DynamicControl
 	/// <summary>Tells that the alliance has no member of the name.</summary>
 	protected virtual void SetInfoTitle(string memberName)
 	{
-		InfoTitle = Language.Alliance_PlayerIn_TransferPower_Screen.NoPlayerInClan + " " + memberName;
+		InfoTitle = string.Format(Language.Alliance_PlayerIn_TransferPower_Screen.NoPlayerInClan, memberName);
 	}
 }

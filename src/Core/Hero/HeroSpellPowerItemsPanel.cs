@@ -17,7 +17,7 @@ public class HeroSpellPowerItemsPanel : HeroItemsPanel
 
 	protected override void ShowHero()
 	{
-		Caption = Language.PalaceWarrior_Dialog.MaxHeroEnergy;
+		Caption = string.Format(Language.PalaceWarrior_Dialog.MaxHeroEnergy, Helper.FormatNumberWithSeparator(CoreBase.Game.Dictionary.MaxSpellPower));
 		Value = Helper.FormatNumberWithSeparator(CoreBase.Game.User.CurrentCity.Hero.SpellPower) + "/" + Helper.FormatNumberWithSeparator(CoreBase.Game.Dictionary.MaxSpellPower);
 	}
 }

@@ -1,29 +1,14 @@
-using EZData;
-
 /// <summary>
-/// The VIP account: its description, the points against the levels, and the ways to more points and
-/// to what each level gives.
+/// The VIP account: the points against the levels, and the ways to more points and to what each level
+/// gives.
 /// </summary>
 public class VipAccoutContent : DynamicControl
 {
-	private readonly Property<string> _privateDescriptionProperty = new Property<string>();
-
 	protected Scroll _scroll;
 
 	public VipAccoutContent()
 		: base("VipAccoutContent")
 	{
-	}
-
-	public Property<string> DescriptionProperty
-	{
-		get { return _privateDescriptionProperty; }
-	}
-
-	public string Description
-	{
-		get { return DescriptionProperty.GetValue(); }
-		set { DescriptionProperty.SetValue(value); }
 	}
 
 	/// <summary>Opens what each VIP level gives.</summary>
@@ -47,7 +32,6 @@ public class VipAccoutContent : DynamicControl
 	protected override void CreateControls()
 	{
 		_scroll = AddChild<Scroll>();
-		Description = Language.Vip_Dialog.YouNeedVipPointsToGetNextLevel;
 		_scroll.AddChild(IoCSetup.Resolve<VipPointsStatusContent>());
 		AddAfterDescriptionBlockSpacing();
 		AddVipLevelsBlockSpacing();

@@ -62,7 +62,7 @@ public class VipMoreInfoTile : DynamicControl
 
 	protected override void CreateControls()
 	{
-		Level = string.Format(Language.Vip_GettingNewLevel_Screen.Level, _id) + " " + _id;
+		Level = string.Format(Language.Vip_GettingNewLevel_Screen.Level, _id);
 		Points = Helper.FormatNumberWithSeparator(CoreBase.Game.Dictionary.VipLevels[_id].Points);
 		IsActivated = _id == CoreBase.Game.User.VipStatusData.Id;
 		if (IsActivated)
