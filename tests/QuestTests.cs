@@ -51,14 +51,13 @@ namespace Tests
 		}
 
 		[Fact]
-		public void TheQuestButtonCountsDoneTasksAndAFinishedResearchPopsItUp()
+		public void TheQuestButtonCountsDoneTasksAndAFinishedResearchSlidesItIn()
 		{
 			Boot(_server.Url);
 			Assert.Equal(3, Ngui.gui.LeftPanel.QuestsDone);
-			int popped = 0;
-			Ngui.gui.LeftPanel.QuestPopuped += (sender, args) => popped++;
+			Assert.Contains(Screen(), l => l.Trim() == "QuestButton Position=(-200, 0, 0)");
 			Run("send Building_5 OnClick", "click MainMenuBlock Open 1", "click ResearchItem Start 1", "wait 61");
-			Assert.Equal(1, popped);
+			Assert.Contains(Screen(), l => l.Trim() == "QuestButton Position=(0, 0, 0)");
 			Assert.Equal(4, Ngui.gui.LeftPanel.QuestsDone);
 			Run("click LeftPanel OpenQuests");
 			Assert.True(Shows("TaskBlock", "Title=" + (string)Language.Tasks.Title[1], "ShowAwardButton=True", "Progress=3/3"));

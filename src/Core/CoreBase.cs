@@ -36,6 +36,10 @@ public class CoreBase : MonoBehaviour
 		LanguageInitializer.Load(DefaultLanguage);
 		Ngui.gui = new Ui();
 		root.AddComponent<ContextHolder>().Context = Ngui.gui;
+		GameObject questButton = new GameObject("QuestButton");
+		questButton.transform.parent = root.transform;
+		questButton.transform.localPosition = questButton.AddComponent<TweenPosition>().from = new Vector3(-200f, 0f, 0f);
+		questButton.AddComponent<LeftPanelQuestButtonAnimation>();
 	}
 
 	protected virtual IEnumerator Start()

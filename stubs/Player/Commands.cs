@@ -103,7 +103,7 @@ namespace Player
 		/// <summary>
 		/// What shows, in screen order with its depth: the contexts bound to the active scene
 		/// objects, each followed by its visible sub-contexts (the main screen's panels), and the
-		/// active objects that draw or animate (the view's buildings, gate and walkers).
+		/// active objects that draw or animate (the view's buildings, gate and walkers, the quest button's tween).
 		/// </summary>
 		public static List<KeyValuePair<int, object>> Shown()
 		{
@@ -127,7 +127,7 @@ namespace Player
 				Walk(holder.Context, depth, shown);
 				depth++;
 			}
-			else if (gameObject.GetComponent<Renderer>() != null || gameObject.GetComponent<Animation>() != null)
+			else if (gameObject.GetComponent<Renderer>() != null || gameObject.GetComponent<Animation>() != null || gameObject.GetComponent<TweenPosition>() != null)
 			{
 				shown.Add(new KeyValuePair<int, object>(depth, gameObject));
 			}

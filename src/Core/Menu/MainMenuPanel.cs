@@ -39,6 +39,7 @@ public class MainMenuPanel : DialogControl
 		}));
 		background.AddChild(Entry(Language.Menu_Dialog.Craft, () => Open<CraftContent>()));
 		background.AddChild(Entry(Language.Menu_Dialog.PlayerProfile, () => Open<UserInfoDialog>()));
+		background.AddChild(Entry(Language.Menu_Dialog.Research, () => Open<ResearchPanel>()));
 	}
 
 	protected virtual DynamicControl CreateBackground()
