@@ -24,6 +24,15 @@ namespace Tests
 		}
 
 		[Fact]
+		public void APaidOffersDetailsBuyItThroughTheBillingNotAsFree()
+		{
+			Run("click UpPanel OpenBank", "click BankOffer Details 3", "click BankOfferInDetailExtended Buy");
+			Assert.Contains(Screen(), l => l.StartsWith("  AlertDialog ") && l.Contains("Caption=" + Language.Common.Purchase));
+			Assert.Equal(260, (long)_server.State["cities"][0]["resources"]["gold"]);
+			Assert.False((bool?)_server.State["user"]["proposals"][0]["taken"] ?? false);
+		}
+
+		[Fact]
 		public void AFreeOfferIsCreditedOnce()
 		{
 			Run("click UpPanel OpenBank", "click BankOffer Buy 1");

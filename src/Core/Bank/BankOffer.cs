@@ -73,14 +73,19 @@ public class BankOffer : DynamicControl
 		set { AdditionalGoldProperty.SetValue(value); }
 	}
 
-	/// <summary>Takes a free offer, or buys a paid one; an unpaid purchase credits nothing and says so.</summary>
 	public void Buy()
 	{
-		if (_proposalData.Proposal == 0)
+		Buy(_proposalData);
+	}
+
+	/// <summary>Takes a free offer, or buys a paid one; an unpaid purchase credits nothing and says so.</summary>
+	public static void Buy(ProposalData proposalData)
+	{
+		if (proposalData.Proposal == 0)
 		{
-			CoreBase.Server.Bank.FreeOfferTransaction(_proposalData.ProposalId);
+			CoreBase.Server.Bank.FreeOfferTransaction(proposalData.ProposalId);
 		}
-		else if (!CoreBase.Server.Bank.Buy(_proposalData))
+		else if (!CoreBase.Server.Bank.Buy(proposalData))
 		{
 			PanelManager.OpenAlertDialog(Language.Common.Purchase, Language.Message.ImpossibleAction, null, null);
 		}

@@ -29,6 +29,12 @@ public class BankOfferInDetailExtended : DynamicControl
 		set { TitleProperty.SetValue(value); }
 	}
 
+	/// <summary>Buys the offer as the list's Buy does: only a free one is taken.</summary>
+	public void Buy()
+	{
+		BankOffer.Buy(_proposalData);
+	}
+
 	protected override void CreateControls()
 	{
 		string title;
