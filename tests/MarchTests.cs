@@ -55,7 +55,8 @@ namespace Tests
 			Assert.Equal("in", (string)_server.State["cities"][0]["marches"][0]["type"]);
 			Assert.False(CoreBase.Game.User.Items.ContainsKey(45));
 			Assert.Contains(Screen(), l => l.Contains("MarchDetailsInfo ") && l.Contains("CancelVisible=False"));
-			Assert.Equal("Yard", GameObject.Find("March_1").GetComponent<CityMarchController>().Walkers[0].MarchStates[0].name);
+			CityMarchController.WalkerConfig walker = GameObject.Find("March_1").GetComponent<CityMarchController>().Walkers[0];
+			Assert.Equal(new[] { "Road", "GatePass", "Yard" }, new[] { walker.IdleToMarchState }.Concat(walker.MarchStates).Select(s => s.name));
 
 			Run("wait 61");
 			Assert.Equal(140, Spearmen);

@@ -155,7 +155,7 @@ public class CityView_v2 : MapView
 
 	/// <summary>
 	/// The walkers of a march: an outgoing one waits in the yard and walks out through the gate to
-	/// the road; an incoming one waits on the road and walks in to the yard.
+	/// the road; an incoming one waits on the road and walks in through the gate to the yard.
 	/// </summary>
 	private void CreateMarch(MarchData march)
 	{
@@ -172,10 +172,10 @@ public class CityView_v2 : MapView
 			CityMarchController.WalkerConfig config = new CityMarchController.WalkerConfig
 			{
 				Walker = walker.AddComponent<Walker>(),
-				IdleToMarchState = gate,
-				MarchToIdleState = march.IsOut ? yard : road
+				IdleToMarchState = march.IsOut ? gate : road,
+				MarchToIdleState = yard
 			};
-			config.MarchStates.Add(march.IsOut ? road : yard);
+			config.MarchStates.AddRange(march.IsOut ? new[] { road } : new[] { gate, yard });
 			controller.Walkers.Add(config);
 		}
 	}
