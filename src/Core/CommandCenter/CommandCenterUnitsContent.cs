@@ -18,6 +18,7 @@ public class CommandCenterUnitsContent : DynamicControl
 		CoreBase.Game.UnitsManager.UnitsChanged -= Refresh;
 		CoreBase.Game.MarchManager.MarchesChanged -= Refresh;
 		CoreBase.Game.MarchManager.ReinforcementsChanged -= Refresh;
+		CoreBase.Game.AssaultManager.AssaultsChanged -= Refresh;
 		base.Clean();
 	}
 
@@ -28,6 +29,7 @@ public class CommandCenterUnitsContent : DynamicControl
 		CoreBase.Game.UnitsManager.UnitsChanged += Refresh;
 		CoreBase.Game.MarchManager.MarchesChanged += Refresh;
 		CoreBase.Game.MarchManager.ReinforcementsChanged += Refresh;
+		CoreBase.Game.AssaultManager.AssaultsChanged += Refresh;
 	}
 
 	protected virtual void TopSpacing()
@@ -77,15 +79,16 @@ public class CommandCenterUnitsContent : DynamicControl
 		List<UnitData> onMarches = Sum(city.Marches.ConvertAll(m => m.Units));
 		List<UnitData> inAssaults = Sum(CoreBase.Game.AssaultManager.Assaults.FindAll(a => a.UserParty != null).ConvertAll(a => a.UserParty.Units));
 		List<UnitData> sent = Sum(city.SentReinforcements.ConvertAll(r => r.Units));
+		List<UnitData> received = Sum(city.Reinforcements.ConvertAll(r => r.Units));
 		TopSpacing();
 		CommandCenterTabDescriptionWithCounterControl description = (CommandCenterTabDescriptionWithCounterControl)AddChild(IoCSetup.Resolve<CommandCenterTabDescriptionWithCounterControl>(Language.CommandCenter_Dialog.HereIsCompleteInformationOnNumberOfForcesInYourCityTakingIntoAccountReceivedReinforcements, Language.CommandCenter_Dialog.NumberOfForces));
-		description.UnitsCount = Helper.FormatNumberWithSeparator(DataHelper.GetUnitsCount(Sum(new[] { inCity, onMarches, inAssaults, sent })));
+		description.UnitsCount = Helper.FormatNumberWithSeparator(DataHelper.GetUnitsCount(Sum(new[] { inCity, onMarches, inAssaults, sent, received })));
 		TabDescriptionSpacing();
 		AddBlock(Language.CommandCenter_Dialog.YourForces, inCity, true);
 		AddBlock(Language.CommandCenter_Dialog.Tab_Marches, onMarches, true);
 		AddBlock(Language.WarBloc_Dialog.Tab_Onslaughts, inAssaults, true);
 		AddBlock(Language.CommandCenter_Dialog.SentReinforcements, sent, true);
-		AddBlock(Language.CommandCenter_Dialog.ReceivedReinforcements, Sum(city.Reinforcements.ConvertAll(r => r.Units)), false);
+		AddBlock(Language.CommandCenter_Dialog.ReceivedReinforcements, received, false);
 		BottomSpacing();
 	}
 

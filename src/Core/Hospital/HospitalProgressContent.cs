@@ -1,9 +1,12 @@
+using System.Collections.Generic;
 using Data;
 
-/// <summary>The hospital's recovery: its first entry running, shown while there is one.</summary>
+/// <summary>The hospital's recovery: each entry running, the first in the recovery block, shown while there is one.</summary>
 public class HospitalProgressContent : DynamicControl
 {
 	protected HospitalUnderProgressBlock _hospitalUnderProgressBlock;
+
+	private readonly List<HospitalUnderProgressBlock> _nextBlocks = new List<HospitalUnderProgressBlock>();
 
 	public HospitalProgressContent()
 		: base("HospitalProgressContent")
@@ -17,13 +20,24 @@ public class HospitalProgressContent : DynamicControl
 		Visible = value;
 	}
 
-	/// <summary>Shows the first entry of the city's recovery, or hides the block while there is none.</summary>
+	/// <summary>Shows each entry of the city's recovery, or hides the block while there is none.</summary>
 	public void UpdateVisibility()
 	{
 		CityData city = CoreBase.Game.User.CurrentCity;
-		if (city.RecoveryQueue.Count > 0)
+		foreach (HospitalUnderProgressBlock block in _nextBlocks)
 		{
-			_hospitalUnderProgressBlock.Show(city.RecoveryQueue[0]);
+			RemoveChild(block);
+			block.Clean();
+		}
+		_nextBlocks.Clear();
+		for (int i = 0; i < city.RecoveryQueue.Count; i++)
+		{
+			HospitalUnderProgressBlock block = i == 0 ? _hospitalUnderProgressBlock : (HospitalUnderProgressBlock)AddChild(IoCSetup.Resolve<HospitalUnderProgressBlock>());
+			block.Show(city.RecoveryQueue[i]);
+			if (i > 0)
+			{
+				_nextBlocks.Add(block);
+			}
 		}
 		SetVisibility(city.RecoveryQueue.Count > 0);
 	}

@@ -4,7 +4,7 @@ using Braredex.Vikings.Server.API.Dictionary;
 
 /// <summary>
 /// The stones held in each class (data "jewelId": of one kind, or all); where a combination asks for one
-/// (data "choose"), opening a stone chooses it and closes the panel.
+/// (data "choose"), opening a stone chooses it and closes the panel; kept up to date.
 /// </summary>
 public class JewelryItemsPanelContent : DialogControl
 {
@@ -29,9 +29,21 @@ public class JewelryItemsPanelContent : DialogControl
 		choose(jewelId, classType);
 	}
 
+	public override void Clean()
+	{
+		CoreBase.Game.CraftManager.JewelsChanged -= Refresh;
+		base.Clean();
+	}
+
 	protected override void CreateControls()
 	{
 		Caption = Language.Jewellery_Dialog.YouHaveForJewelly;
+		CoreBase.Game.CraftManager.JewelsChanged += Refresh;
+		Fill();
+	}
+
+	private void Fill()
+	{
 		AddTopBorder();
 		_scroll = AddChild<Scroll>();
 		AddScrollSpacing();
@@ -45,6 +57,12 @@ public class JewelryItemsPanelContent : DialogControl
 			_scroll.AddChild(IoCSetup.Resolve<JewelryGetStonesBackground>());
 		}
 		AddBottomSpacing();
+	}
+
+	private void Refresh()
+	{
+		CleanChilds();
+		Fill();
 	}
 
 	protected virtual void AddTopBorder()
