@@ -64,6 +64,17 @@ namespace Tests
 		}
 
 		[Fact]
+		public void ALetterToNoPlayerIsRefusedAsNotPossibleNotAsALostConnection()
+		{
+			int count = _server.State["mails"].Count();
+			Run("click BottomPanel OpenMail", "click MailPanel Write", "set WriteMailPanel Recipient Nobody", "set WriteMailPanel Subject Truce", "set MailInputFieldControl Text Skal", "click WriteMailPanel Send");
+			Assert.True(Shows("AlertDialog", "Text=" + Language.Message.ImpossibleAction));
+			Assert.Null(PanelManager.Instance.GetPanel<ConnectionErrorDialog>());
+			Assert.True(Shows("WriteMailPanel"));
+			Assert.Equal(count, _server.State["mails"].Count());
+		}
+
+		[Fact]
 		public void ASystemMailsPresentsAreTakenOnceAndAWonderMailShowsItsWonder()
 		{
 			Run("click BottomPanel OpenMail", "click TabButton Click 2");

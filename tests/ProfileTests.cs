@@ -102,7 +102,6 @@ namespace Tests
 		{
 			Boot(_server.Url);
 			Assert.Null(CoreBase.Server.Profile.Get(99));
-			Assert.NotNull(PanelManager.Instance.GetPanel<ConnectionErrorDialog>());
 		}
 
 		[Fact]

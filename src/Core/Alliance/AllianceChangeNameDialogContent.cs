@@ -84,7 +84,7 @@ public class AllianceChangeNameDialogContent : DynamicControl
 		string name = (Name ?? "").Trim();
 		string tag = string.IsNullOrWhiteSpace(Tag) ? alliance.Tag : Tag.Trim();
 		string refusal = name.Length == 0 ? Language.Message.FieldClanNameIsntFilled : name == alliance.Name && tag == alliance.Tag ? Language.Message.YouHaventMadeAnyChangesToTagOrClanName : null;
-		if (AllianceRoles.Check(refusal == null, refusal) && CoreBase.Server.Alliance.Rename(name, tag))
+		if (AllianceRoles.Check(refusal == null, refusal) && HeroActions.CanPay(ItemType.ChangeAllianceName) && CoreBase.Server.Alliance.Rename(name, tag))
 		{
 			PanelManager.Instance.Close(FindParent<AllianceChangeNameDialog>());
 		}

@@ -83,9 +83,13 @@ public class AllianceCrestEditDialogContent : DynamicControl
 		set { SaveTextProperty.SetValue(value); }
 	}
 
-	/// <summary>Hands the crest chosen to the opener and closes the dialog.</summary>
+	/// <summary>Hands the crest chosen to the opener and closes the dialog; the alliance's own crest asks its item or gold.</summary>
 	public void Save()
 	{
+		if (_saveGerb && !HeroActions.CanPay(Braredex.Vikings.Server.API.Dictionary.ItemType.ChangeAllianceGerb))
+		{
+			return;
+		}
 		Data.Get<Action<string>>("gerbSelected")?.Invoke(Gerb);
 		PanelManager.Instance.Close(FindParent<AllianceCrestEditDialog>());
 	}

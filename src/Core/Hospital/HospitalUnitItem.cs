@@ -78,9 +78,13 @@ public class HospitalUnitItem : DynamicControl
 		Selected = UnitCount;
 	}
 
-	/// <summary>Asks to dismiss the chosen ones.</summary>
+	/// <summary>Asks to dismiss the chosen ones, at least one and at most those held.</summary>
 	public void Dismiss()
 	{
+		if (!UnitCountControl.IsChosen(Selected, UnitCount))
+		{
+			return;
+		}
 		PanelData data = new PanelData { CityId = CoreBase.Game.User.CurrentCity.Id };
 		data.Set("unitId", _unit.Id);
 		data.Set("count", Selected);

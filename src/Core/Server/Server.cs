@@ -94,8 +94,8 @@ public class Server
 	}
 
 	/// <summary>
-	/// The answer, or null after the error path: a refused request or an unreachable server is
-	/// logged and the connection error dialog shown.
+	/// The answer, or null after the error path, logged: a refused request says the action is not
+	/// possible, an unreachable server shows the connection error dialog.
 	/// </summary>
 	public JObject Post(string path, JObject body)
 	{
@@ -119,7 +119,10 @@ public class Server
 					if (!response.IsSuccessStatusCode)
 					{
 						CoreBase.LogError("Request {0} refused: {1}", path, text);
-						ShowConnectionError();
+						if (PanelManager.Instance)
+						{
+							PanelManager.OpenAlertDialog(Language.Message.Attention, Language.Message.ImpossibleAction, null, null);
+						}
 						return null;
 					}
 					return JObject.Parse(text);

@@ -30,9 +30,15 @@ public class CommonUnitContent : DialogControl
 		set { DismissCountProperty.SetValue(value); }
 	}
 
-	/// <summary>Asks to dismiss the count chosen of the unit's warriors.</summary>
+	/// <summary>Asks to dismiss the count chosen of the unit's warriors, at least one and at most those held.</summary>
 	public void Dismiss()
 	{
+		Data.UnitData held;
+		CoreBase.Game.User.GetCity(Data.CityId).Units.TryGetValue(Data.Get<UnitId>("unitId"), out held);
+		if (!UnitCountControl.IsChosen(DismissCount, held == null ? 0 : held.Count))
+		{
+			return;
+		}
 		PanelData data = new PanelData { CityId = Data.CityId };
 		data.Set("unitId", Data.Get<UnitId>("unitId"));
 		data.Set("count", DismissCount);

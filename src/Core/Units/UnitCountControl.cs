@@ -20,6 +20,17 @@ public class UnitCountControl : DynamicControl
 
 	public UnitId UnitId { get; }
 
+	/// <summary>Whether the count chosen is at least one and at most those held; else says so.</summary>
+	public static bool IsChosen(int count, int held)
+	{
+		if (count > 0 && count <= held)
+		{
+			return true;
+		}
+		PanelManager.OpenAlertDialog(Language.Message.Attention, count <= 0 ? Language.Message.YouHaveToChooseAtLeast1Warrior : Language.Message.ImpossibleAction, null, null);
+		return false;
+	}
+
 	public int UnitCount { get; }
 
 	public Property<Texture2D> ImageProperty
