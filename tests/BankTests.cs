@@ -38,7 +38,7 @@ namespace Tests
 			Run("click UpPanel OpenBank", "click BankOffer Buy 1");
 			Assert.Equal(260 + 100, CoreBase.Game.User.CurrentCity.Resources["gold"]);
 			Assert.Equal(3 + 2, CoreBase.Game.User.Items[101]);
-			Assert.DoesNotContain(Screen(), l => l.Contains("BankOffer Title=A gift"));
+			Assert.DoesNotContain(Screen(), l => l.TrimStart().StartsWith("BankOffer ") && l.Contains(" Title=A gift "));
 			CoreBase.Server.Bank.FreeOfferTransaction(2);
 			Assert.Equal(260 + 100, (long)_server.State["cities"][0]["resources"]["gold"]);
 			Assert.Equal(5, CoreBase.Game.User.Items[101]);

@@ -99,6 +99,16 @@ namespace Tests
 		}
 
 		[Fact]
+		public void DeletingABuildingInItsWorkTakesTheWorkWithIt()
+		{
+			Run("send Building_2 OnClick", "click BuildingImproveBlock Improve", "click BuildingPanel Delete", "click DeleteBuildingDestroyBlock ApplyDestroyItemClick", "click AlertDialog Yes", "wait 90");
+			Assert.Null(Building(2));
+			Assert.Empty(CoreBase.Game.User.CurrentCity.BuildQueue);
+			Assert.Empty(_server.State["cities"][0]["buildQueue"]);
+			Assert.DoesNotContain(Screen(), l => l.Contains("AlertDialog"));
+		}
+
+		[Fact]
 		public void AResearchStartsFromTheMenuAndEndsAtItsLevel()
 		{
 			Run("click BottomPanel OpenMenu", "send Building_5 OnClick");

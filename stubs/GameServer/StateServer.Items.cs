@@ -60,7 +60,8 @@ namespace GameServer
 					work["time"] = Math.Max(0, work.Value<long>("time") - info.Value<long>("value"));
 					break;
 				case "SpellPoint":
-					city["hero"]["spellPower"] = city["hero"].Value<long>("spellPower") + info.Value<long>("value");
+					long spellPowerMax = city["hero"].Value<long?>("spellPowerMax") ?? State["dictionary"]["clientSettings"].Value<long>("maxSpellPower");
+					city["hero"]["spellPower"] = Math.Min(spellPowerMax, city["hero"].Value<long>("spellPower") + info.Value<long>("value"));
 					break;
 				case "VipPoints":
 					user["vipPoints"] = user.Value<long>("vipPoints") + info.Value<long>("value");

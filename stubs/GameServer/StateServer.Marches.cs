@@ -21,7 +21,7 @@ namespace GameServer
 			return Marches(city);
 		}
 
-		/// <summary>Ends a march's way: an arriving one turns home, one home gives its warriors back to the city.</summary>
+		/// <summary>Ends a march's way: an arriving one turns home, one home gives its warriors back to the city, and one back from gathering tells it in a report mail.</summary>
 		private JToken FinishMarch(JObject body)
 		{
 			JObject city = City(body);
@@ -43,7 +43,13 @@ namespace GameServer
 				}
 				march.Remove();
 			}
-			return Marches(city);
+			JObject answer = Marches(city);
+			if (march["resources"] is JObject carried)
+			{
+				JObject user = User();
+				answer["mail"] = AddReport(new JObject { ["type"] = "Resource_collect", ["victory"] = true, ["attacker"] = true, ["point"] = new JObject { ["x"] = march["x"], ["y"] = march["y"], ["z"] = march["z"] }, ["locationType"] = LocationAt(march)?["type"], ["attackerParty"] = new JObject { ["userId"] = user["id"], ["name"] = user["name"], ["units"] = march["units"].DeepClone() }, ["resources"] = carried.DeepClone(), ["attacks"] = 0 });
+			}
+			return answer;
 		}
 
 		private JToken SendBack(JObject body)

@@ -199,7 +199,7 @@ namespace GameServer
 		}
 
 		/// <summary>The reinforcement stays with the ally: it takes of the place's room and stands among the city's sent reinforcements; its hero goes home.</summary>
-		private static void Stay(JObject city, JObject march, JObject place)
+		private void Stay(JObject city, JObject march, JObject place)
 		{
 			if (march.Value<bool?>("hero") ?? false)
 			{
@@ -224,7 +224,7 @@ namespace GameServer
 			{
 				id = Math.Max(id, reinforcement.Value<long>("id"));
 			}
-			sent.Add(new JObject { ["id"] = id + 1, ["player"] = march["target"], ["city"] = march["target"], ["units"] = march["units"].DeepClone(), ["way"] = march["total"] });
+			sent.Add(new JObject { ["id"] = id + 1, ["player"] = march["target"], ["city"] = Find(State["players"], "id", place["user"].Value<long>("id"))["city"], ["units"] = march["units"].DeepClone(), ["way"] = march["total"] });
 			march.Remove();
 		}
 

@@ -395,6 +395,7 @@ namespace GameServer
 				answer["items"] = User()["items"].DeepClone();
 			}
 			building.Remove();
+			Find(city["buildQueue"], "key", key)?.Remove();
 			return answer;
 		}
 

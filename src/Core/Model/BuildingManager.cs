@@ -18,7 +18,7 @@ public class BuildingManager
 	/// <summary>Raised when a work starts or ends.</summary>
 	public event Action WorksChanged;
 
-	/// <summary>Takes a building the server deleted out of its city.</summary>
+	/// <summary>Takes a building the server deleted out of its city, with its work.</summary>
 	public void Remove(long cityId, long key)
 	{
 		CityData city = _game.User.GetCity(cityId);
@@ -26,6 +26,7 @@ public class BuildingManager
 		if (city != null && city.Buildings.TryGetValue(key, out building))
 		{
 			city.Buildings.Remove(key);
+			city.BuildQueue.RemoveAll(w => w.Key == key);
 			Changed?.Invoke(building);
 		}
 	}
