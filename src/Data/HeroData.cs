@@ -16,8 +16,14 @@ namespace Data
 		/// <summary>The most spell power the hero holds.</summary>
 		public long SpellPowerMax { get; set; }
 
+		/// <summary>The game time the hero's spell power is full at.</summary>
+		public float SpellPowerRestoreEndTime { get; set; }
+
 		/// <summary>The seconds until the hero's spell power is full.</summary>
-		public double SpellPowerRestoreTime { get; set; }
+		public double SpellPowerRestoreTime
+		{
+			get { return System.Math.Max(0, SpellPowerRestoreEndTime - UnityEngine.Time.time); }
+		}
 
 		/// <summary>The id of the hero's look among the dictionary's hero skins.</summary>
 		public int SkinId { get; set; }

@@ -106,6 +106,6 @@ public class WorldMonsterLocationHeroBlock : WorldLocationBlock
 	{
 		_hero = CoreBase.Game.User.GetCity(Data.CityId).Hero;
 		Energy = Helper.FormatNumberWithSeparator(_hero.SpellPower) + "/" + Helper.FormatNumberWithSeparator(_hero.SpellPowerMax);
-		UpdateButtonAndText();
+		UpdateEachFrame(UpdateButtonAndText);
 	}
 }

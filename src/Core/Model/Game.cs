@@ -35,7 +35,7 @@ public class Game
 			ProwessPoints = (long?)user["prowessPoints"] ?? 0
 		};
 		User.VipStatusData.Id = (int?)user["vipLevel"] ?? 0;
-		User.VipStatusData.RemainingTime = (double?)user["vipRemainingTime"] ?? 0;
+		User.VipStatusData.EndTime = UnityEngine.Time.time + ((float?)user["vipRemainingTime"] ?? 0);
 		User.Acquainted = (bool?)user["acquainted"] ?? true;
 		foreach (JProperty counter in (user["statistics"] as JObject ?? new JObject()).Properties())
 		{
@@ -319,7 +319,7 @@ public class Game
 			city.Hero.Xp = (long?)hero["experience"] ?? 0;
 			city.Hero.SpellPower = (long?)hero["spellPower"] ?? 0;
 			city.Hero.SpellPowerMax = (long?)hero["spellPowerMax"] ?? Dictionary.MaxSpellPower;
-			city.Hero.SpellPowerRestoreTime = (double?)hero["spellPowerRestoreTime"] ?? 0;
+			city.Hero.SpellPowerRestoreEndTime = UnityEngine.Time.time + ((float?)hero["spellPowerRestoreTime"] ?? 0);
 			city.Hero.OnMarch = (bool?)hero["onMarch"] ?? false;
 			city.Hero.SkinId = (int?)hero["skinId"] ?? 0;
 			city.Hero.SkillPoints = (int?)hero["skillPoints"] ?? 0;

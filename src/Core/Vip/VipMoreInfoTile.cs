@@ -67,7 +67,7 @@ public class VipMoreInfoTile : DynamicControl
 		IsActivated = _id == CoreBase.Game.User.VipStatusData.Id;
 		if (IsActivated)
 		{
-			SetIsActivatedText();
+			UpdateEachFrame(SetIsActivatedText);
 		}
 	}
 
