@@ -33,8 +33,7 @@ public class CommonUnitContent : DialogControl
 	/// <summary>Asks to dismiss the count chosen of the unit's warriors, at least one and at most those held.</summary>
 	public void Dismiss()
 	{
-		Data.UnitData held;
-		CoreBase.Game.User.GetCity(Data.CityId).Units.TryGetValue(Data.Get<UnitId>("unitId"), out held);
+		Data.UnitData held = DataHelper.GetUnitById(Data.Get<UnitId>("unitId"), Data.CityId);
 		if (!UnitCountControl.IsChosen(DismissCount, held == null ? 0 : held.Count))
 		{
 			return;
