@@ -250,11 +250,11 @@ public class HorizontalUIListBox : UIWidget
 
 
         // Wraps the first item back by one full strip once it has moved past the strip width, and
-        // resyncs the offset.
+        // resyncs the offset so the first item sits at minus the offset.
         if (currentWidth > 0 && firstChildPosition.x > neededWidth)
         {
             firstChildPosition.x = firstChildPosition.x - neededWidth;
-            _scrollAbsolutePosition = Convert.ToInt32(firstChildPosition.x);
+            _scrollAbsolutePosition = -Convert.ToInt32(firstChildPosition.x);
             _childs[0].transform.localPosition = firstChildPosition;
         }
 

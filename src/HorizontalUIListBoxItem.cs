@@ -14,7 +14,7 @@ public class HorizontalUIListBoxItem : UIWidget
     protected override void OnStart()
     {
         base.OnStart();
-        // Without a parent list box, drags are ignored.
+        // Without a parent list box, drags and presses are ignored.
         if (parent == null)
         {
             return;
@@ -38,7 +38,10 @@ public class HorizontalUIListBoxItem : UIWidget
     void OnPress(bool pressed)
     {
         _pressed = pressed;
-        // Throws if OnStart found no parent.
+        if (_parent == null)
+        {
+            return;
+        }
         _parent.SetPressed(_pressed);
     }
     #endregion

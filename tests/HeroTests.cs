@@ -76,6 +76,9 @@ namespace Tests
 			Run("click HeroEquipmentBlock Skills");
 			Assert.True(Shows("HeroSkillsCategoryPanel", "Points=1"));
 			Assert.True(Shows("SkillTreeItem", "Level=2/5", "Learned=True"));
+			Run("click TabButton Click 2");
+			Assert.True(Shows("SkillTreeItem", "IconName=red_icon"));
+			Run("click TabButton Click 1");
 			Run("click SkillTreeItem Open 4", "click HeroSkillDetailsContent Learn");
 			Assert.True(Shows("AlertDialog", "Text=" + Language.Buildings_Store_Dialog.RequirementNotComplete));
 			Assert.Single(Hero()["skills"]);

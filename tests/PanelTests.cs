@@ -85,6 +85,16 @@ namespace Tests
 			crests[3].Click();
 			Assert.Equal(3, selected);
 			Assert.Null(new HorizontalListBox().AddChild(new AllianceCrestItem()));
+
+			HorizontalUIListBox strip = listBox.Instance.GetComponentInChildren<HorizontalUIListBox>();
+			strip.SetPressed(true);
+			strip.OnDrag(new Vector2(-600f * PanelManager.Instance.Scale, 0f));
+			Engine.Frame();
+			Assert.Equal(30f, crests[0].Instance.transform.localPosition.x);
+			strip.OnDrag(new Vector2(-PanelManager.Instance.Scale, 0f));
+			Engine.Frame();
+			Assert.Equal(31f, crests[0].Instance.transform.localPosition.x);
+			new GameObject("Loose crest").AddComponent<HorizontalUIListBoxItem>().SendMessage("OnPress", true);
 		}
 
 		[Fact]

@@ -28,6 +28,7 @@ namespace Tests
 			Run("send Location_122_338 OnClick");
 			Assert.True(Shows("CityLocation Title=Harald"));
 			Assert.True(Shows("WorldUserInfoBlock", "Name=Harald"));
+			Assert.False(Shows(" WorldLocationInfoBackground "));
 			Assert.True(Shows("WorldEnemyUserButtonBlock", "LeftText=" + Language.Common.Attack));
 			Assert.True(Shows("KingdomInfoControl", "Name=North"));
 			Run("click WorldLocationDialog Close", "send Location_121_339 OnClick");

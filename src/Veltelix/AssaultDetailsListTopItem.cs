@@ -46,11 +46,15 @@ namespace Veltelix
         {
             base.UpdateData();
 
-            // Other statuses keep whatever flags were last set, because nothing resets them here.
+            // Other statuses disable the speedup again; the cancel flag keeps what was last set.
             if (_assaultData.Status == AssaultStatus.AwaitingToStart)
             {
                 SpeedupBtnDisabled = false;
                 CancelBtnDisabled = true;
+            }
+            else
+            {
+                SpeedupBtnDisabled = true;
             }
         }
 

@@ -16,7 +16,7 @@ namespace Veltelix
 		protected override string SetIconsName(bool isMonster)
 		{
 			// Monster skills use the red sprite; the rest use blue.
-			return isMonster ? "red_btn" : "blue_icon";
+			return isMonster ? "red_icon" : "blue_icon";
 		}
 	}
 }

@@ -129,9 +129,9 @@ namespace Veltelix
 
         protected override void AddCityInnerBackground()
         {
-            // Unlike the location path, this adds the background right away without the update
+            // Unlike the location path, this adds the city background right away without the update
             // unlock.
-            bg = _bg.AddChild(new WorldLocationInfoBackground("World/LocationInfoBackground")) as WorldLocationInfoBackground;
+            bg = _bg.AddChild(new WorldCityLocationInfoBackground()) as WorldLocationInfoBackground;
             AddCompactControl(bg);
         }
 
