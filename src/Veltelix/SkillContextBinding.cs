@@ -66,6 +66,18 @@ namespace Veltelix
 			}
 		}
 
+		/// <summary>
+		/// Destroys the labels' own material instances made in InitParameters.
+		/// </summary>
+		protected override void OnDestroy()
+		{
+			base.OnDestroy();
+			for (var i = 0; i < _labels.Count; i++)
+			{
+				Destroy(_labels[i].material);
+			}
+		}
+
 		protected override void UpdateLevel()
 		{
 			var maxLevel = _dictionarySkill.MaxLevel.ToString();

@@ -65,8 +65,8 @@ namespace Veltelix {
 		}
 		
 		protected override bool Init() {
-			// Init runs on every music call, so this subscription is added again on each call that
-			// reaches here.
+			// Init runs on every music call, so the subscription is dropped before it is added again.
+			PlayMusicHandler -= PlayInsertionMusic;
 			PlayMusicHandler += PlayInsertionMusic;
 			return base.Init();
 		}

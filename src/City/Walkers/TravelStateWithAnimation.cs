@@ -18,9 +18,9 @@ namespace City.Walkers {
 		private bool _playStart = false;
 		private bool _playEnd = false;
 		/// <summary>
-		/// Static, so the count is shared by every instance of this state across all routes.
+		/// The walkers in this state; each state on a route counts its own.
 		/// </summary>
-		private static int _walkersCount = 0;
+		private int _walkersCount = 0;
 
 		protected override void ExecuteInternal(Walker walker, Action<Walker> finishAction) {
 			IncreaseWalkers();
@@ -57,16 +57,15 @@ namespace City.Walkers {
 				_endDelay += Time.deltaTime;
 				if(_endDelay > EndDelay) {
 					_playEnd = false;
-					// The end phase plays StartAnimation and the start phase plays EndAnimation,
-					// each after its delay passes.
-					PlayAnimation(StartAnimation);
+					// Each phase plays its own animation after its delay passes.
+					PlayAnimation(EndAnimation);
 				}
 			}
 			if(_playStart) {
 				_startDelay += Time.deltaTime;
 				if(_startDelay > StartDelay) {
 					_playStart = false;
-					PlayAnimation(EndAnimation);
+					PlayAnimation(StartAnimation);
 				}
 			}
 		}

@@ -46,7 +46,7 @@ public class SkillContextBinding : MonoBehaviour
 		Refresh();
 	}
 
-	protected void OnDestroy()
+	protected virtual void OnDestroy()
 	{
 		if (_item != null)
 		{
