@@ -64,7 +64,7 @@ namespace Veltelix
                 // response arriving later, through the event.
                 CoreBase.Game.AllianceManager.GetAllianceInfo(CoreBase.Game.User.Alliance.Id);
 
-                CoreBase.Server.Alliance.AllianceInfo += AllianceInfoGetted;
+                CoreBase.Server.Alliance.AllianceInfo += AllianceInfoHandler;
                 CoreBase.Server.Alliance.AllianceRemoveUser += AllianceRemoveUserHandler;
             }
 
@@ -81,15 +81,15 @@ namespace Veltelix
             // that is not subscribed does nothing.
             CoreBase.Server.Alliance.AllianceAdded -= AllianceOnAllianceAdded;
             CoreBase.Server.Alliance.AllianceRemoved -= AllianceOnAllianceRemoved;
-            CoreBase.Server.Alliance.AllianceInfo -= AllianceInfoGetted;
+            CoreBase.Server.Alliance.AllianceInfo -= AllianceInfoHandler;
             CoreBase.Server.Alliance.AllianceRemoveUser -= AllianceRemoveUserHandler;
         }
 
-        private void AllianceInfoGetted(AllianceData allianceData)
+        private void AllianceInfoHandler(AllianceData allianceData)
         {
             // One-shot handler: it unsubscribes itself, so later AllianceInfo events are ignored
             // unless it is subscribed again.
-            CoreBase.Server.Alliance.AllianceInfo -= AllianceInfoGetted;
+            CoreBase.Server.Alliance.AllianceInfo -= AllianceInfoHandler;
             _allianceData = allianceData;
             InitAllianceButton();
         }

@@ -33,7 +33,7 @@ namespace Veltelix
             LanguageVisible = !(Mail.System.SubType == SystemMailType.AllianceChangeAllianceRole);
         }
 
-        protected override Vector3 GetDecriptionInfoPosition()
+        protected override Vector3 GetDescriptionInfoPosition()
         {
             return new Vector3(0f, 0f);
         }

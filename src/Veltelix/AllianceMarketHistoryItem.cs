@@ -13,13 +13,13 @@ namespace Veltelix
             IsOrder = HistoryData.Action == 1;
         }
 
-        private readonly EZData.Property<bool> _privatIsOrderProperty = new EZData.Property<bool>();
+        private readonly EZData.Property<bool> _privateIsOrderProperty = new EZData.Property<bool>();
 
         public EZData.Property<bool> IsOrderProperty
         {
             get
             {
-                return _privatIsOrderProperty;
+                return _privateIsOrderProperty;
             }
         }
 

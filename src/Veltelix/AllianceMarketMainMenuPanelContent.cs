@@ -13,7 +13,7 @@ namespace Veltelix
         {
         }
 
-        protected override void AddScrollspacing()
+        protected override void AddScrollSpacing()
         {
         }
     }

@@ -12,7 +12,7 @@ namespace Veltelix
 		/// </summary>
 		public virtual TabButton AddAllianceTab(string prefabName = null, string spriteIcon = "")
 		{
-			string newPrefabName = !string.IsNullOrEmpty(prefabName) ? prefabName : _buttonButtonPrefabName;
+			string newPrefabName = !string.IsNullOrEmpty(prefabName) ? prefabName : _buttonPrefabName;
 			if (string.IsNullOrEmpty(newPrefabName))
 			{
 				// Returns null when no prefab name is available, and then no tab is added.

@@ -5,7 +5,7 @@ namespace Veltelix
 	/// </summary>
 	public class ArmyBaseBlockConst
 	{
-		public const int CollumnsCount = 5;
+		public const int ColumnsCount = 5;
 		public const int HeroHeight = 301;
 		public const int NoHeroHeight = 154;
 	}

@@ -13,7 +13,7 @@ namespace Veltelix
         }
 
         /// <inheritdoc />
-        protected override void CreateBackgrond()
+        protected override void CreateBackground()
         {
             // The background is stored in _background and gets the top border as a child. The
             // bottom border override adds nothing.

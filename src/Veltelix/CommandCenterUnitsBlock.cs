@@ -28,6 +28,6 @@ namespace Veltelix
     {
         public const int ContentPosition = -57;
         public const int ContentPositionContless = -105;
-        public const int CollumnsCount = 4;
+        public const int ColumnsCount = 4;
     }
 }

@@ -113,7 +113,7 @@ namespace Veltelix {
         /// <summary>
         /// Left empty so the percentage is not shown.
         /// </summary>
-        protected override void ShowPercentegeValue(int percent) {
+        protected override void ShowPercentageValue(int percent) {
 
         }
 

@@ -33,7 +33,7 @@ namespace Veltelix
             get { return "[3c4a14]+ "; }
         }
 
-        protected override string NegativeeSign
+        protected override string NegativeSign
         {
             get { return "[960000]- "; }
         }

@@ -5,7 +5,7 @@ namespace Veltelix {
         public EnemyHeroTabControl ( UserStatistic userStatistic) : base (userStatistic){
         }
         
-        protected override void AddTopContol () {
+        protected override void AddTopControl () {
             AddChild (new TopBorderControl (), -1);
         }
         

@@ -9,7 +9,7 @@ namespace Veltelix {
         }
         
         /// <summary>
-        /// Set by AddStatsBackgorund; AddCaptionBlock uses it, so the background must be added
+        /// Set by AddStatsBackground; AddCaptionBlock uses it, so the background must be added
         /// first.
         /// </summary>
         DynamicControl _background;
@@ -28,7 +28,7 @@ namespace Veltelix {
         /// The stats background goes into the scroll, and the caption block is then placed inside
         /// it.
         /// </summary>
-        protected override void AddStatsBackgorund () {
+        protected override void AddStatsBackground () {
             _background = _scroll.AddChild (new StatisticParametersBackground ());
         }
         

@@ -315,7 +315,7 @@ namespace Veltelix
 		{
 		}
 
-		public override void SetFindedAlliances(int count)
+		public override void SetFoundAlliances(int count)
 		{
 			// Example: count 12 is inserted as "[c6c2c2]12[-]" into the localized {0} placeholder.
 			InfoTitle = string.Format("[838181]" + Language.Alliance_PlayerNotIn_Dialog.DataClanAreUpdatedEveryHourFoundClan + "[-]",

@@ -15,7 +15,7 @@ namespace Veltelix
             // add nothing
         }
 
-        protected override void AddBottonSpacing()
+        protected override void AddBottomSpacing()
         {
             // add nothing
         }

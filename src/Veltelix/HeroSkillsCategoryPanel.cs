@@ -13,7 +13,7 @@ namespace Veltelix
 			_tab.AddChild(new TopBorderControl(true));
 		}
 
-		protected override string SetIconsName(bool isMonster)
+		protected override string GetIconsName(bool isMonster)
 		{
 			// Monster skills use the red sprite; the rest use blue.
 			return isMonster ? "red_icon" : "blue_icon";

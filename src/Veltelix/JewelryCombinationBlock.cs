@@ -45,7 +45,7 @@ namespace Veltelix
 				CoreBase.Game.CraftManager.JewelAdded += OnJewelAdded;
 			}
 
-			CoreBase.Game.BuildingManager.Changed += BuildingChangedHadnler;
+			CoreBase.Game.BuildingManager.Changed += BuildingChangedHandler;
 		}
 
 		protected override void ClearResultImages()

@@ -15,7 +15,7 @@ namespace Veltelix
 
         protected override void AddUpSpacing()
         {
-            // Must run before AddNewsDetalsBlock, which uses _upSpacing as its insertion
+            // Must run before AddNewsDetailsBlock, which uses _upSpacing as its insertion
             // reference.
             _upSpacing = _bg.AddChild(new VBorderSpacingControl(7));
         }
@@ -25,7 +25,7 @@ namespace Veltelix
             _bg.AddChild(new VBorderSpacingControl(5));
         }
 
-        protected override void AddNewsDetalsBlock()
+        protected override void AddNewsDetailsBlock()
         {
             // Places the details dialog next to the upper spacing control rather than at the end
             // of the background.

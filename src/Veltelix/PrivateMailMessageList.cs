@@ -24,7 +24,7 @@ namespace Veltelix
 			bg.AddChild(new VBottomBorderSpacingControl(8));
 		}
 
-		protected override void AddLoadMoreControll()
+		protected override void AddLoadMoreControl()
 		{
 			_loadMore = new MailLoadMore();
 			AddChild(_loadMore, _listBox.Parent);

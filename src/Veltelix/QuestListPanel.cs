@@ -25,7 +25,7 @@ namespace Veltelix
             CompletedQuestsList = new List<QuestListItem>();
         }
 
-        protected override void AddcompletedQuestToList(QuestListItem quest)
+        protected override void AddCompletedQuestToList(QuestListItem quest)
         {
             // Quests added while the list is null are dropped silently; CleanCompletedList always
             // creates it.

@@ -37,7 +37,7 @@ namespace Veltelix
 		/// </summary>
 		protected override string GetIcon()
 		{
-			switch (ConverLocationType(WorldLocationData.Data.Type))
+			switch (ConvertLocationType(WorldLocationData.Data.Type))
 			{
 				case LocationType.Food:
 					return "food_icon";

@@ -14,7 +14,7 @@ namespace Veltelix
             return IoCSetup.Resolve<AllianceTabs>(_buttonPrefabName, _tabsPrefabName);
         }
         
-        protected override void CreateTobBorderControl()
+        protected override void CreateTopBorderControl()
         {
             AddChild(new TopBorderControl(true));
         }

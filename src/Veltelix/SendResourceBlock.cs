@@ -14,7 +14,7 @@ namespace Veltelix
 		{
 		}
 
-		protected override void SetMaximumTile()
+		protected override void SetMaximumTitle()
 		{
 			// Example: with Maximum 500 the label reads the localized "Max" followed by " 500".
 			MaximumTitle = Language.Common.Max + " " + Maximum;

@@ -5,7 +5,7 @@ namespace Veltelix
         /// <summary>
         /// Puts the top border on the background in place of the base top control.
         /// </summary>
-        protected override void AddTopContol(DynamicControl bg)
+        protected override void AddTopControl(DynamicControl bg)
         {
             bg.AddChild(new TopBorderControl());
         }

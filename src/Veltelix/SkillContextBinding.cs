@@ -14,7 +14,7 @@ namespace Veltelix
 		private Shader _shaderLabelColored;
 		private Shader _shaderLabelBlackAndWhite;
 
-		private Texture _labbelTexture;
+		private Texture _labelTexture;
 
 		private List<UILabel> _labels = new List<UILabel>();
 

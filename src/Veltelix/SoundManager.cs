@@ -37,7 +37,7 @@ namespace Veltelix {
 		/// Full paths are built as "sounds/" + name + FORMAT_MP3; any sound listed here is silently
 		/// dropped by PlaySound.
 		/// </summary>
-		private string[] _forbidenSounds = new string[] {
+		private string[] _forbiddenSounds = new string[] {
 			"tankard",
 			"paper_scroll",
 			"window_close",
@@ -49,9 +49,9 @@ namespace Veltelix {
 
 		private bool _isPlayingAttackMusic = false;
 
-		private bool _fistTimeLaunch = true;
+		private bool _firstTimeLaunch = true;
 
-		private bool _insetrionMusicCoroutuneActive = false;
+		private bool _insertionMusicCoroutineActive = false;
 
 		public event EmptyHandler PlayMusicHandler;
 
@@ -72,7 +72,7 @@ namespace Veltelix {
 		}
 
 		protected override void PlaySound(string path, bool fadeInOut = false) {
-			foreach (string sound in _forbidenSounds) {
+			foreach (string sound in _forbiddenSounds) {
 				if(path.Equals("sounds/" + sound + FORMAT_MP3)) {
 					return;
 				}
@@ -91,7 +91,7 @@ namespace Veltelix {
 			if(name.Equals(CITY_MAP)) {
 				StopGlobalMapMusic();
 				PlayCityMapAmbience();
-				if(_fistTimeLaunch) {
+				if(_firstTimeLaunch) {
 					PlayInsertionMusic();
 				}
 				StartInsertionMusicCoroutine();
@@ -138,7 +138,7 @@ namespace Veltelix {
 		private void StartInsertionMusicCoroutine() {
 			// The flag gates insertion volume: a clip loaded while inactive starts at volume 0 and
 			// is faded in here on return to the city.
-			_insetrionMusicCoroutuneActive = true;
+			_insertionMusicCoroutineActive = true;
 			if(_insertionMusic.IsPlaying() && IsMusicOn) {
 				InsertionMusicFadeIn();
 			}
@@ -159,7 +159,7 @@ namespace Veltelix {
 		}
 
 		private void StopInsertionMusicCoroutine() {
-			_insetrionMusicCoroutuneActive = false;
+			_insertionMusicCoroutineActive = false;
 			if(_insertionMusic.IsPlaying() && IsMusicOn) {
 				InsertionMusicFadeOut();
 			}
@@ -181,7 +181,7 @@ namespace Veltelix {
 			if (!Init() || !IsMusicOn) {
 				return;
 			}
-			_fistTimeLaunch = false;
+			_firstTimeLaunch = false;
 			string musicName = PATH_MUSIC + GetRandomCityMapMusic() + FORMAT_MP3;
 			Bundles.Sounds.Load(new LoadWaiter<AudioClip> {
 				Preload = false,
@@ -194,7 +194,7 @@ namespace Veltelix {
 						return;
 					}
 					_insertionMusic.Clip = clip;
-					_insertionMusic.Volume = IsMusicOn && _insetrionMusicCoroutuneActive ? _maxMusicVolume : 0.0f;
+					_insertionMusic.Volume = IsMusicOn && _insertionMusicCoroutineActive ? _maxMusicVolume : 0.0f;
 					_insertionMusic.Play();
 					// Next track starts after the clip plus a 60 second gap, e.g. a 180 s clip
 					// gives a 240 s wait.

@@ -96,7 +96,7 @@ namespace Veltelix
             var hero = CoreBase.Game.User.CurrentCity.Hero;
             // An equipped armor can be taken off or destroyed only while the hero is not busy.
             // Both flags follow HeroBusy together.
-            if (this._isEquiped)
+            if (this._isEquipped)
             {
                 if (hero.HeroBusy())
                 {

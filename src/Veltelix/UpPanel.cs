@@ -69,7 +69,7 @@ namespace Veltelix
             ClickEffectEnabled = false;
         }
 
-        protected override void PlayerClickSound()
+        protected override void PlayClickSound()
         {
             SoundManager.Instance.PlaySoundByName("tap_knobe_a", false);
         }

@@ -17,7 +17,7 @@ namespace Veltelix
 			AddChild(new TopBorderControl(true));
 		}
         
-        protected override void AddTopSapcing()
+        protected override void AddTopSpacing()
         {
             AddChild(new VBorderSpacingControl(5));
         }
@@ -25,11 +25,11 @@ namespace Veltelix
         /// <summary>
         /// Empty on purpose: no spacing is added around the scroll area.
         /// </summary>
-        protected override void AddScrollSapcing()
+        protected override void AddScrollSpacing()
         {
         }
         
-        protected override void AddBottomSapcing()
+        protected override void AddBottomSpacing()
         {
             AddChild(new VBorderSpacingControl(5));
 		}

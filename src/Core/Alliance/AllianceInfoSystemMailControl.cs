@@ -93,12 +93,12 @@ public class AllianceInfoSystemMailControl : SystemMailControl
 		AllianceName = alliance == null ? "" : "[" + alliance.Tag + "] " + alliance.Name;
 		Description = string.IsNullOrEmpty(System.Text) ? Message : System.Text;
 		ErrorText = alliance != null && own != null && own.Id == alliance.Id ? "" : Language.Message.YouHaveToJoinClan;
-		DescriptionPosition = GetDecriptionInfoPosition();
+		DescriptionPosition = GetDescriptionInfoPosition();
 		ErrorPosition = GetErrorInfoPosition();
 		SetLanguageIcon(LanguageInitializer.currentLang);
 	}
 
-	protected virtual Vector3 GetDecriptionInfoPosition()
+	protected virtual Vector3 GetDescriptionInfoPosition()
 	{
 		return new Vector3(0f, -10f, 0f);
 	}

@@ -61,7 +61,7 @@ public class AllianceSearchControl : DynamicControl
 		Searched?.Invoke(name);
 	}
 
-	public virtual void SetFindedAlliances(int count)
+	public virtual void SetFoundAlliances(int count)
 	{
 		InfoTitle = string.Format(Language.Alliance_PlayerNotIn_Dialog.DataClanAreUpdatedEveryHourFoundClan, count);
 	}

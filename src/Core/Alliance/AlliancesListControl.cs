@@ -34,7 +34,7 @@ public class AlliancesListControl : DynamicControl
 		CoreBase.Server.Alliance.List();
 		_shown = CoreBase.Game.AllianceManager.Alliances;
 		Fill();
-		_search.SetFindedAlliances(_shown.Count);
+		_search.SetFoundAlliances(_shown.Count);
 		CoreBase.Server.Alliance.RequestsChanged += Fill;
 	}
 
@@ -75,7 +75,7 @@ public class AlliancesListControl : DynamicControl
 		}
 		else
 		{
-			_search.SetFindedAlliances(found.Count);
+			_search.SetFoundAlliances(found.Count);
 		}
 	}
 }

@@ -47,7 +47,7 @@ public class AllianceMarketMainMenuPanelContent : DynamicControl
 		AddTopSpacing();
 		DynamicControl container = _useBackground ? (DynamicControl)AddChild<BackgroundControl>() : this;
 		ShowPoints();
-		AddScrollspacing();
+		AddScrollSpacing();
 		Scroll entries = container.AddChild<Scroll>();
 		entries.AddChild(MainMenuPanel.Entry(Language.ClanStore_Dialog.Store, () => AllianceMarketPanel.Open(AllianceMarketManager.StoreSubstate)));
 		entries.AddChild(MainMenuPanel.Entry(Language.ClanStore_Dialog.ItemCatalogue, () => AllianceMarketPanel.Open(AllianceMarketManager.CatalogueSubstate)));
@@ -61,7 +61,7 @@ public class AllianceMarketMainMenuPanelContent : DynamicControl
 		AddChild(new VBorderSpacingControl(10));
 	}
 
-	protected virtual void AddScrollspacing()
+	protected virtual void AddScrollSpacing()
 	{
 		AddChild(new VBorderSpacingControl(6));
 	}

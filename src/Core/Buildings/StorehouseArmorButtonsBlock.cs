@@ -8,7 +8,7 @@ public class StorehouseArmorButtonsBlock : DynamicControl
 	private readonly Property<bool> _privateEquippedProperty = new Property<bool>();
 
 	protected ArmorData _armorData;
-	protected bool _isEquiped;
+	protected bool _isEquipped;
 
 	public StorehouseArmorButtonsBlock()
 		: base("StorehouseArmorButtonsBlock")
@@ -44,7 +44,7 @@ public class StorehouseArmorButtonsBlock : DynamicControl
 		set
 		{
 			_armorData = value;
-			_isEquiped = value.Equipped;
+			_isEquipped = value.Equipped;
 		}
 	}
 
@@ -62,7 +62,7 @@ public class StorehouseArmorButtonsBlock : DynamicControl
 	protected override void CreateControls()
 	{
 		Name = (string)Language.Items.Name[_armorData.Id];
-		Equipped = _isEquiped;
+		Equipped = _isEquipped;
 		UpdateButtons();
 	}
 

@@ -36,7 +36,7 @@ public class CommandCenterMarchDetailPanel : DialogControl
 		Fill();
 	}
 
-	protected virtual void CreateBackgrond()
+	protected virtual void CreateBackground()
 	{
 		_background = AddChild<BackgroundControl>();
 	}
@@ -54,7 +54,7 @@ public class CommandCenterMarchDetailPanel : DialogControl
 	private void Fill()
 	{
 		Caption = MarchInfoBase.TitleOf(March);
-		CreateBackgrond();
+		CreateBackground();
 		_background.AddChild(Details(March));
 		AddBottomBorder();
 	}

@@ -139,7 +139,7 @@ public class CraftArmorSelectMaterialBlock : DynamicControl
 		SetResultSlotAvailableStatus(all);
 		KeyValuePair<MaterialClassType, int>? best = CraftActions.BestChance(CraftActions.EnabledMaterials(_selected));
 		Result = all && best != null ? CraftActions.ClassName(best.Value.Key) : Language.Forge_Dialog.NotAvailable;
-		ShowPercentegeValue(all && best != null ? best.Value.Value : 0);
+		ShowPercentageValue(all && best != null ? best.Value.Value : 0);
 		Price = CraftActions.Price(_armor, GetNotEnoughSilverColor());
 	}
 
@@ -163,7 +163,7 @@ public class CraftArmorSelectMaterialBlock : DynamicControl
 	{
 	}
 
-	protected virtual void ShowPercentegeValue(int percent)
+	protected virtual void ShowPercentageValue(int percent)
 	{
 		Percent = percent + "%";
 	}

@@ -100,7 +100,7 @@ public class HeroContent : DialogControl
 		ShowHero();
 		AddChild(IoCSetup.Resolve<HeroExpBarControl>());
 		AddChild(IoCSetup.Resolve<HeroEquipmentBlock>());
-		AddBottonSpacing();
+		AddBottomSpacing();
 		CoreBase.Game.HeroChanged += ShowHero;
 	}
 
@@ -113,7 +113,7 @@ public class HeroContent : DialogControl
 		AddChild(new VBorderSpacingControl(8));
 	}
 
-	protected virtual void AddBottonSpacing()
+	protected virtual void AddBottomSpacing()
 	{
 		AddChild(new VBorderSpacingControl(8));
 	}

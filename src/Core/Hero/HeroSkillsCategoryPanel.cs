@@ -60,7 +60,7 @@ public class HeroSkillsCategoryPanel : DialogControl
 		foreach (HeroSkill skill in CoreBase.Game.Dictionary.HeroSkills.Values)
 		{
 			SkillTreeItem item = IoCSetup.Resolve<SkillTreeItem>("SkillTreeItem", skill.IsMonster, skill.Id);
-			item.IconName = SetIconsName(skill.IsMonster);
+			item.IconName = GetIconsName(skill.IsMonster);
 			_items.Add(item);
 			_tab.AddChild(item);
 		}
@@ -74,7 +74,7 @@ public class HeroSkillsCategoryPanel : DialogControl
 	}
 
 	/// <summary>The sprite of the skills' icons: the invaders' skills have their own.</summary>
-	protected virtual string SetIconsName(bool isMonster)
+	protected virtual string GetIconsName(bool isMonster)
 	{
 		return isMonster ? "red_icon" : "blue_icon";
 	}

@@ -10,13 +10,13 @@ public class SimpleResourcesShopPanel : DialogControl
 	{
 		Caption = Language.Items_Store_Dialog.Tab_Resource;
 		DynamicControl bg = AddChild<BackgroundControl>();
-		AddTopContol(bg);
+		AddTopControl(bg);
 		AddTopSpacing(bg);
 		ResourcesShopPanel.AddPacks(bg, Data.Get<string>("resource"));
 		AddBottomSpacing(bg);
 	}
 
-	protected virtual void AddTopContol(DynamicControl bg)
+	protected virtual void AddTopControl(DynamicControl bg)
 	{
 	}
 

@@ -119,7 +119,7 @@ public class JewelryCombinationBlock : DynamicControl
 	{
 		CoreBase.Game.CraftManager.JewelCraftChanged -= OnJewelCraftChanged;
 		CoreBase.Game.CraftManager.JewelAdded -= OnJewelAdded;
-		CoreBase.Game.BuildingManager.Changed -= BuildingChangedHadnler;
+		CoreBase.Game.BuildingManager.Changed -= BuildingChangedHandler;
 		CoreBase.Game.CityManager.ResourcesChanged -= OnResourcesChanged;
 		base.Clean();
 	}
@@ -139,7 +139,7 @@ public class JewelryCombinationBlock : DynamicControl
 			UpdateTilesEnabling(JewelryActions.CombineCount, craft.Id, craft.ClassType - 1);
 			CoreBase.Game.CraftManager.JewelAdded += OnJewelAdded;
 		}
-		CoreBase.Game.BuildingManager.Changed += BuildingChangedHadnler;
+		CoreBase.Game.BuildingManager.Changed += BuildingChangedHandler;
 	}
 
 	protected void AddCombinationTile(Vector3 position)
@@ -283,7 +283,7 @@ public class JewelryCombinationBlock : DynamicControl
 		}
 	}
 
-	protected void BuildingChangedHadnler(BuildingData building)
+	protected void BuildingChangedHandler(BuildingData building)
 	{
 		if (building.Id == (int)BuildingType.Jewelry)
 		{

@@ -43,7 +43,7 @@ public class PrivateMailMessageList : DynamicControl
 		DynamicControl bg = AddChild<BackgroundControl>();
 		_listBox = bg.AddChild<ListBox>();
 		AddBottomSpacing(bg);
-		AddLoadMoreControll();
+		AddLoadMoreControl();
 		_loadMore.Clicked += ShowPage;
 		Fill();
 		CoreBase.Game.MailManager.MailsChanged += Fill;
@@ -64,7 +64,7 @@ public class PrivateMailMessageList : DynamicControl
 	{
 	}
 
-	protected virtual void AddLoadMoreControll()
+	protected virtual void AddLoadMoreControl()
 	{
 		_loadMore = IoCSetup.Resolve<MailLoadMore>();
 		AddChild(_loadMore);

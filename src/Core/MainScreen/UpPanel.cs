@@ -109,31 +109,31 @@ public class UpPanel : Control
 	/// <summary>A tap on the gold: the bank.</summary>
 	public void OpenBank()
 	{
-		PlayerClickSound();
+		PlayClickSound();
 		MainMenuPanel.Open<BankPanel>();
 	}
 
 	/// <summary>A tap on the VIP: the VIP account.</summary>
 	public void OpenVip()
 	{
-		PlayerClickSound();
+		PlayClickSound();
 		MainMenuPanel.Open<VipAccountPanel>();
 	}
 
 	/// <summary>A tap on a resource: the resources shop.</summary>
 	public void OpenResourcesShop()
 	{
-		PlayerClickSound();
+		PlayClickSound();
 		MainMenuPanel.Open<ResourcesShopPanel>();
 	}
 
 	/// <summary>A tap on the panel: its sound.</summary>
 	public void Click()
 	{
-		PlayerClickSound();
+		PlayClickSound();
 	}
 
-	protected virtual void PlayerClickSound()
+	protected virtual void PlayClickSound()
 	{
 	}
 

@@ -107,7 +107,7 @@ public class DignityListItem : DynamicControl
 		get { return "+ "; }
 	}
 
-	protected virtual string NegativeeSign
+	protected virtual string NegativeSign
 	{
 		get { return "- "; }
 	}
@@ -142,7 +142,7 @@ public class DignityListItem : DynamicControl
 	{
 		Name = (string)Language.PlaceOfPower_Title_Dialog.Titles_Name[_dignity.Id - 1];
 		Description = BoostColor + (string)Language.PlaceOfPower_Title_Dialog.Titles_Description[_dignity.Id - 1];
-		Bonus = (_dignity.Value < 0 ? NegativeeSign : PositiveSign) + Math.Abs(_dignity.Value) + "%";
+		Bonus = (_dignity.Value < 0 ? NegativeSign : PositiveSign) + Math.Abs(_dignity.Value) + "%";
 		UserVisible = _dignityData != null && _dignityData.User != null;
 		AssignVisible = !_fullList;
 		SetAssignText();

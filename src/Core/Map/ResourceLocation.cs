@@ -39,7 +39,7 @@ public class ResourceLocation : DynamicControl
 	protected WorldLocationData WorldLocationData { get; }
 
 	/// <summary>The resource the location's type yields; types that yield none give Empty.</summary>
-	protected static LocationType ConverLocationType(LocationType type)
+	protected static LocationType ConvertLocationType(LocationType type)
 	{
 		return KingdomManager.IsResource(type) ? type : LocationType.Empty;
 	}
@@ -79,7 +79,7 @@ public class ResourceLocation : DynamicControl
 
 	protected virtual string GetIcon()
 	{
-		LocationType type = ConverLocationType(WorldLocationData.Data.Type);
+		LocationType type = ConvertLocationType(WorldLocationData.Data.Type);
 		return type == LocationType.Empty ? string.Empty : type.ToString().ToLowerInvariant() + "_icon";
 	}
 }

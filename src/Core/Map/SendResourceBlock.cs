@@ -121,7 +121,7 @@ public class SendResourceBlock : DynamicControl
 	{
 		Player = Language.Market_Dialog.Player + ": " + _allianceMember.Name;
 		Maximum = (long)DataHelper.GetBuildingBonusType(Data.CityId, BuildingType.Market, BuildingBonusType.MaxSizeOfResourcesHelp);
-		SetMaximumTile();
+		SetMaximumTitle();
 		SetImage(IconProperty, GetIconPath());
 		foreach (ResourceType type in Enum.GetValues(typeof(ResourceType)))
 		{
@@ -133,7 +133,7 @@ public class SendResourceBlock : DynamicControl
 		UpdateTotal();
 	}
 
-	protected virtual void SetMaximumTile()
+	protected virtual void SetMaximumTitle()
 	{
 		MaximumTitle = Language.Common.Maximum + ": " + Helper.FormatNumberWithSeparator(Maximum);
 	}

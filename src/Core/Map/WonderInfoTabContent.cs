@@ -9,12 +9,12 @@ public class WonderInfoTabContent : DynamicControl
 	protected override void CreateControls()
 	{
 		AddTopBorder();
-		AddTopSapcing();
+		AddTopSpacing();
 		Scroll scroll = (Scroll)AddChild(new Scroll());
-		AddScrollSapcing();
+		AddScrollSpacing();
 		scroll.AddChild(IoCSetup.Resolve<WonderInfoPanelControl>(), Data);
 		scroll.AddChild(IoCSetup.Resolve<WonderInfoControl>(), Data);
-		AddBottomSapcing();
+		AddBottomSpacing();
 	}
 
 	protected virtual void AddTopBorder()
@@ -22,15 +22,15 @@ public class WonderInfoTabContent : DynamicControl
 		AddChild(new TopBorderControl());
 	}
 
-	protected virtual void AddTopSapcing()
+	protected virtual void AddTopSpacing()
 	{
 	}
 
-	protected virtual void AddScrollSapcing()
+	protected virtual void AddScrollSpacing()
 	{
 	}
 
-	protected virtual void AddBottomSapcing()
+	protected virtual void AddBottomSpacing()
 	{
 	}
 }

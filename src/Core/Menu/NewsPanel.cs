@@ -71,7 +71,7 @@ public class NewsPanel : DialogControl
 	{
 	}
 
-	protected virtual void AddNewsDetalsBlock()
+	protected virtual void AddNewsDetailsBlock()
 	{
 		_bg.AddChild(_detailsDialog);
 	}
@@ -82,6 +82,6 @@ public class NewsPanel : DialogControl
 		NewsDetailsBlock details = IoCSetup.Resolve<NewsDetailsBlock>();
 		details.News = v.News;
 		_detailsDialog = details;
-		AddNewsDetalsBlock();
+		AddNewsDetailsBlock();
 	}
 }

@@ -37,13 +37,13 @@ public class ScrollableTabControl : DynamicControl
 		return IoCSetup.Resolve<Tabs>(_buttonPrefabName, _tabsPrefabName);
 	}
 
-	protected virtual void CreateTobBorderControl()
+	protected virtual void CreateTopBorderControl()
 	{
 	}
 
 	protected override void CreateControls()
 	{
-		CreateTobBorderControl();
+		CreateTopBorderControl();
 		_tabsControl = (Tabs)AddChild(CreateTabs());
 		_tabsControl.TabSelected += ShowTab;
 		_listBox = AddChild(new DynamicControl("ScrollList") { RequireContextBinding = false });

@@ -1,12 +1,12 @@
 /// <summary>A row of tab buttons of which one is selected.</summary>
 public class Tabs : DynamicControl
 {
-	protected readonly string _buttonButtonPrefabName;
+	protected readonly string _buttonPrefabName;
 
 	public Tabs(string buttonPrefabName = null, string prefabName = null)
 		: base(prefabName ?? "TabControl")
 	{
-		_buttonButtonPrefabName = buttonPrefabName;
+		_buttonPrefabName = buttonPrefabName;
 		_layoutType = LayoutType.Horizontal;
 	}
 
@@ -15,7 +15,7 @@ public class Tabs : DynamicControl
 
 	public TabButton AddTab(string caption, string spriteIcon = "", string prefabName = null)
 	{
-		TabButton button = new TabButton(prefabName ?? _buttonButtonPrefabName, caption, spriteIcon);
+		TabButton button = new TabButton(prefabName ?? _buttonPrefabName, caption, spriteIcon);
 		AddChild(button);
 		button.Clicked += ClickedHandler;
 		return button;

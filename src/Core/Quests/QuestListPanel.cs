@@ -54,7 +54,7 @@ public class QuestListPanel : DialogControl
 		CompletedQuestsList = new List<QuestListItem>();
 	}
 
-	protected virtual void AddcompletedQuestToList(QuestListItem quest)
+	protected virtual void AddCompletedQuestToList(QuestListItem quest)
 	{
 		CompletedQuestsList.Add(quest);
 	}
@@ -69,7 +69,7 @@ public class QuestListPanel : DialogControl
 			{
 				if (!block.Task.Taken && CoreBase.Game.TaskManager.IsDone(block.Task))
 				{
-					AddcompletedQuestToList(block);
+					AddCompletedQuestToList(block);
 				}
 			}
 		}

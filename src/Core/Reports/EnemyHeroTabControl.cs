@@ -27,7 +27,7 @@ public class EnemyHeroTabControl : DynamicControl
 
 	protected override void CreateControls()
 	{
-		AddTopContol();
+		AddTopControl();
 		HeroData hero = _userStatistic.Hero;
 		Name = hero == null ? Language.ReportsMoreDetailed_Dialogs.HeroIsMissing : hero.Name + ", " + Language.ReportsMoreDetailed_Dialogs.Level + " " + hero.Level;
 		for (int slot = 0; slot < HeroActions.SlotCount; slot++)
@@ -38,7 +38,7 @@ public class EnemyHeroTabControl : DynamicControl
 		AddBottomSpacing();
 	}
 
-	protected virtual void AddTopContol()
+	protected virtual void AddTopControl()
 	{
 	}
 

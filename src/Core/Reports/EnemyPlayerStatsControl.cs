@@ -44,7 +44,7 @@ public class EnemyPlayerStatsControl : DynamicControl
 		FillStats(_statistic);
 		AddTopControls();
 		_scroll = AddChild<Scroll>();
-		AddStatsBackgorund();
+		AddStatsBackground();
 		captionBlock = IoCSetup.Resolve<EnemyStatisticCaptionBlock>();
 		AddCaptionBlock();
 		AddStats0(_statistic);
@@ -76,7 +76,7 @@ public class EnemyPlayerStatsControl : DynamicControl
 		AddChild(new SpacingControl(0, 10));
 	}
 
-	protected virtual void AddStatsBackgorund()
+	protected virtual void AddStatsBackground()
 	{
 	}
 
