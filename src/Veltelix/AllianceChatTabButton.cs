@@ -117,24 +117,24 @@ namespace Veltelix
         {
             // Gerb holds ';'-separated fields: icon index, shape index and color index. Fewer than
             // 4 fields leaves the tab unchanged.
-            var start = _allianceData.Gerb.Split(';');
-            if (start.Length < 4)
+            var crestFields = _allianceData.Gerb.Split(';');
+            if (crestFields.Length < 4)
                 return;
 
-            var shapeIndex = start[1];
-            var colorIndex = start[2];
-            var startProperty = CoreBase.Game.Dictionary.AllianceCrestsIcons;
+            var shapeIndex = crestFields[1];
+            var colorIndex = crestFields[2];
+            var crestIcons = CoreBase.Game.Dictionary.AllianceCrestsIcons;
             // The dictionaries are keyed from 1, so each index is shifted by one. Example: Gerb
             // "2;3;1;..." reads icon key 3, color key 2 and form key 4.
-            var startName = startProperty[Convert.ToInt32(start[0]) + 1];
-            var startTexture = startName.AssetId;
-            SetImage(IconProperty, startTexture);
+            var icon = crestIcons[Convert.ToInt32(crestFields[0]) + 1];
+            var iconAssetId = icon.AssetId;
+            SetImage(IconProperty, iconAssetId);
             
-            var symbolProperty = CoreBase.Game.Dictionary.AllianceCrestsColors;
-            var symbolName = symbolProperty[Convert.ToInt32(colorIndex) + 1];
-            var symbolTexture = symbolName.Forms[Convert.ToInt32(shapeIndex) + 1];
-            var symbolNameTexture = symbolTexture.AssetId;
-            SetImage(FormTextureProperty, symbolNameTexture);
+            var crestColors = CoreBase.Game.Dictionary.AllianceCrestsColors;
+            var color = crestColors[Convert.ToInt32(colorIndex) + 1];
+            var form = color.Forms[Convert.ToInt32(shapeIndex) + 1];
+            var formAssetId = form.AssetId;
+            SetImage(FormTextureProperty, formAssetId);
             
             // The caption reads like "[TAG] Name".
             Text = "[" + _allianceData.Tag + "] " + _allianceData.Name;

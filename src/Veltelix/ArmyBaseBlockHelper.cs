@@ -10,12 +10,12 @@ namespace Veltelix
 		public Point GetPreferableSize(ArmyBaseBlock block)
 		{
 			Bounds contentBound = NGUIMath.CalculateRelativeWidgetBounds(block.ContentTransform);
-			var marchDetalBlock = block as MarchDetailsArmy;
+			var marchDetailsBlock = block as MarchDetailsArmy;
 			var bonus = 0;
-			if (marchDetalBlock != null)
+			if (marchDetailsBlock != null)
 			{
 				 // March details without info are 15 units shorter.
-				 bonus = marchDetalBlock.NoInfo ? -15 : 0;
+				 bonus = marchDetailsBlock.NoInfo ? -15 : 0;
 			}
 			var size = new Point(
 					Mathf.RoundToInt(750f),

@@ -7,8 +7,8 @@ namespace Veltelix
         /// <summary>
         /// By default the slot is blocked and the user is not in the assault.
         /// </summary>
-        public AssaultPartyListItem(AssaultPartyData party, AssaultData assaultassault, int index, PartyItemState itemState = PartyItemState.Blocked, bool isUserInAssault = false) 
-            : base(party, assaultassault, index, itemState, isUserInAssault)
+        public AssaultPartyListItem(AssaultPartyData party, AssaultData assault, int index, PartyItemState itemState = PartyItemState.Blocked, bool isUserInAssault = false) 
+            : base(party, assault, index, itemState, isUserInAssault)
         {
         }
 

@@ -2,7 +2,7 @@ namespace Veltelix
 {
     public class BarrackUnitListContent : global::BarrackUnitListContent
     {
-        bool noFoodValue;
+        bool hasEnoughFood;
         public BarrackUnitListContent()
         {
         }
@@ -16,7 +16,7 @@ namespace Veltelix
         {
             // This override draws no border. It records the resource state so UpdateControls can
             // detect a change.
-            noFoodValue = DataHelper.CheckUnitResourceGain(0);
+            hasEnoughFood = DataHelper.CheckUnitResourceGain(0);
         }
 
         protected override void UpdateControls()
@@ -24,10 +24,10 @@ namespace Veltelix
             base.UpdateControls();
             // Rebuilds only when the result of CheckUnitResourceGain(0) changes, not on every
             // update.
-            if (noFoodValue != DataHelper.CheckUnitResourceGain(0))
+            if (hasEnoughFood != DataHelper.CheckUnitResourceGain(0))
             {
                 RefillPanel();
-                noFoodValue = DataHelper.CheckUnitResourceGain(0);
+                hasEnoughFood = DataHelper.CheckUnitResourceGain(0);
             }
         }
 

@@ -62,11 +62,11 @@ namespace Veltelix
             base.UpdateUnitLock();
 
             // Expects a "Container/YouHaveDecor" child carrying a UISprite.
-            var transform = ContentTransform.Find("Container");
-            var transform1 = transform.Find("YouHaveDecor");
+            var container = ContentTransform.Find("Container");
+            var decor = container.Find("YouHaveDecor");
             // The "Unlit/BW" shader draws the decor in black and white while locked; null drops
             // the override.
-            transform1.GetComponent<UISprite>().shader = LockVisible ? Shader.Find("Unlit/BW") : null;
+            decor.GetComponent<UISprite>().shader = LockVisible ? Shader.Find("Unlit/BW") : null;
         }
 
         protected override void SetUnitImage(DictionaryInfo.Unit unit)

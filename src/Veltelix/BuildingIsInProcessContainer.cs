@@ -18,8 +18,8 @@ namespace Veltelix
 				// Before the instance exists the size is zero.
 				if (!Instance)
 					return new Point();
-				Bounds b = NGUIMath.CalculateRelativeWidgetBounds(Instance.transform);
-				return new Point((int)Mathf.RoundToInt(b.size.x), (int)Mathf.RoundToInt(b.size.y));
+				Bounds bounds = NGUIMath.CalculateRelativeWidgetBounds(Instance.transform);
+				return new Point(Mathf.RoundToInt(bounds.size.x), Mathf.RoundToInt(bounds.size.y));
 			}
 		}
 

@@ -17,8 +17,8 @@ namespace Veltelix
 			{
 				if (!Instance)
 					return new Point();
-				Bounds b = NGUIMath.CalculateRelativeWidgetBounds(Instance.transform);
-				return new Point((int)Mathf.RoundToInt(b.size.x), (int)Mathf.RoundToInt(b.size.y));
+				Bounds bounds = NGUIMath.CalculateRelativeWidgetBounds(Instance.transform);
+				return new Point(Mathf.RoundToInt(bounds.size.x), Mathf.RoundToInt(bounds.size.y));
 			}
 		}
 

@@ -18,7 +18,7 @@ namespace Veltelix
 		/// <summary>
 		/// Left empty because selection is handled by ItemSelectedHandler.
 		/// </summary>
-		protected override void SetSelectedAvatar(int num)
+		protected override void SetSelectedAvatar(int index)
 		{
 		}
 

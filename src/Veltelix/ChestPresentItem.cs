@@ -35,9 +35,9 @@ namespace Veltelix
 
 		#region Method(s) : Overrides
 
-		protected override string GetMaterialColor(MaterialClassType present, bool isHint)
+		protected override string GetMaterialColor(MaterialClassType materialClass, bool isHint)
 		{
-			switch (present)
+			switch (materialClass)
 			{
 				case MaterialClassType.Simple:
 					// Simple materials get their own colour; the hint uses a different one from
@@ -46,7 +46,7 @@ namespace Veltelix
 
 			}
 
-			return base.GetMaterialColor(present, isHint);
+			return base.GetMaterialColor(materialClass, isHint);
 		}
 
 		protected override void ApplyPresentData()

@@ -48,7 +48,7 @@ namespace Veltelix
 
             if(unit != null)
             {
-                string unitType = string.Empty;
+                string queueKey = string.Empty;
 
                 foreach(var pair in city.UnitsQueue)
                 {
@@ -56,12 +56,12 @@ namespace Veltelix
                     // is already training.
                     if(pair.Value.Id == unit.Id)
                     {
-                        unitType = pair.Key;
+                        queueKey = pair.Key;
                         break;
                     }
                 }
 
-                if(!string.IsNullOrEmpty(unitType))
+                if(!string.IsNullOrEmpty(queueKey))
                     return false;
             }
 

@@ -7,7 +7,7 @@ namespace Veltelix {
         /// <summary>
         /// Uses this look's item size, 768 by 145, unless the caller passes its own.
         /// </summary>
-        public CompetitionListItemContainer (CompetitionData competitionData, int h = 768, int w = 145) : base(competitionData, h, w) {
+        public CompetitionListItemContainer (CompetitionData competitionData, int width = 768, int height = 145) : base(competitionData, width, height) {
 
         }
     }

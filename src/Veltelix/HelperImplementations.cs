@@ -604,8 +604,8 @@ namespace Veltelix
 		/// This overload sets neither IsVisibleUpBorder nor _itemFreeOffer. Both keep their default
 		/// values of false.
 		/// </summary>
-		public BankOffer(ProposalData proposalData, string index, HintControl hint)
-			: base(proposalData, index, hint)
+		public BankOffer(ProposalData proposalData, string prefabName, HintControl hint)
+			: base(proposalData, prefabName, hint)
 		{
 		}
 

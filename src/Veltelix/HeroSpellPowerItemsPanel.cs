@@ -45,13 +45,13 @@ namespace Veltelix
 			for (int i = 0; i < _itemList.Count; i++)
 			{
 				DictionaryInfo.Item item = _itemList[i];
-				ResourceItem price = new ResourceItem("GameItem");
-				price.SetItem(item);
-				price.UseClick += ItemOnUseClick;
+				ResourceItem row = new ResourceItem("GameItem");
+				row.SetItem(item);
+				row.UseClick += ItemOnUseClick;
 				_scroll.AddChild(new SpacingControl(0, 3));
-				_scroll.AddChild(price);
+				_scroll.AddChild(row);
 				// Images load after 5 frames, not while the rows are being built.
-				Helper.WaitFrame(5, price.LoadImage);
+				Helper.WaitFrame(5, row.LoadImage);
 			}
 		}
 	}

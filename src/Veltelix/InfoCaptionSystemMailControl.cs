@@ -4,7 +4,7 @@ namespace Veltelix
 {
     public class InfoCaptionSystemMailControl : global::InfoCaptionSystemMailControl
     {
-        public InfoCaptionSystemMailControl(string prefabname) : base(prefabname)
+        public InfoCaptionSystemMailControl(string prefabName) : base(prefabName)
         {
         }
 

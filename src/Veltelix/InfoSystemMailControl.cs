@@ -6,7 +6,7 @@ namespace Veltelix
 {
     public class InfoSystemMailControl : global::InfoSystemMailControl
     {
-        public InfoSystemMailControl(string prefabname) : base(prefabname)
+        public InfoSystemMailControl(string prefabName) : base(prefabName)
         {
         }
 

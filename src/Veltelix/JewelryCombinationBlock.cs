@@ -106,7 +106,7 @@ namespace Veltelix
 			FuseTextEnabled = _currentCount == 0;
 		}
 
-		protected override void SetDisableCombineText(DictionaryInfo.Jewel jewel, MaterialClassType classtype)
+		protected override void SetDisableCombineText(DictionaryInfo.Jewel jewel, MaterialClassType classType)
 		{
 			SetButtonsEnabled(false);
 
@@ -115,9 +115,9 @@ namespace Veltelix
 			var jewelryBuilding = GetJewelryBuilding();
 			var buildingBonuses = jewelryBuilding.Building.Levels[jewelryBuilding.Level].Bonuses;
 			float speed = buildingBonuses[DictionaryInfo.BuildingBonusType.JewelryGemFusingSpeed];
-			// Uses the level for the next class (classtype + 1), which is the time to craft the
+			// Uses the level for the next class (classType + 1), which is the time to craft the
 			// output.
-			int time = (int)System.Math.Ceiling(jewel.JewelLevels[(int)classtype + 1].Time / (1 + speed / 100));
+			int time = (int)System.Math.Ceiling(jewel.JewelLevels[(int)classType + 1].Time / (1 + speed / 100));
 			CombineTimeText = Helper.SecondsToString(time);
 		}
 

@@ -63,10 +63,10 @@ namespace Veltelix
 
                 // Height = 201 + bonus block height + 13 + 60 for the use button, or + 30 for buy
                 // in state 1; e.g. bonus 40 with use shown gives 314.
-                var tmp = _bonusBlock != null && _bonusBlock.Visible ? _bonusBlock.PreferableSize.Y + 13 : 0; 
-                var tmp2 = UseButtonVisible ? 60 : 0; 
-                var tmp3 = !UseButtonVisible && BuyButtonVisible && (State == 1) ? 30 : 0; 
-                return new Point(768 , 201 + tmp + tmp2 + tmp3);
+                var bonusHeight = _bonusBlock != null && _bonusBlock.Visible ? _bonusBlock.PreferableSize.Y + 13 : 0; 
+                var useButtonHeight = UseButtonVisible ? 60 : 0; 
+                var buyButtonHeight = !UseButtonVisible && BuyButtonVisible && (State == 1) ? 30 : 0; 
+                return new Point(768 , 201 + bonusHeight + useButtonHeight + buyButtonHeight);
             }
         }
 
@@ -78,8 +78,8 @@ namespace Veltelix
 		{
 			base.SetTopSize();
 			// 40 extra when either the use button is shown or buy is shown in state 1.
-			var tmp = UseButtonVisible || (BuyButtonVisible && (State == 1)) ? 40 : 0;
-			_spacing.Size.Y = 201 + tmp;
+			var buttonsHeight = UseButtonVisible || (BuyButtonVisible && (State == 1)) ? 40 : 0;
+			_spacing.Size.Y = 201 + buttonsHeight;
 		}
 
 		protected override void UpdateButtonsPosition()

@@ -15,10 +15,10 @@ namespace Veltelix
         public string LocationNameColor { get; set; }
 
         /// <summary>
-        /// Ignores x and returns only the slider's fixed start: 0 when filling left to right, 416
-        /// otherwise.
+        /// Ignores the progress and returns only the slider's fixed start: 0 when filling left to
+        /// right, 416 otherwise.
         /// </summary>
-        public int GetProgressSliderPosition(bool leftToRight, float x)
+        public int GetProgressSliderPosition(bool leftToRight, float progress)
         {
             return leftToRight ? 0 : 416;
         }

@@ -32,9 +32,9 @@ namespace Veltelix
             _bg.AddChild(_detailsDialog, _upSpacing);
         }
 
-        protected override void NewsItemSelectedHandler(NewsItemBlock v)
+        protected override void NewsItemSelectedHandler(NewsItemBlock block)
         {
-            base.NewsItemSelectedHandler(v);
+            base.NewsItemSelectedHandler(block);
             // Hides the upper gap while a news item's details are shown; Back restores it.
             _upSpacing.Visible = false;
         }

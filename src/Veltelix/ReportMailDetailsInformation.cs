@@ -20,8 +20,7 @@ namespace Veltelix
             base.CreateControls();
             // The child panel is enabled only when _forward is set. This is repeated after each
             // Toggle so the two stay in step.
-            var uiPanels = Instance.GetComponentInChildren<UIPanel>();
-            uiPanels.enabled = _forward;
+            Instance.GetComponentInChildren<UIPanel>().enabled = _forward;
         }
 
         protected override void AddUpSpacing()
@@ -61,8 +60,7 @@ namespace Veltelix
         public override void Toggle()
         {
             base.Toggle();
-            var uiPanels = Instance.GetComponentInChildren<UIPanel>();
-            uiPanels.enabled = _forward;
+            Instance.GetComponentInChildren<UIPanel>().enabled = _forward;
         }
     }
 }

@@ -19,9 +19,9 @@ namespace Veltelix
             var unitsCount = 0;
             for (int i = 0; i < Party.Units.List.Count; i++)
             {
-                UnitData id = Party.Units.List[i];
+                UnitData unit = Party.Units.List[i];
                 // Looks up the unit by id. The id must exist in the unit dictionary.
-                DictionaryInfo.Unit unitById = CoreBase.Game.Dictionary.Units[id.Id];
+                DictionaryInfo.Unit unitById = CoreBase.Game.Dictionary.Units[unit.Id];
                 if (Battle != null)
                 {
                     if ((Battle.Type == BattleMailType.Siege_attack || Battle.Type == BattleMailType.Monument_attack) &&

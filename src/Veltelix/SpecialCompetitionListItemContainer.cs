@@ -7,7 +7,7 @@ namespace Veltelix {
         /// <summary>
         /// Default height of 148 is 3 more than the normal competition item.
         /// </summary>
-        public SpecialCompetitionListItemContainer (CompetitionData competitionData, int h = 768, int w = 148) : base(competitionData, h, w) {
+        public SpecialCompetitionListItemContainer (CompetitionData competitionData, int width = 768, int height = 148) : base(competitionData, width, height) {
 
         }
     }

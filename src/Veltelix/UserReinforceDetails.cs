@@ -23,8 +23,7 @@ namespace Veltelix
                 if(_data == null)
                     return base.ContentTransform;
 
-                var t = Instance.transform.Find("container/UserUnitsDetails/content");
-                return t;
+                return Instance.transform.Find("container/UserUnitsDetails/content");
             }
         }
 
@@ -37,41 +36,41 @@ namespace Veltelix
 
                 List<UnitData> listUnits = _data.Units.List;
 
-                int heroReceiveXp = 0;
+                int heroXpLineHeight = 0;
                 if (_data.Hero != null)
                 {
                     // Adds 20 pixels for the extra hero XP line when the hero gained XP.
-                    heroReceiveXp = _data.Hero.ReceiveXp > 0 ? 20 : 0;
+                    heroXpLineHeight = _data.Hero.ReceiveXp > 0 ? 20 : 0;
                 }
                 if (listUnits == null)
                 {
                     // No unit list gives a fixed height of 492, plus the XP line if shown.
-                    return new Point(368, 492 + heroReceiveXp);
+                    return new Point(368, 492 + heroXpLineHeight);
                 }
                 var unitsCount = 0;
                 if (Battle != null)
                 {
                     // Counts only the units shown for this battle type. Siege and monument attacks
                     // count only ballistas. City and custom battles skip ballistas.
-                    foreach (UnitData id in listUnits)
+                    foreach (UnitData unit in listUnits)
                     {
                         if ((Battle.Type == BattleMailType.Siege_attack ||
                              Battle.Type == BattleMailType.Monument_attack) &&
-                            id.Unit.Type != UnitType.Ballista)
+                            unit.Unit.Type != UnitType.Ballista)
                         {
                             continue;
                         }
                         if ((Battle.Type == BattleMailType.City_attack ||
                              Battle.Type == BattleMailType.Custom_attack) &&
-                            id.Unit.Type == UnitType.Ballista)
+                            unit.Unit.Type == UnitType.Ballista)
                         {
                             continue;
                         }
-                        if (Battle.Type == BattleMailType.City_defence && id.Unit.Type == UnitType.Ballista)
+                        if (Battle.Type == BattleMailType.City_defence && unit.Unit.Type == UnitType.Ballista)
                         {
                             continue;
                         }
-                        if (Battle.Type == BattleMailType.Custom_defence && id.Unit.Type == UnitType.Ballista)
+                        if (Battle.Type == BattleMailType.Custom_defence && unit.Unit.Type == UnitType.Ballista)
                         {
                             continue;
                         }
@@ -91,9 +90,9 @@ namespace Veltelix
                 // line.
                 if (unitsCount == 0)
                 {
-                    return new Point(368, rows*166 + 430 + heroReceiveXp);
+                    return new Point(368, rows*166 + 430 + heroXpLineHeight);
                 }
-                return new Point(368, rows*166 + 430 + heroReceiveXp);
+                return new Point(368, rows*166 + 430 + heroXpLineHeight);
             }
         }
 

@@ -100,9 +100,9 @@ namespace Veltelix
 		/// <summary>
 		/// Marked active only when the given level equals the user's current VIP status id.
 		/// </summary>
-		protected override void InitCurrentIsActive(int previousLevel)
+		protected override void InitCurrentIsActive(int currentLevel)
 		{
-			CurrentIsActive = (previousLevel == CoreBase.Game.User.VipStatusData.Id);
+			CurrentIsActive = (currentLevel == CoreBase.Game.User.VipStatusData.Id);
 		}
 
 		protected override void InitNextIsActive(int nextLevel)

@@ -112,9 +112,9 @@ namespace Veltelix
 
 		#region Method(s) : Overrides
 
-		protected override void InitCurrentIsActive(int previousLevel)
+		protected override void InitCurrentIsActive(int currentLevel)
 		{
-			CurrentIsActive = (previousLevel == CoreBase.Game.User.VipStatusData.Id);
+			CurrentIsActive = (currentLevel == CoreBase.Game.User.VipStatusData.Id);
 		}
 
 		protected override void InitNextIsActive(int nextLevel)

@@ -34,9 +34,9 @@ namespace Veltelix
 		}
 
 		/// <summary>
-		/// Left empty so this panel never moves its timer, whatever tVisible says.
+		/// Left empty so this panel never moves its timer, whatever timerVisible says.
 		/// </summary>
-		protected override void SetTimerPosition(bool tVisible)
+		protected override void SetTimerPosition(bool timerVisible)
 		{
 
 		}

@@ -13,7 +13,7 @@ namespace Veltelix
         /// </summary>
         protected override void SetStatusBaseText()
         {
-            Status = SetStateText(string.Empty);
+            Status = FormatStateText(string.Empty);
         }
 
         protected override void SetStatus()
@@ -23,21 +23,21 @@ namespace Veltelix
             switch (Data.WorldLocation.Data.WonderState)
             {
                 case WonderLocationState.Open:
-                    Status = SetStateText(Language.Locations_Dialog.Open);
+                    Status = FormatStateText(Language.Locations_Dialog.Open);
                     break;
                 case WonderLocationState.Locked:
-                    Status = SetStateText(Language.Locations_Dialog.Siege);
+                    Status = FormatStateText(Language.Locations_Dialog.Siege);
                     break;
                 case WonderLocationState.SacrificeAvailable:
-                    Status = SetStateText(Language.Locations_Dialog.Open);
+                    Status = FormatStateText(Language.Locations_Dialog.Open);
                     break;
                 case WonderLocationState.UnderProtection:
-                    Status = SetStateText(Language.Locations_Dialog.UnderProtection);
+                    Status = FormatStateText(Language.Locations_Dialog.UnderProtection);
                     break;
             }
         }
 
-        private string SetStateText(string status)
+        private string FormatStateText(string status)
         {
             // Builds the label in one color and the value in another, for example "Status Open".
             return "[461e1a]" + Language.Locations_Dialog.Status + "[-] [6b3005]" + status + "[-]";

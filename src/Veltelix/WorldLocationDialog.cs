@@ -68,21 +68,21 @@ namespace Veltelix
             // The background is refreshed once here even if the dialog is update-locked; the lock
             // is restored afterwards.
             bg.ParentPanel.AllowUpdate = true;
-            bool update = false;
+            bool wasUpdateLocked = false;
 
             // Lifts the lock only for the duration of bg.Update and restores it only if it was on
             // before.
             if (IsUpdateLocked)
             {
                 LockUpdate(false);
-                update = true;
+                wasUpdateLocked = true;
             }
 
             bg.Update();
 
             AddCompactControl(bg);
 
-            if (update)
+            if (wasUpdateLocked)
             {
                 LockUpdate(true);
             }

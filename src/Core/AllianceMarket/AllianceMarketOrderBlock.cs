@@ -123,9 +123,9 @@ public class AllianceMarketOrderBlock : DynamicControl
 	}
 
 	/// <summary>Shows the price of the count and the points held, e.g. 600 and 1,000.</summary>
-	protected virtual void SetPrice(int val1, int val2)
+	protected virtual void SetPrice(int totalPrice, int points)
 	{
-		Price = Helper.FormatNumberWithSeparator(val1) + "/" + Helper.FormatNumberWithSeparator(val2);
+		Price = Helper.FormatNumberWithSeparator(totalPrice) + "/" + Helper.FormatNumberWithSeparator(points);
 	}
 
 	/// <summary>The count chosen is at least one.</summary>

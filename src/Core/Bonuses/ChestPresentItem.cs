@@ -86,9 +86,9 @@ public class ChestPresentItem : DynamicControl
 		Count = "x" + Helper.FormatNumberWithSeparator(_presentData.Value);
 	}
 
-	protected virtual string GetMaterialColor(MaterialClassType present, bool isHint)
+	protected virtual string GetMaterialColor(MaterialClassType materialClass, bool isHint)
 	{
-		return CraftActions.ClassColor(present);
+		return CraftActions.ClassColor(materialClass);
 	}
 
 	private string Describe(bool isHint)

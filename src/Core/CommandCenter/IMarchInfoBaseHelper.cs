@@ -5,6 +5,6 @@ public interface IMarchInfoBaseHelper
 
 	string LocationNameColor { get; set; }
 
-	/// <summary>The slider's start for the way made (x, 0 to 1), filling left to right or back.</summary>
-	int GetProgressSliderPosition(bool leftToRight, float x);
+	/// <summary>The slider's start for the way made (progress, 0 to 1), filling left to right or back.</summary>
+	int GetProgressSliderPosition(bool leftToRight, float progress);
 }

@@ -226,10 +226,10 @@ public class JewelryCombinationBlock : DynamicControl
 	}
 
 	/// <summary>Shows the time of a combination that can't start yet.</summary>
-	protected virtual void SetDisableCombineText(Jewel jewel, MaterialClassType classtype)
+	protected virtual void SetDisableCombineText(Jewel jewel, MaterialClassType classType)
 	{
 		SetButtonsEnabled(false);
-		CombineTimeText = Helper.SecondsToString(FusingTime(jewel, classtype));
+		CombineTimeText = Helper.SecondsToString(FusingTime(jewel, classType));
 	}
 
 	/// <summary>The jewelry of the current city.</summary>

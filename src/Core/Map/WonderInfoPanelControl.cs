@@ -89,5 +89,5 @@ public abstract class WonderInfoPanelControl : DynamicControl
 	/// <summary>Shows the wonder's state in Status.</summary>
 	protected abstract void SetStatusText();
 
-	protected abstract void SetTimerPosition(bool tVisible);
+	protected abstract void SetTimerPosition(bool timerVisible);
 }

@@ -148,7 +148,7 @@ public class ChangePlayerAvatarBlock : DynamicControl
 		SetSelectedAvatar(CoreBase.Game.Dictionary.Avatars.IndexOf(CoreBase.Game.User.Avatar));
 	}
 
-	protected virtual void SetSelectedAvatar(int num)
+	protected virtual void SetSelectedAvatar(int index)
 	{
 	}
 

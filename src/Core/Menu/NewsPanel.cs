@@ -76,11 +76,11 @@ public class NewsPanel : DialogControl
 		_bg.AddChild(_detailsDialog);
 	}
 
-	protected virtual void NewsItemSelectedHandler(NewsItemBlock v)
+	protected virtual void NewsItemSelectedHandler(NewsItemBlock block)
 	{
 		_list.Visible = false;
 		NewsDetailsBlock details = IoCSetup.Resolve<NewsDetailsBlock>();
-		details.News = v.News;
+		details.News = block.News;
 		_detailsDialog = details;
 		AddNewsDetailsBlock();
 	}

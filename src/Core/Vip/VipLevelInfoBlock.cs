@@ -74,7 +74,7 @@ public abstract class VipLevelInfoBlock : DynamicControl
 		Fill();
 	}
 
-	protected virtual void InitCurrentIsActive(int previousLevel)
+	protected virtual void InitCurrentIsActive(int currentLevel)
 	{
 		CurrentIsActive = true;
 	}
