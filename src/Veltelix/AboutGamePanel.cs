@@ -18,13 +18,7 @@ namespace Veltelix
         protected override void AddInfoBlock(DynamicControl bg)
         {
             // The info block grows with its text because its height is flexible.
-            var aboutGameBlock = new AboutGameBlock();
-            {
-                var t = bg.AddChild(aboutGameBlock);
-                {
-                    t.IsFlexibleHeight = true;
-                }
-            }
+            bg.AddChild(new AboutGameBlock()).IsFlexibleHeight = true;
         }
     }
 }

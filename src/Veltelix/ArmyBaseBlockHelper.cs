@@ -17,10 +17,9 @@ namespace Veltelix
 				 // March details without info are 15 units shorter.
 				 bonus = marchDetailsBlock.NoInfo ? -15 : 0;
 			}
-			var size = new Point(
-					Mathf.RoundToInt(750f),
+			return new Point(
+					750,
 					Mathf.RoundToInt(contentBound.size.y + 64f + block.HeroBlockHeight + bonus));
-			return size;
 		}
 	}
 }

@@ -113,10 +113,9 @@ namespace Veltelix
         private static string GetMainCharacteristicValueFloat(float value, float bonus)
         {
             var decimalValue = DecimalValue(100f*bonus);
-            var resultValueString = value * (1d + bonus) > 1000 ? 
+            return value * (1d + bonus) > 1000 ? 
                                                 Helper.FormatNumberWithSeparator(Math.Ceiling(value*(1d + bonus)), 0, ",", false) 
                                                                 : Helper.FormatNumberWithSeparator(value*(1d + bonus), decimalValue, ",", false);
-            return resultValueString;
         }
 
         /// <summary>

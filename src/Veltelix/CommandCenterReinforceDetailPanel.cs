@@ -40,8 +40,7 @@ namespace Veltelix
         protected override Scroll AddScrollAndInfoBlock(DynamicControl bg, Data.ReinforceData reinforceData)
         {
             bg.AddChild(new ReinforceInfoBlock(reinforceData));
-            var scroll = bg.AddChild<Scroll>();
-            return scroll;
+            return bg.AddChild<Scroll>();
         }
 
         /// <summary>
@@ -50,8 +49,7 @@ namespace Veltelix
         /// </summary>
         protected override ReinforceSendBackButton AddSendBackButton(DynamicControl bg, DynamicControl scroll)
         {
-            var button = scroll.AddChild<ReinforceSendBackButton>();
-            return button;
+            return scroll.AddChild<ReinforceSendBackButton>();
         }
     }
 }

@@ -59,8 +59,7 @@ namespace Veltelix
         /// </summary>
         protected override EmbassySendBackButton AddSendBackButton(DynamicControl bg, DynamicControl scroll)
         {
-            var button = scroll.AddChild<EmbassySendBackButton>();
-            return button;
+            return scroll.AddChild<EmbassySendBackButton>();
         }
 
         protected override void AddBottomSpacing(DynamicControl bg)

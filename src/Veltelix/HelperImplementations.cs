@@ -732,12 +732,12 @@ namespace Veltelix
 				? new UnityEngine.Vector3(384, 0, 0)
 				: new UnityEngine.Vector3(384, 270, 0);
 			if (_proposalData.Type != Braredex.Vikings.Server.API.Dictionary.ProposalType.Simple)
-				HasVisiblePresents = GetVisiblePresents().Count == 0 ? false : true;
+				HasVisiblePresents = GetVisiblePresents().Count != 0;
 			// The gold amount, name, claim text and money icon are filled only for free trigger
 			// offers. Other offers leave these bound properties null.
 			if (_itemFreeOffer)
 			{
-				CountText = Helper.FormatNumberWithSeparator((double) _proposalData.FullMoney, 0, ",", false);
+				CountText = Helper.FormatNumberWithSeparator(_proposalData.FullMoney, 0, ",", false);
 				ItemName = Language.Common.Gold;
 				TakeButtonText = Language.Common.Claim;
 				SetImage(IconTextureProperty, CoreBase.Game.Dictionary.ClientSettings.MoneyIconPath, false);
@@ -755,7 +755,7 @@ namespace Veltelix
 		protected override string GetHintText(Data.PresentData presentData)
 		{
 			return "[C1C1BF]" + global::BankOffer.GetPresentDescription(presentData) + "[-][909BB0] x" +
-			       Helper.FormatNumberWithSeparator((double) presentData.Value, 0, ",", false) + "[-]";
+			       Helper.FormatNumberWithSeparator(presentData.Value, 0, ",", false) + "[-]";
 		}
 
 		protected override void SetTitleForPackageOffer()
@@ -934,7 +934,7 @@ namespace Veltelix
 		{
 			// The percentage uses a space as the thousands separator, while gold amounts use a
 			// comma. Example: 1500 gives "1 500%".
-			AdditionalPercentage = string.Format("{0}%", Helper.FormatNumberWithSeparator((double) _proposalData.AdditionalPercentage, 0, " ", false));
+			AdditionalPercentage = string.Format("{0}%", Helper.FormatNumberWithSeparator(_proposalData.AdditionalPercentage, 0, " ", false));
 		}
 
 		/// <summary>
@@ -971,10 +971,10 @@ namespace Veltelix
 			// Without a banner the content shifts down by 275 to fill the banner's space.
 			ContentPosition = BannerImageVisible ? new UnityEngine.Vector3(384, 0, 0) : new UnityEngine.Vector3(384, 275, 0);
 			// The presents block is shown only when the offer has at least one present.
-			HasVisiblePresents = _proposalData.Presents.List.Count == 0 ? false : true;
+			HasVisiblePresents = _proposalData.Presents.List.Count != 0;
 			if (_itemFreeOffer)
 			{
-				CountText = Helper.FormatNumberWithSeparator((double)_proposalData.FullMoney, 0, ",", false);
+				CountText = Helper.FormatNumberWithSeparator(_proposalData.FullMoney, 0, ",", false);
 				ItemName = Language.Common.Gold;
 				SetImage(IconTextureProperty, CoreBase.Game.Dictionary.ClientSettings.MoneyIconPath, false);
 			}
@@ -1015,14 +1015,14 @@ namespace Veltelix
 
 		public string GetAdditionalPercentageValue(ProposalData data)
 		{
-			return string.Format("{0}%", Helper.FormatNumberWithSeparator((double) data.AdditionalPercentage, 0, " ", false));
+			return string.Format("{0}%", Helper.FormatNumberWithSeparator(data.AdditionalPercentage, 0, " ", false));
 		}
 
 		public string GetAdditionalGoldValue(ProposalData data)
 		{
 			// An empty string is returned when AdditionalMoney is zero or negative, so no bonus
 			// gold text appears.
-			return data.AdditionalMoney > 0f ? Helper.FormatNumberWithSeparator((double) data.AdditionalMoney, 0, ",", false) : string.Empty;
+			return data.AdditionalMoney > 0f ? Helper.FormatNumberWithSeparator(data.AdditionalMoney, 0, ",", false) : string.Empty;
 		}
 	}
 

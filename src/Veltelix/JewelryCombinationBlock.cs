@@ -41,7 +41,7 @@ namespace Veltelix
 			if (CoreBase.Game.User.JewelCraftQueue.Count > 0)
 			{
 				UpdateTilesEnabling(4, CoreBase.Game.User.JewelCraftQueue.First().Value.Id,
-					(MaterialClassType)(CoreBase.Game.User.JewelCraftQueue.First().Value.ClassType - 1));
+					CoreBase.Game.User.JewelCraftQueue.First().Value.ClassType - 1);
 				CoreBase.Game.CraftManager.JewelAdded += OnJewelAdded;
 			}
 

@@ -43,7 +43,7 @@ namespace Veltelix
 
             // The level shown is the one after the level passed in. For example, Show(4) displays
             // and rewards level 5.
-            _level = level = level + 1;
+            _level = level + 1;
 
             AchieveText = Language.GettingLevel_Dialog.YourHeroGot;
             ButtonText = Language.Common.Take;

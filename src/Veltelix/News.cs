@@ -22,10 +22,9 @@ namespace Veltelix
                 Bounds boundsTitle = NGUIMath.CalculateRelativeWidgetBounds(Instance.transform, containerTitle);
                 Bounds boundsFrame = NGUIMath.CalculateRelativeWidgetBounds(Instance.transform, containerFrame);
                 Bounds boundsImage = NGUIMath.CalculateRelativeWidgetBounds(Instance.transform, containerImage);
-                var output = new Point(base.PreferableSize.X,
+                return new Point(base.PreferableSize.X,
                     Mathf.RoundToInt(boundsText.size.y + boundsTitle.size.y + boundsFrame.size.y + boundsImage.size.y + 85f)
                     );
-                return output;
             }
         }
     }

@@ -14,8 +14,7 @@ namespace Veltelix
             // The top border goes in before the background, so it sits above it in the layout
             // order.
             layout.AddChild(new TopBorderControl(true));
-            BackgroundControl background = layout.AddChild<BackgroundControl>();
-            return background;
+            return layout.AddChild<BackgroundControl>();
         }
 
         public void AddSeparator(DynamicControl layout)

@@ -22,8 +22,7 @@ namespace Veltelix
                 {
                     return null;
                 }
-                var t = Instance.transform.Find("content");
-                return t;
+                return Instance.transform.Find("content");
             }
         }
 

@@ -9,7 +9,7 @@ namespace Veltelix
 		protected override void SetHeroXpText()
 		{
 			// The gained experience is shown in green only when it is positive.
-			Xp = _hero.ReceiveXp > 0f
+			Xp = _hero.ReceiveXp > 0
 				? string.Format("[6B3005]{0}[-][304F1C] (+{1})[-]",
 				                Helper.FormatNumberWithSeparator(_hero.Xp),
 				                Helper.FormatNumberWithSeparator(_hero.ReceiveXp))
@@ -19,7 +19,7 @@ namespace Veltelix
 		protected override void SetHeroEnergyText()
 		{
 			// The spent spell power is shown in red only when it is positive.
-			Energy = Monster.HitsSpellPower > 0f
+			Energy = Monster.HitsSpellPower > 0
 				? string.Format("[6B3005]{0}[-][A22d0A] (-{1})[-]",
 				                Helper.FormatNumberWithSeparator(Monster.HeroSpellPower),
 				                Helper.FormatNumberWithSeparator(Monster.HitsSpellPower))

@@ -58,7 +58,7 @@ namespace Veltelix
                 // Height is the content bounds plus 75 when units exist, else 53. For example,
                 // bounds of 200 give 275 or 253. Width is always 0.
                 var bounds = NGUIMath.CalculateRelativeWidgetBounds(ContentTransform);
-                return new Point(Mathf.RoundToInt(0),
+                return new Point(0,
                     Mathf.RoundToInt(bounds.size.y) + (HasUnits ? 75 : 53));
             }
         }

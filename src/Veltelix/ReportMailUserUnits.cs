@@ -1,5 +1,4 @@
 using EZData;
-using System;
 using Braredex.Vikings.Server.API;
 using UnityEngine;
 
@@ -50,7 +49,7 @@ namespace Veltelix
 				var bounds   = NGUIMath.CalculateRelativeWidgetBounds(ContentTransform);
 				int titleHeight = (IsReinforcement ? 55 : 100);
 
-				return new Point((int) Math.Round(0f),
+				return new Point(0,
 								 Mathf.RoundToInt(bounds.size.y) + titleHeight);
 			}
 		}

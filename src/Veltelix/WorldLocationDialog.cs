@@ -111,9 +111,7 @@ namespace Veltelix
 
         protected override void AddWorldLocationInfoBlock()
         {
-            var nextContainer = IoCSetup.Resolve<WorldLocationInfoBlock>();
-
-            bg.AddChild(nextContainer);
+            bg.AddChild(IoCSetup.Resolve<WorldLocationInfoBlock>());
         }
 
         protected override void AddMonsterMaterialBlock(SpacingControl container, WorldLocationData location)

@@ -83,8 +83,7 @@ namespace Veltelix
                 // The icon is greyed only when both the hero and the phantom are busy.
                 if (HeroBusy && FantomBusy)
                 {
-                    Shader uiShader = Shader.Find("Unlit/BW");
-                    icon.shader = uiShader;
+                    icon.shader = Shader.Find("Unlit/BW");
                     HeroBusyText = Language.Attack_Dialog.HeroOrFantomNotInTown;
                 }
                 else

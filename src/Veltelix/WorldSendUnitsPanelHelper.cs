@@ -9,8 +9,7 @@ namespace Veltelix
         public DynamicControl AddBackground(DynamicControl layout)
         {
             layout.AddChild(new TopBorderControl());
-            DynamicControl bg = layout.AddChild(new BackgroundControl());
-            return bg;
+            return layout.AddChild(new BackgroundControl());
         }
 
         public void AddBottomBorder(DynamicControl layout)
