@@ -10,7 +10,7 @@ namespace Veltelix
             GreenIconName = "green_arrow_icon";
             RedIconName = "red_arrow_icon";
             // Action value 1 marks an order entry.
-            IsOrder = HistoryData.Action == 1;
+            IsOrder = HistoryData.Action == AllianceMarketManager.OrderAction;
         }
 
         private readonly EZData.Property<bool> _privateIsOrderProperty = new EZData.Property<bool>();

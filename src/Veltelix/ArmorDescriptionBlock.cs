@@ -3,7 +3,7 @@ using EZData;
 
 namespace Veltelix
 {
-    using Data = Braredex.Vikings.Server.API.Dictionary;
+    using Braredex.Vikings.Server.API.Dictionary;
     /// <summary>
     /// Colours armor quality texts by material class.
     /// </summary>
@@ -55,21 +55,21 @@ namespace Veltelix
         /// Class values 1 to 6 map to colour tags, and 2 uses a fixed tag instead of the helper.
         /// Any other value, including 0, gives an empty string.
         /// </summary>
-        protected string GetColor(Data.MaterialClassType type)
+        protected string GetColor(MaterialClassType type)
         {
-            switch ((int)type)
+            switch (type)
             {
-                case 1:
+                case MaterialClassType.Simple:
                     return colorsHelper.GetSimpleColor();
-                case 2:
+                case MaterialClassType.Usual:
                     return "[666665]";
-                case 3:
+                case MaterialClassType.Unusual:
                     return colorsHelper.GetUnusualColor();
-                case 4:
+                case MaterialClassType.Magic:
                     return colorsHelper.GetMagicColor();
-                case 5:
+                case MaterialClassType.Epic:
                     return colorsHelper.GetEpicColor();
-                case 6:
+                case MaterialClassType.Legendary:
                     return colorsHelper.GetLegendaryColor();
             }
             return string.Empty;

@@ -180,7 +180,7 @@ namespace Veltelix
             // The height is fixed once, before the base builds its controls. The full 445 image is
             // used only when the scroll height exceeds 683; otherwise it is the scroll height less
             // 238, so 374 gives 136.
-            _preferableSizeController.Height.Const = (GetScrollHeight() - 683 > 0)
+            _preferableSizeController.Height.Const = (GetScrollHeight() - FullImageHeight - TrainPanelHeight > 0)
                 ? FullImageHeight
                 : GetScrollHeight() - TrainPanelHeight;
 

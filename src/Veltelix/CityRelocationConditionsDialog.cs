@@ -9,7 +9,7 @@ namespace Veltelix
 		/// <summary>
 		/// Width 566, height 660.
 		/// </summary>
-		public CityRelocationConditionsDialog() : base (566, 660)
+		public CityRelocationConditionsDialog() : base (DynamicDialogConst.Width, 660)
 		{
 		}
 		

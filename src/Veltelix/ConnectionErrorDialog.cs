@@ -14,7 +14,7 @@ namespace Veltelix
 			get
 			{
 				// Fixed size: 566 by 617.
-				return new Point(566, 617);
+				return new Point(DynamicDialogConst.Width, 617);
 			}
 		}
 		#endregion

@@ -8,7 +8,7 @@ namespace Veltelix
         /// <summary>
         /// Fixed container size of 566 by 585.
         /// </summary>
-        public DeleteBuidingContainer() : base(new Point(566, 585, 0))
+        public DeleteBuidingContainer() : base(new Point(DynamicDialogConst.Width, 585, 0))
         {
         }
 

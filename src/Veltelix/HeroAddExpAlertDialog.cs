@@ -5,7 +5,7 @@ namespace Veltelix
 		/// <summary>
 		/// Dialog size 566 by 440.
 		/// </summary>
-		public HeroAddExpAlertDialog() : base(566, 440)
+		public HeroAddExpAlertDialog() : base(DynamicDialogConst.Width, 440)
 		{
 		}
 	}

@@ -5,7 +5,7 @@ namespace Veltelix
 		/// <summary>
 		/// Dialog size 566 by 550.
 		/// </summary>
-		public HeroFillEnergyAlertDialog() : base(566, 550)
+		public HeroFillEnergyAlertDialog() : base(DynamicDialogConst.Width, 550)
 		{
 		}
 	}

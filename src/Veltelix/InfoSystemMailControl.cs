@@ -28,7 +28,7 @@ namespace Veltelix
         protected override string FormatUserDeleteByLeaderInfo()
         {
             // Fills message slot 5 with the alliance tag and name on a new line.
-            return " [838181]" + string.Format(Language.Types_Of_System_Messages.Message[5], "\n[c6c2c2][" + Alliance.Tag + "] " + Alliance.Name + "[-]") + "[-] ";
+            return " [838181]" + string.Format(Language.Types_Of_System_Messages.Message[(int)SystemMailType.UserDeleteByLeader], "\n[c6c2c2][" + Alliance.Tag + "] " + Alliance.Name + "[-]") + "[-] ";
         }
     }
 }

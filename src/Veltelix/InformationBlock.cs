@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace Veltelix
 {
-    using Data = Braredex.Vikings.Server.API.Dictionary;
+    using Braredex.Vikings.Server.API.Dictionary;
     /// <summary>
     /// Armor crafting info; the level shown is bound through LevelProperty.
     /// </summary>
@@ -23,7 +23,7 @@ namespace Veltelix
             set { LevelProperty.SetValue(value); }
         }
 
-        public InformationBlock(DictionaryInfo.Armor armor, bool allMaterialsEnabled, Dictionary<Data.MaterialClassType, int> enabledMaterials, Dictionary<int, CraftArmorItemMaterial> craftArmorItem, int materialsCount, Assets.Scripts.NGUIScripts.Dynamic.Controls.Common.Hint.Craft.CraftHintControl hint) : base(armor, allMaterialsEnabled, enabledMaterials, craftArmorItem, materialsCount, hint)
+        public InformationBlock(DictionaryInfo.Armor armor, bool allMaterialsEnabled, Dictionary<MaterialClassType, int> enabledMaterials, Dictionary<int, CraftArmorItemMaterial> craftArmorItem, int materialsCount, Assets.Scripts.NGUIScripts.Dynamic.Controls.Common.Hint.Craft.CraftHintControl hint) : base(armor, allMaterialsEnabled, enabledMaterials, craftArmorItem, materialsCount, hint)
         {
         }
 

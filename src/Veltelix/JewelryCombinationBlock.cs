@@ -40,7 +40,7 @@ namespace Veltelix
 			// queued ClassType is one above the input class, hence the -1.
 			if (CoreBase.Game.User.JewelCraftQueue.Count > 0)
 			{
-				UpdateTilesEnabling(4, CoreBase.Game.User.JewelCraftQueue.First().Value.Id,
+				UpdateTilesEnabling(JewelryActions.CombineCount, CoreBase.Game.User.JewelCraftQueue.First().Value.Id,
 					CoreBase.Game.User.JewelCraftQueue.First().Value.ClassType - 1);
 				CoreBase.Game.CraftManager.JewelAdded += OnJewelAdded;
 			}

@@ -7,7 +7,7 @@ namespace Veltelix
         /// <summary>
         /// Fixed background size of 566 by 465.
         /// </summary>
-        public JewelryGetStonesBackground() : base(new Point(566, 465, 0))
+        public JewelryGetStonesBackground() : base(new Point(DynamicDialogConst.Width, 465, 0))
         {
         }
     }

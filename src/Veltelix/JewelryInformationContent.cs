@@ -22,7 +22,7 @@ namespace Veltelix
 		
 		protected override int GetWidth()
 		{
-			return 566;
+			return DynamicDialogConst.Width;
 		}
 		
 		protected override int GetBaseHeight(JewelryInformationDialog.JewelryInformationState state)

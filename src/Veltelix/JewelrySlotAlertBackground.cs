@@ -14,7 +14,7 @@ namespace Veltelix
 			get 
 			{ 
 				// Fixed size: 566 by 450.
-				return new Point(566, 450); 
+				return new Point(DynamicDialogConst.Width, 450); 
 			}
 		}
 		#endregion

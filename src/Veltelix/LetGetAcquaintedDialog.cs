@@ -19,7 +19,7 @@ namespace Veltelix
 		public LetGetAcquaintedDialog()
 		{}
 
-		protected Point _compactSize = new Point(566, 0);
+		protected Point _compactSize = new Point(DynamicDialogConst.Width, 0);
 
 		public override Point PreferableSize
 		{

@@ -51,8 +51,8 @@ namespace Veltelix
             NewLevelText = string.Format(NewHeroLevelPanelConst.NewLevelText, _level);
             RewardVisible = true;
             // Skill points and monster points separated by "/". Needs _level in HeroLevels.
-            RewardQuantity = "[5fcdf1]" + Helper.FormatAwardValueWithSeparator(CoreBase.Game.Dictionary.HeroLevels[_level].Points) + "[-]" +
-                "[5fcdf1]/[-]" + "[8fca66]" + Helper.FormatAwardValueWithSeparator(CoreBase.Game.Dictionary.HeroLevels[_level].PointsMonstr)+"[-]";
+            RewardQuantity = "[" + NewHeroLevelPanelConst.RewardPointColor + "]" + Helper.FormatAwardValueWithSeparator(CoreBase.Game.Dictionary.HeroLevels[_level].Points) + "[-]" +
+                "[" + NewHeroLevelPanelConst.RewardSeparatorColor + "]/[-]" + "[" + NewHeroLevelPanelConst.RewardMonsterPointColor + "]" + Helper.FormatAwardValueWithSeparator(CoreBase.Game.Dictionary.HeroLevels[_level].PointsMonstr)+"[-]";
             RewardQuantity2 = Helper.FormatAwardValueWithSeparator(CoreBase.Game.Dictionary.HeroLevels[_level].Money);
             RewardQuantity3 = Helper.FormatAwardValueWithSeparator(CoreBase.Game.Dictionary.HeroLevels[_level].Power);
             RewardName = Language.GettingLevel_Dialog.PointsOfSkills;

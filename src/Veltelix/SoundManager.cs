@@ -73,7 +73,7 @@ namespace Veltelix {
 
 		protected override void PlaySound(string path, bool fadeInOut = false) {
 			foreach (string sound in _forbiddenSounds) {
-				if(path.Equals("sounds/" + sound + FORMAT_MP3)) {
+				if(path.Equals(PATH_SOUNDS + sound + FORMAT_MP3)) {
 					return;
 				}
 			}

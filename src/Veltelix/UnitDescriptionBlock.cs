@@ -73,7 +73,7 @@ namespace Veltelix
             get
             {
                 return new Point(Screen.width,
-                    (GetScrollHeight() - FullImageHeight - 353 > 0)
+                    (GetScrollHeight() - FullImageHeight - TrainPanelHeight > 0)
                         ? FullImageHeight
                         : GetScrollHeight() - TrainPanelHeight);
             }

@@ -5,7 +5,7 @@ namespace Veltelix
         /// <summary>
         /// Fixed dialog size is 566 by 475.
         /// </summary>
-        public WorldMaxReinforcementWarningDialog() : base("EmptyDialogWithShading", new Point(566, 475, 0))
+        public WorldMaxReinforcementWarningDialog() : base("EmptyDialogWithShading", new Point(DynamicDialogConst.Width, 475, 0))
         {
         }
 
