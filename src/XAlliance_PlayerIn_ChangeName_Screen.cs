@@ -3,5 +3,5 @@
 /// </summary>
 public class XAlliance_PlayerIn_ChangeName_Screen
 {
-    public string WithHelpOfItemChangeClanNameYouCanChangeTagAndClanName { get { return (string)Language.listId["id12633"]; } }
+    public string WithHelpOfItemChangeClanNameYouCanChangeTagAndClanName { get { return Language.listId["id12633"]; } }
 }

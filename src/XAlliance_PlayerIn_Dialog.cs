@@ -19,119 +19,119 @@ public class XAlliance_PlayerIn_Dialog
     get {
       // The cast expects the stored value to convert to string; a key absent from the table fails
       // here rather than giving an empty label.
-      return (string) Language.listId["id2136"];
+      return Language.listId["id2136"];
     }
   }
 
   public string HelpOfClanParticipants
   {
     get {
-      return (string) Language.listId["id2077"];
+      return Language.listId["id2077"];
     }
   }
 
   public string EditClanEmblem
   {
     get {
-      return (string) Language.listId["id2157"];
+      return Language.listId["id2157"];
     }
   }
 
   public string NoApplications
   {
     get {
-      return (string) Language.listId["id2851"];
+      return Language.listId["id2851"];
     }
   }
 
   public string ChangingPositions
   {
     get {
-      return (string) Language.listId["id8233"];
+      return Language.listId["id8233"];
     }
   }
 
   public string LeaderOfClan
   {
     get {
-      return (string) Language.listId["id2070"];
+      return Language.listId["id2070"];
     }
   }
 
   public string Tab_Management
   {
     get {
-      return (string) Language.listId["id2068"];
+      return Language.listId["id2068"];
     }
   }
 
   public string WallWithPosts
   {
     get {
-      return (string) Language.listId["id2074"];
+      return Language.listId["id2074"];
     }
   }
 
   public string YouHaveToEnterAtLeast2Symbols
   {
     get {
-      return (string) Language.listId["id2867"];
+      return Language.listId["id2867"];
     }
   }
 
   public string ShowMoreClans
   {
     get {
-      return (string) Language.listId["id640"];
+      return Language.listId["id640"];
     }
   }
 
   public string Tab_ClanMembers
   {
     get {
-      return (string) Language.listId["id2067"];
+      return Language.listId["id2067"];
     }
   }
 
   public string ChangeDescription
   {
     get {
-      return (string) Language.listId["id2134"];
+      return Language.listId["id2134"];
     }
   }
 
   public string ChooseTitleForThisJarl
   {
     get {
-      return (string) Language.listId["id8234"];
+      return Language.listId["id8234"];
     }
   }
 
   public string ApplicationsForMembership
   {
     get {
-      return (string) Language.listId["id2130"];
+      return Language.listId["id2130"];
     }
   }
 
   public string Tab_ListOfClans
   {
     get {
-      return (string) Language.listId["id2069"];
+      return Language.listId["id2069"];
     }
   }
 
   public string WriteMessage
   {
     get {
-      return (string) Language.listId["id2084"];
+      return Language.listId["id2084"];
     }
   }
 
   public string ChangeName
   {
     get {
-      return (string) Language.listId["id2132"];
+      return Language.listId["id2132"];
     }
   }
 
@@ -142,21 +142,21 @@ public class XAlliance_PlayerIn_Dialog
   public string MaxMessageSize120characters
   {
     get {
-      return (string) Language.listId["id2085"];
+      return Language.listId["id2085"];
     }
   }
 
   public string Power
   {
     get {
-      return (string) Language.listId["id2071"];
+      return Language.listId["id2071"];
     }
   }
 
   public string BattlesOfClanParticipants
   {
     get {
-      return (string) Language.listId["id2076"];
+      return Language.listId["id2076"];
     }
   }
 
@@ -166,91 +166,91 @@ public class XAlliance_PlayerIn_Dialog
   public string MaxLengthOfMessage150Symbols
   {
     get {
-      return (string) Language.listId["id2920"];
+      return Language.listId["id2920"];
     }
   }
 
   public string EnlistmentToClan
   {
     get {
-      return (string) Language.listId["id2129"];
+      return Language.listId["id2129"];
     }
   }
 
   public string SentInvitations
   {
     get {
-      return (string) Language.listId["id2131"];
+      return Language.listId["id2131"];
     }
   }
 
   public string Tab_MyClan
   {
     get {
-      return (string) Language.listId["id2066"];
+      return Language.listId["id2066"];
     }
   }
 
   public string QuitClan
   {
     get {
-      return (string) Language.listId["id2079"];
+      return Language.listId["id2079"];
     }
   }
 
   public string MenuOfClan
   {
     get {
-      return (string) Language.listId["id2073"];
+      return Language.listId["id2073"];
     }
   }
 
   public string WallOfClan
   {
     get {
-      return (string) Language.listId["id2081"];
+      return Language.listId["id2081"];
     }
   }
 
   public string WithHelpOfItemChangeClanEmblemYouCanChangeYourClanEmblem
   {
     get {
-      return (string) Language.listId["id2158"];
+      return Language.listId["id2158"];
     }
   }
 
   public string MessageToAllClanParticipants
   {
     get {
-      return (string) Language.listId["id2078"];
+      return Language.listId["id2078"];
     }
   }
 
   public string ChangeEmblem
   {
     get {
-      return (string) Language.listId["id2133"];
+      return Language.listId["id2133"];
     }
   }
 
   public string TransferPower
   {
     get {
-      return (string) Language.listId["id2135"];
+      return Language.listId["id2135"];
     }
   }
 
   public string Participants
   {
     get {
-      return (string) Language.listId["id2072"];
+      return Language.listId["id2072"];
     }
   }
 
   public string Statistics
   {
     get {
-      return (string) Language.listId["id2075"];
+      return Language.listId["id2075"];
     }
   }
 

@@ -6,56 +6,56 @@ public class XAlliance_PlayerIn_HelpClan_Screen
   public string Loyalty
   {
     get {
-      return (string) Language.listId["id2976"];
+      return Language.listId["id2976"];
     }
   }
 
   public string RequestsForAssistanceNo
   {
     get {
-      return (string) Language.listId["id5883"];
+      return Language.listId["id5883"];
     }
   }
 
   public string YouHaventRequestedHelp
   {
     get {
-      return (string) Language.listId["id11445"];
+      return Language.listId["id11445"];
     }
   }
 
   public string HelpParticipantsInYourClanTheHigherLevelOfPalaceTheMoreHelpYouCanGet
   {
     get {
-      return (string) Language.listId["id2107"];
+      return Language.listId["id2107"];
     }
   }
 
   public string HereYouCanAskYourClansmenHelp_Text
   {
     get {
-      return (string) Language.listId["id11550"];
+      return Language.listId["id11550"];
     }
   }
 
   public string Building
   {
     get {
-      return (string) Language.listId["id6005"];
+      return Language.listId["id6005"];
     }
   }
 
   public string Tab_YourRequests
   {
     get {
-      return (string) Language.listId["id11443"];
+      return Language.listId["id11443"];
     }
   }
 
   public string TodayYouEarnedMaximumPointsAbilityGetPointsWillBeAvailableThrough
   {
     get {
-      return (string) Language.listId["id5882"];
+      return Language.listId["id5882"];
     }
   }
 
@@ -66,14 +66,14 @@ public class XAlliance_PlayerIn_HelpClan_Screen
   public string HelpMeFasterUpgradeNNToNLevel
   {
     get {
-      return (string) Language.listId["id225"];
+      return Language.listId["id225"];
     }
   }
 
   public string RunningProcessesAtMomentNo
   {
     get {
-      return (string) Language.listId["id11439"];
+      return Language.listId["id11439"];
     }
   }
 
@@ -83,49 +83,49 @@ public class XAlliance_PlayerIn_HelpClan_Screen
   public string HelpMeConstructBuildingOfLevel
   {
     get {
-      return (string) Language.listId["id2106"];
+      return Language.listId["id2106"];
     }
   }
 
   public string Win_Name
   {
     get {
-      return (string) Language.listId["id2103"];
+      return Language.listId["id2103"];
     }
   }
 
   public string Knowledge
   {
     get {
-      return (string) Language.listId["id6004"];
+      return Language.listId["id6004"];
     }
   }
 
   public string Prowess
   {
     get {
-      return (string) Language.listId["id5807"];
+      return Language.listId["id5807"];
     }
   }
 
   public string Tab_ReceivedRequests
   {
     get {
-      return (string) Language.listId["id11444"];
+      return Language.listId["id11444"];
     }
   }
 
   public string LoyaltyPoints
   {
     get {
-      return (string) Language.listId["id2105"];
+      return Language.listId["id2105"];
     }
   }
 
   public string PointsTodayEarned
   {
     get {
-      return (string) Language.listId["id901"];
+      return Language.listId["id901"];
     }
   }
 }

@@ -6,11 +6,11 @@ using UnityEngine;
 /// </summary>
 public class XAlliance_PlayerIn_MessageToAllClanParticipants_Screen
 {
-	public string Win_Name { get { return (string)Language.listId["id2108"]; } }
-	public string SendMessageToAllClanParticipants { get { return (string)Language.listId["id2109"]; } }
-	public string ToWhom { get { return (string)Language.listId["id2110"]; } }
-	public string Subject { get { return (string)Language.listId["id2111"]; } }
-	public string TextOfMessage { get { return (string)Language.listId["id2112"]; } }
-	public string AllParticipantsOfClan { get { return (string)Language.listId["id2113"]; } }
-	public string NoMessagesOnWall { get { return (string)Language.listId["id11382"]; } }
+	public string Win_Name { get { return Language.listId["id2108"]; } }
+	public string SendMessageToAllClanParticipants { get { return Language.listId["id2109"]; } }
+	public string ToWhom { get { return Language.listId["id2110"]; } }
+	public string Subject { get { return Language.listId["id2111"]; } }
+	public string TextOfMessage { get { return Language.listId["id2112"]; } }
+	public string AllParticipantsOfClan { get { return Language.listId["id2113"]; } }
+	public string NoMessagesOnWall { get { return Language.listId["id11382"]; } }
 }

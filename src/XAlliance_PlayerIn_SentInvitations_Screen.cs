@@ -3,5 +3,5 @@
 /// </summary>
 public class XAlliance_PlayerIn_SentInvitations_Screen
 {
-	public string Win_Name => (string)Language.listId["id2149"];
+	public string Win_Name => Language.listId["id2149"];
 }

@@ -4,16 +4,16 @@
 /// </summary>
 public class XAlliance_PlayerIn_Statistics_Screen
 {
-    public string DestroyedCities { get { return (string)Language.listId["id2093"]; } }
-    public string LostForces { get { return (string)Language.listId["id2090"]; } }
-    public string Earned { get { return (string)Language.listId["id2097"]; } }
-    public string Win_Name { get { return (string)Language.listId["id2088"]; } }
-    public string DestroyedForces { get { return (string)Language.listId["id2089"]; } }
-    public string RatioWinsDefeats { get { return (string)Language.listId["id2096"]; } }
-    public string RatioKillsDeaths { get { return (string)Language.listId["id2092"]; } }
-    public string Defeats { get { return (string)Language.listId["id2095"]; } }
-    public string Wins { get { return (string)Language.listId["id2094"]; } }
-    public string DestroyedTraps { get { return (string)Language.listId["id2091"]; } }
+    public string DestroyedCities { get { return Language.listId["id2093"]; } }
+    public string LostForces { get { return Language.listId["id2090"]; } }
+    public string Earned { get { return Language.listId["id2097"]; } }
+    public string Win_Name { get { return Language.listId["id2088"]; } }
+    public string DestroyedForces { get { return Language.listId["id2089"]; } }
+    public string RatioWinsDefeats { get { return Language.listId["id2096"]; } }
+    public string RatioKillsDeaths { get { return Language.listId["id2092"]; } }
+    public string Defeats { get { return Language.listId["id2095"]; } }
+    public string Wins { get { return Language.listId["id2094"]; } }
+    public string DestroyedTraps { get { return Language.listId["id2091"]; } }
 
     SimpleJson.JSONArray _AllianceStatistics;
     /// <summary>

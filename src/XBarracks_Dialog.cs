@@ -6,35 +6,35 @@ public class XBarracks_Dialog
   public string Cost
   {
     get {
-      return (string) Language.listId["id1085"];
+      return Language.listId["id1085"];
     }
   }
 
   public string Tab_Info
   {
     get {
-      return (string) Language.listId["id892"];
+      return Language.listId["id892"];
     }
   }
 
   public string NoForcesToTrain
   {
     get {
-      return (string) Language.listId["id896"];
+      return Language.listId["id896"];
     }
   }
 
   public string Tab_Training
   {
     get {
-      return (string) Language.listId["id894"];
+      return Language.listId["id894"];
     }
   }
 
   public string There_Is
   {
     get {
-      return (string) Language.listId["id899"];
+      return Language.listId["id899"];
     }
   }
 
@@ -45,56 +45,56 @@ public class XBarracks_Dialog
   public string Training
   {
     get {
-      return (string) Language.listId["id1049"];
+      return Language.listId["id1049"];
     }
   }
 
   public string Tab_Lazaret
   {
     get {
-      return (string) Language.listId["id895"];
+      return Language.listId["id895"];
     }
   }
 
   public string GeneralValueRenewal
   {
     get {
-      return (string) Language.listId["id898"];
+      return Language.listId["id898"];
     }
   }
 
   public string ReachedLimitOnNumberOfTrainedTroops
   {
     get {
-      return (string) Language.listId["id6075"];
+      return Language.listId["id6075"];
     }
   }
 
   public string YouCantDemolishBarracksIfItIsLastOneInCityOrIfWarriorTrainingProcessIsRunning
   {
     get {
-      return (string) Language.listId["id2683"];
+      return Language.listId["id2683"];
     }
   }
 
   public string Tab_Forces
   {
     get {
-      return (string) Language.listId["id893"];
+      return Language.listId["id893"];
     }
   }
 
   public string NotEnoughFood
   {
     get {
-      return (string) Language.listId["id2012"];
+      return Language.listId["id2012"];
     }
   }
 
   public string Discount
   {
     get {
-      return (string) Language.listId["id897"];
+      return Language.listId["id897"];
     }
   }
 }

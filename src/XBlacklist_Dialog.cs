@@ -17,19 +17,19 @@ public class XBlacklist_Dialog {
 	
 	public string BlockedUserWontSendYouLettersAndYouWontSeeHisChatMessages {
 		get {
-			return (string)Language.listId["id2417"];
+			return Language.listId["id2417"];
 		}
 	}
 	
 	public string PlayerIsBlocked {
 		get {
-			return (string)Language.listId["id2416"];
+			return Language.listId["id2416"];
 		}
 	}
 	
 	public string ContactsNotFound {
 		get {
-			return (string)Language.listId["id2493"];
+			return Language.listId["id2493"];
 		}
 	}
 	
@@ -38,13 +38,13 @@ public class XBlacklist_Dialog {
 	/// </summary>
 	public string Win_Name {
 		get {
-			return (string)Language.listId["id1925"];
+			return Language.listId["id1925"];
 		}
 	}
 	
 	public string CommentToContact {
 		get {
-			return (string)Language.listId["id2418"];
+			return Language.listId["id2418"];
 		}
 	}
 }

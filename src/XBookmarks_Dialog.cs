@@ -12,7 +12,7 @@ public class XBookmarks_Dialog
     {
         get
         {
-            return (string) Language.listId["id924"];
+            return Language.listId["id924"];
         }
     }
 
@@ -25,7 +25,7 @@ public class XBookmarks_Dialog
     {
         get
         {
-            return (string) Language.listId["id7737"];
+            return Language.listId["id7737"];
         }
     }
 
@@ -33,7 +33,7 @@ public class XBookmarks_Dialog
     {
         get
         {
-            return (string) Language.listId["id938"];
+            return Language.listId["id938"];
         }
     }
 
@@ -41,7 +41,7 @@ public class XBookmarks_Dialog
     {
         get
         {
-            return (string) Language.listId["id1114"];
+            return Language.listId["id1114"];
         }
     }
 
@@ -49,7 +49,7 @@ public class XBookmarks_Dialog
     {
         get
         {
-            return (string) Language.listId["id1117"];
+            return Language.listId["id1117"];
         }
     }
 
@@ -57,7 +57,7 @@ public class XBookmarks_Dialog
     {
         get
         {
-            return (string) Language.listId["id7736"];
+            return Language.listId["id7736"];
         }
     }
 
@@ -65,7 +65,7 @@ public class XBookmarks_Dialog
     {
         get
         {
-            return (string) Language.listId["id2875"];
+            return Language.listId["id2875"];
         }
     }
 
@@ -73,7 +73,7 @@ public class XBookmarks_Dialog
     {
         get
         {
-            return (string) Language.listId["id926"];
+            return Language.listId["id926"];
         }
     }
 
@@ -81,7 +81,7 @@ public class XBookmarks_Dialog
     {
         get
         {
-            return (string) Language.listId["id936"];
+            return Language.listId["id936"];
         }
     }
 
@@ -89,7 +89,7 @@ public class XBookmarks_Dialog
     {
         get
         {
-            return (string) Language.listId["id931"];
+            return Language.listId["id931"];
         }
     }
 
@@ -97,7 +97,7 @@ public class XBookmarks_Dialog
     {
         get
         {
-            return (string) Language.listId["id939"];
+            return Language.listId["id939"];
         }
     }
 
@@ -105,7 +105,7 @@ public class XBookmarks_Dialog
     {
         get
         {
-            return (string) Language.listId["id1118"];
+            return Language.listId["id1118"];
         }
     }
 
@@ -113,7 +113,7 @@ public class XBookmarks_Dialog
     {
         get
         {
-            return (string) Language.listId["id932"];
+            return Language.listId["id932"];
         }
     }
 
@@ -121,7 +121,7 @@ public class XBookmarks_Dialog
     {
         get
         {
-            return (string) Language.listId["id2316"];
+            return Language.listId["id2316"];
         }
     }
 
@@ -133,7 +133,7 @@ public class XBookmarks_Dialog
     {
         get
         {
-            return (string) Language.listId["id933"];
+            return Language.listId["id933"];
         }
     }
 
@@ -141,7 +141,7 @@ public class XBookmarks_Dialog
     {
         get
         {
-            return (string) Language.listId["id940"];
+            return Language.listId["id940"];
         }
     }
 
@@ -149,7 +149,7 @@ public class XBookmarks_Dialog
     {
         get
         {
-            return (string) Language.listId["id925"];
+            return Language.listId["id925"];
         }
     }
 
@@ -157,7 +157,7 @@ public class XBookmarks_Dialog
     {
         get
         {
-            return (string) Language.listId["id927"];
+            return Language.listId["id927"];
         }
     }
 
@@ -165,7 +165,7 @@ public class XBookmarks_Dialog
     {
         get
         {
-            return (string) Language.listId["id7740"];
+            return Language.listId["id7740"];
         }
     }
 
@@ -173,7 +173,7 @@ public class XBookmarks_Dialog
     {
         get
         {
-            return (string) Language.listId["id2806"];
+            return Language.listId["id2806"];
         }
     }
 
@@ -181,7 +181,7 @@ public class XBookmarks_Dialog
     {
         get
         {
-            return (string) Language.listId["id929"];
+            return Language.listId["id929"];
         }
     }
 
@@ -193,7 +193,7 @@ public class XBookmarks_Dialog
     {
         get
         {
-            return (string) Language.listId["id1116"];
+            return Language.listId["id1116"];
         }
     }
 
@@ -201,7 +201,7 @@ public class XBookmarks_Dialog
     {
         get
         {
-            return (string) Language.listId["id1084"];
+            return Language.listId["id1084"];
         }
     }
 
@@ -209,7 +209,7 @@ public class XBookmarks_Dialog
     {
         get
         {
-            return (string) Language.listId["id1087"];
+            return Language.listId["id1087"];
         }
     }
 
@@ -217,7 +217,7 @@ public class XBookmarks_Dialog
     {
         get
         {
-            return (string) Language.listId["id937"];
+            return Language.listId["id937"];
         }
     }
 
@@ -225,7 +225,7 @@ public class XBookmarks_Dialog
     {
         get
         {
-            return (string) Language.listId["id2805"];
+            return Language.listId["id2805"];
         }
     }
 
@@ -233,7 +233,7 @@ public class XBookmarks_Dialog
     {
         get
         {
-            return (string) Language.listId["id928"];
+            return Language.listId["id928"];
         }
     }
 
@@ -241,7 +241,7 @@ public class XBookmarks_Dialog
     {
         get
         {
-            return (string) Language.listId["id930"];
+            return Language.listId["id930"];
         }
     }
 
@@ -253,7 +253,7 @@ public class XBookmarks_Dialog
     {
         get
         {
-            return (string) Language.listId["id1115"];
+            return Language.listId["id1115"];
         }
     }
 
@@ -264,7 +264,7 @@ public class XBookmarks_Dialog
     {
         get
         {
-            return (string) Language.listId["id941"];
+            return Language.listId["id941"];
         }
     }
 
@@ -272,7 +272,7 @@ public class XBookmarks_Dialog
     {
         get
         {
-            return (string) Language.listId["id2807"];
+            return Language.listId["id2807"];
         }
     }
 
@@ -280,7 +280,7 @@ public class XBookmarks_Dialog
     {
         get
         {
-            return (string) Language.listId["id7735"];
+            return Language.listId["id7735"];
         }
     }
 
@@ -288,7 +288,7 @@ public class XBookmarks_Dialog
     {
         get
         {
-            return (string) Language.listId["id7739"];
+            return Language.listId["id7739"];
         }
     }
 
@@ -296,7 +296,7 @@ public class XBookmarks_Dialog
     {
         get
         {
-            return (string) Language.listId["id7734"];
+            return Language.listId["id7734"];
         }
     }
 
@@ -304,7 +304,7 @@ public class XBookmarks_Dialog
     {
         get
         {
-            return (string) Language.listId["id935"];
+            return Language.listId["id935"];
         }
     }
 
@@ -312,7 +312,7 @@ public class XBookmarks_Dialog
     {
         get
         {
-            return (string) Language.listId["id7738"];
+            return Language.listId["id7738"];
         }
     }
 
@@ -320,7 +320,7 @@ public class XBookmarks_Dialog
     {
         get
         {
-            return (string) Language.listId["id934"];
+            return Language.listId["id934"];
         }
     }
 }

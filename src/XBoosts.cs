@@ -18,33 +18,33 @@ public class XBoosts
 	/// The lookup result is cast to string, so a key missing from the table, or one that holds a
 	/// non-string value, fails at this read rather than when the table loads.
 	/// </summary>
-	public string WinNameDefenceIncrease => (string)Language.listId["id958"];
+	public string WinNameDefenceIncrease => Language.listId["id958"];
 
-	public string YouSureYouWantToActivateNewBoost => (string)Language.listId["id1090"];
+	public string YouSureYouWantToActivateNewBoost => Language.listId["id1090"];
 
-	public string WinNameProductionMetal => (string)Language.listId["id955"];
+	public string WinNameProductionMetal => Language.listId["id955"];
 
-	public string WinNameProductionFood => (string)Language.listId["id954"];
+	public string WinNameProductionFood => Language.listId["id954"];
 
-	public string WinNameProductionWood => (string)Language.listId["id953"];
+	public string WinNameProductionWood => Language.listId["id953"];
 
-	public string WinNameAttackIncrease => (string)Language.listId["id952"];
+	public string WinNameAttackIncrease => Language.listId["id952"];
 
-	public string WinNameProductionSilver => (string)Language.listId["id957"];
+	public string WinNameProductionSilver => Language.listId["id957"];
 
-	public string WinNameUsageResourceFood => (string)Language.listId["id961"];
+	public string WinNameUsageResourceFood => Language.listId["id961"];
 
-	public string WinNameProductionStone => (string)Language.listId["id956"];
+	public string WinNameProductionStone => Language.listId["id956"];
 
-	public string WinNameNonAgression => (string)Language.listId["id960"];
+	public string WinNameNonAgression => Language.listId["id960"];
 
-	public string BoostsWinName => (string)Language.listId["id978"];
+	public string BoostsWinName => Language.listId["id978"];
 
-	public string WinNameHeroXp => (string)Language.listId["id959"];
+	public string WinNameHeroXp => Language.listId["id959"];
 
-	public string BoostIsActivated => (string)Language.listId["id1202"];
+	public string BoostIsActivated => Language.listId["id1202"];
 
-	public string YouHaveActiveBoostOfThisCategory => (string)Language.listId["id1089"];
+	public string YouHaveActiveBoostOfThisCategory => Language.listId["id1089"];
 
 	/// <summary>
 	/// Built on the first read and then cached, so texts captured here keep the language that was

@@ -6,14 +6,14 @@ public class XBuildings_Store_Dialog
   public string WindowName
   {
     get {
-      return (string) Language.listId["id872"];
+      return Language.listId["id872"];
     }
   }
 
   public string RequirementNotComplete
   {
     get {
-      return (string) Language.listId["id873"];
+      return Language.listId["id873"];
     }
   }
 }

@@ -11,19 +11,19 @@ public class XChat_Dialog
 	/// Connected_Win_Name and Win_Name are separate keys, so the two window titles can differ per
 	/// language.
 	/// </summary>
-	public string Connected_Win_Name { get { return (string)Language.listId["id2496"]; } }
-	public string Alliance { get { return (string)Language.listId["id2497"]; } }
-	public string Tab_MyKingdom { get { return (string)Language.listId["id11544"]; } }
-	public string Tab_Alliance { get { return (string)Language.listId["id1076"]; } }
-	public string Tab_All { get { return (string)Language.listId["id1077"]; } }
-	public string Tab_EnemyKingdom { get { return (string)Language.listId["id11545"]; } }
-	public string Tab_Chief { get { return (string)Language.listId["id11446"]; } }
-	public string SendMessage { get { return (string)Language.listId["id2499"]; } }
-	public string ToBlackList { get { return (string)Language.listId["id2500"]; } }
-	public string CopyName { get { return (string)Language.listId["id2498"]; } }
-	public string SendResources { get { return (string)Language.listId["id2502"]; } }
-	public string SendReinforcement { get { return (string)Language.listId["id2504"]; } }
-	public string SendGift { get { return (string)Language.listId["id2503"]; } }
-	public string ThisChatIsForAllianceMembersCreateOneOrJoinTheExisting { get { return (string)Language.listId["id1078"]; } }
-	public string Win_Name { get { return (string)Language.listId["id1048"]; } }
+	public string Connected_Win_Name { get { return Language.listId["id2496"]; } }
+	public string Alliance { get { return Language.listId["id2497"]; } }
+	public string Tab_MyKingdom { get { return Language.listId["id11544"]; } }
+	public string Tab_Alliance { get { return Language.listId["id1076"]; } }
+	public string Tab_All { get { return Language.listId["id1077"]; } }
+	public string Tab_EnemyKingdom { get { return Language.listId["id11545"]; } }
+	public string Tab_Chief { get { return Language.listId["id11446"]; } }
+	public string SendMessage { get { return Language.listId["id2499"]; } }
+	public string ToBlackList { get { return Language.listId["id2500"]; } }
+	public string CopyName { get { return Language.listId["id2498"]; } }
+	public string SendResources { get { return Language.listId["id2502"]; } }
+	public string SendReinforcement { get { return Language.listId["id2504"]; } }
+	public string SendGift { get { return Language.listId["id2503"]; } }
+	public string ThisChatIsForAllianceMembersCreateOneOrJoinTheExisting { get { return Language.listId["id1078"]; } }
+	public string Win_Name { get { return Language.listId["id1048"]; } }
 }

@@ -17,7 +17,7 @@ public class XChest_Dialog {
 	
 	public string ChestCanBeOpenedIn {
 		get {
-			return (string)Language.listId["id1815"];
+			return Language.listId["id1815"];
 		}
 	}
 	
@@ -27,25 +27,25 @@ public class XChest_Dialog {
 	/// </summary>
 	public string Congratulations {
 		get {
-			return (string)Language.listId["id1163"];
+			return Language.listId["id1163"];
 		}
 	}
 	
 	public string Reward {
 		get {
-			return (string)Language.listId["id1816"];
+			return Language.listId["id1816"];
 		}
 	}
 	
 	public string Win_Name {
 		get {
-			return (string)Language.listId["id1814"];
+			return Language.listId["id1814"];
 		}
 	}
 	
 	public string YouFoundHiddenGift {
 		get {
-			return (string)Language.listId["id1164"];
+			return Language.listId["id1164"];
 		}
 	}
 }

@@ -7,21 +7,21 @@ public class XCity_Dialog
   public string TrainingWarriors
   {
     get {
-      return (string) Language.listId["id3138"];
+      return Language.listId["id3138"];
     }
   }
 
   public string Construction
   {
     get {
-      return (string) Language.listId["id2019"];
+      return Language.listId["id2019"];
     }
   }
 
   public string RecoveringWarriors
   {
     get {
-      return (string) Language.listId["id3136"];
+      return Language.listId["id3136"];
     }
   }
 
@@ -32,91 +32,91 @@ public class XCity_Dialog
   public string Power
   {
     get {
-      return (string) Language.listId["id1081"];
+      return Language.listId["id1081"];
     }
   }
 
   public string ConstructingBuilding
   {
     get {
-      return (string) Language.listId["id3132"];
+      return Language.listId["id3132"];
     }
   }
 
   public string TroopReturns
   {
     get {
-      return (string) Language.listId["id2371"];
+      return Language.listId["id2371"];
     }
   }
 
   public string DemolishingBuilding
   {
     get {
-      return (string) Language.listId["id3134"];
+      return Language.listId["id3134"];
     }
   }
 
   public string UpgradingResearch
   {
     get {
-      return (string) Language.listId["id3137"];
+      return Language.listId["id3137"];
     }
   }
 
   public string Improvement
   {
     get {
-      return (string) Language.listId["id2337"];
+      return Language.listId["id2337"];
     }
   }
 
   public string Training
   {
     get {
-      return (string) Language.listId["id2018"];
+      return Language.listId["id2018"];
     }
   }
 
   public string CreatingItem
   {
     get {
-      return (string) Language.listId["id3135"];
+      return Language.listId["id3135"];
     }
   }
 
   public string GoldAccount
   {
     get {
-      return (string) Language.listId["id1079"];
+      return Language.listId["id1079"];
     }
   }
 
   public string UpgradingBuilding
   {
     get {
-      return (string) Language.listId["id3133"];
+      return Language.listId["id3133"];
     }
   }
 
   public string MarchIsPerformed
   {
     get {
-      return (string) Language.listId["id2372"];
+      return Language.listId["id2372"];
     }
   }
 
   public string OnslaughtStartsIn
   {
     get {
-      return (string) Language.listId["id6292"];
+      return Language.listId["id6292"];
     }
   }
 
   public string FusingGems
   {
     get {
-      return (string) Language.listId["id8257"];
+      return Language.listId["id8257"];
     }
   }
 }

@@ -19,8 +19,8 @@ public class XCommon
 
 	/// <summary>
 	/// Every getter here follows the same rule. The key is a fixed literal that has to match a key
-	/// in the loaded language table. The looked-up value is cast with (string), so a stored null
-	/// comes back as null, and any stored value that is not a string throws InvalidCastException at
+	/// in the loaded language table. The looked-up value is converted to a string, so a stored
+	/// null comes back as null, and any stored value that is not a string throws InvalidCastException at
 	/// the call site.
 	/// </summary>
 	public string Done
@@ -30,7 +30,7 @@ public class XCommon
 			// Keys are not grouped by feature or ordered by number, so a new caption can take any
 			// unused key. Reusing a key that already appears in this class makes two properties
 			// return the same text.
-			return (string)Language.listId["id11393"];
+			return Language.listId["id11393"];
 		}
 	}
 
@@ -38,7 +38,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id1812"];
+			return Language.listId["id1812"];
 		}
 	}
 
@@ -46,7 +46,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2049"];
+			return Language.listId["id2049"];
 		}
 	}
 
@@ -54,7 +54,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id1200"];
+			return Language.listId["id1200"];
 		}
 	}
 
@@ -62,7 +62,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2116"];
+			return Language.listId["id2116"];
 		}
 	}
 
@@ -70,7 +70,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id507"];
+			return Language.listId["id507"];
 		}
 	}
 
@@ -78,7 +78,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2215"];
+			return Language.listId["id2215"];
 		}
 	}
 
@@ -86,7 +86,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2016"];
+			return Language.listId["id2016"];
 		}
 	}
 
@@ -94,7 +94,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id1179"];
+			return Language.listId["id1179"];
 		}
 	}
 
@@ -102,7 +102,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id1185"];
+			return Language.listId["id1185"];
 		}
 	}
 
@@ -110,7 +110,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id513"];
+			return Language.listId["id513"];
 		}
 	}
 
@@ -118,7 +118,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id1030"];
+			return Language.listId["id1030"];
 		}
 	}
 
@@ -126,7 +126,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id1993"];
+			return Language.listId["id1993"];
 		}
 	}
 
@@ -134,7 +134,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id6021"];
+			return Language.listId["id6021"];
 		}
 	}
 
@@ -142,7 +142,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2598"];
+			return Language.listId["id2598"];
 		}
 	}
 
@@ -150,7 +150,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2876"];
+			return Language.listId["id2876"];
 		}
 	}
 
@@ -158,7 +158,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id4991"];
+			return Language.listId["id4991"];
 		}
 	}
 
@@ -166,7 +166,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2578"];
+			return Language.listId["id2578"];
 		}
 	}
 
@@ -174,7 +174,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id1720"];
+			return Language.listId["id1720"];
 		}
 	}
 
@@ -182,7 +182,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id520"];
+			return Language.listId["id520"];
 		}
 	}
 
@@ -190,7 +190,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id533"];
+			return Language.listId["id533"];
 		}
 	}
 
@@ -198,7 +198,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2144"];
+			return Language.listId["id2144"];
 		}
 	}
 
@@ -206,7 +206,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id8089"];
+			return Language.listId["id8089"];
 		}
 	}
 
@@ -214,7 +214,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id1031"];
+			return Language.listId["id1031"];
 		}
 	}
 
@@ -222,7 +222,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2332"];
+			return Language.listId["id2332"];
 		}
 	}
 
@@ -230,7 +230,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id1187"];
+			return Language.listId["id1187"];
 		}
 	}
 
@@ -238,7 +238,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id1701"];
+			return Language.listId["id1701"];
 		}
 	}
 
@@ -246,7 +246,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2597"];
+			return Language.listId["id2597"];
 		}
 	}
 
@@ -254,7 +254,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id8170"];
+			return Language.listId["id8170"];
 		}
 	}
 
@@ -262,7 +262,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id11399"];
+			return Language.listId["id11399"];
 		}
 	}
 
@@ -270,7 +270,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2280"];
+			return Language.listId["id2280"];
 		}
 	}
 
@@ -278,7 +278,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id1969"];
+			return Language.listId["id1969"];
 		}
 	}
 
@@ -286,7 +286,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id7928"];
+			return Language.listId["id7928"];
 		}
 	}
 
@@ -294,7 +294,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id503"];
+			return Language.listId["id503"];
 		}
 	}
 
@@ -302,7 +302,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id1811"];
+			return Language.listId["id1811"];
 		}
 	}
 
@@ -310,7 +310,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id5862"];
+			return Language.listId["id5862"];
 		}
 	}
 
@@ -318,7 +318,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id6338"];
+			return Language.listId["id6338"];
 		}
 	}
 
@@ -326,7 +326,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id529"];
+			return Language.listId["id529"];
 		}
 	}
 
@@ -334,7 +334,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2169"];
+			return Language.listId["id2169"];
 		}
 	}
 
@@ -346,7 +346,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id11511"];
+			return Language.listId["id11511"];
 		}
 	}
 
@@ -354,7 +354,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id8051"];
+			return Language.listId["id8051"];
 		}
 	}
 
@@ -362,7 +362,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id5516"];
+			return Language.listId["id5516"];
 		}
 	}
 
@@ -370,7 +370,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id539"];
+			return Language.listId["id539"];
 		}
 	}
 
@@ -378,7 +378,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2302"];
+			return Language.listId["id2302"];
 		}
 	}
 
@@ -386,7 +386,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id8114"];
+			return Language.listId["id8114"];
 		}
 	}
 
@@ -394,7 +394,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2231"];
+			return Language.listId["id2231"];
 		}
 	}
 
@@ -402,7 +402,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id226"];
+			return Language.listId["id226"];
 		}
 	}
 
@@ -413,7 +413,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id514"];
+			return Language.listId["id514"];
 		}
 	}
 
@@ -421,7 +421,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id1794"];
+			return Language.listId["id1794"];
 		}
 	}
 
@@ -429,7 +429,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id527"];
+			return Language.listId["id527"];
 		}
 	}
 
@@ -437,7 +437,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2040"];
+			return Language.listId["id2040"];
 		}
 	}
 
@@ -445,7 +445,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id6299"];
+			return Language.listId["id6299"];
 		}
 	}
 
@@ -456,7 +456,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id6399"];
+			return Language.listId["id6399"];
 		}
 	}
 
@@ -469,7 +469,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2405"];
+			return Language.listId["id2405"];
 		}
 	}
 
@@ -477,7 +477,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2143"];
+			return Language.listId["id2143"];
 		}
 	}
 
@@ -485,7 +485,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id519"];
+			return Language.listId["id519"];
 		}
 	}
 
@@ -493,7 +493,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id3409"];
+			return Language.listId["id3409"];
 		}
 	}
 
@@ -501,7 +501,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id6254"];
+			return Language.listId["id6254"];
 		}
 	}
 
@@ -509,7 +509,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id5834"];
+			return Language.listId["id5834"];
 		}
 	}
 
@@ -517,7 +517,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id534"];
+			return Language.listId["id534"];
 		}
 	}
 
@@ -525,7 +525,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id7890"];
+			return Language.listId["id7890"];
 		}
 	}
 
@@ -533,7 +533,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2582"];
+			return Language.listId["id2582"];
 		}
 	}
 
@@ -541,7 +541,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2059"];
+			return Language.listId["id2059"];
 		}
 	}
 
@@ -549,7 +549,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2381"];
+			return Language.listId["id2381"];
 		}
 	}
 
@@ -557,7 +557,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2411"];
+			return Language.listId["id2411"];
 		}
 	}
 
@@ -565,7 +565,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id6298"];
+			return Language.listId["id6298"];
 		}
 	}
 
@@ -573,7 +573,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id501"];
+			return Language.listId["id501"];
 		}
 	}
 
@@ -581,7 +581,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id4975"];
+			return Language.listId["id4975"];
 		}
 	}
 
@@ -589,7 +589,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2058"];
+			return Language.listId["id2058"];
 		}
 	}
 
@@ -597,7 +597,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id7927"];
+			return Language.listId["id7927"];
 		}
 	}
 
@@ -605,7 +605,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2415"];
+			return Language.listId["id2415"];
 		}
 	}
 
@@ -613,7 +613,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2216"];
+			return Language.listId["id2216"];
 		}
 	}
 
@@ -621,7 +621,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id1995"];
+			return Language.listId["id1995"];
 		}
 	}
 
@@ -629,7 +629,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2853"];
+			return Language.listId["id2853"];
 		}
 	}
 
@@ -637,7 +637,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2037"];
+			return Language.listId["id2037"];
 		}
 	}
 
@@ -645,7 +645,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2784"];
+			return Language.listId["id2784"];
 		}
 	}
 
@@ -653,7 +653,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id500"];
+			return Language.listId["id500"];
 		}
 	}
 
@@ -661,7 +661,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id1968"];
+			return Language.listId["id1968"];
 		}
 	}
 
@@ -669,7 +669,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id537"];
+			return Language.listId["id537"];
 		}
 	}
 
@@ -681,7 +681,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id11391"];
+			return Language.listId["id11391"];
 		}
 	}
 
@@ -689,7 +689,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id7508"];
+			return Language.listId["id7508"];
 		}
 	}
 
@@ -697,7 +697,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id11397"];
+			return Language.listId["id11397"];
 		}
 	}
 
@@ -705,7 +705,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id12541"];
+			return Language.listId["id12541"];
 		}
 	}
 
@@ -713,7 +713,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id7560"];
+			return Language.listId["id7560"];
 		}
 	}
 
@@ -721,7 +721,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id8178"];
+			return Language.listId["id8178"];
 		}
 	}
 
@@ -729,7 +729,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id510"];
+			return Language.listId["id510"];
 		}
 	}
 
@@ -737,7 +737,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2393"];
+			return Language.listId["id2393"];
 		}
 	}
 
@@ -745,7 +745,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id522"];
+			return Language.listId["id522"];
 		}
 	}
 
@@ -753,7 +753,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id8181"];
+			return Language.listId["id8181"];
 		}
 	}
 
@@ -761,7 +761,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id963"];
+			return Language.listId["id963"];
 		}
 	}
 
@@ -769,7 +769,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id525"];
+			return Language.listId["id525"];
 		}
 	}
 
@@ -777,7 +777,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id6238"];
+			return Language.listId["id6238"];
 		}
 	}
 
@@ -785,7 +785,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id8179"];
+			return Language.listId["id8179"];
 		}
 	}
 
@@ -793,7 +793,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id977"];
+			return Language.listId["id977"];
 		}
 	}
 
@@ -801,7 +801,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2161"];
+			return Language.listId["id2161"];
 		}
 	}
 
@@ -809,7 +809,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id535"];
+			return Language.listId["id535"];
 		}
 	}
 
@@ -817,7 +817,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id6327"];
+			return Language.listId["id6327"];
 		}
 	}
 
@@ -825,7 +825,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id542"];
+			return Language.listId["id542"];
 		}
 	}
 
@@ -833,7 +833,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id530"];
+			return Language.listId["id530"];
 		}
 	}
 
@@ -841,7 +841,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2403"];
+			return Language.listId["id2403"];
 		}
 	}
 
@@ -849,7 +849,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2410"];
+			return Language.listId["id2410"];
 		}
 	}
 
@@ -857,7 +857,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id8255"];
+			return Language.listId["id8255"];
 		}
 	}
 
@@ -865,7 +865,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id11392"];
+			return Language.listId["id11392"];
 		}
 	}
 
@@ -873,7 +873,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2082"];
+			return Language.listId["id2082"];
 		}
 	}
 
@@ -881,7 +881,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id532"];
+			return Language.listId["id532"];
 		}
 	}
 
@@ -889,7 +889,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id517"];
+			return Language.listId["id517"];
 		}
 	}
 
@@ -897,7 +897,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2927"];
+			return Language.listId["id2927"];
 		}
 	}
 
@@ -905,7 +905,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id512"];
+			return Language.listId["id512"];
 		}
 	}
 
@@ -913,7 +913,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id1825"];
+			return Language.listId["id1825"];
 		}
 	}
 
@@ -921,7 +921,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id12527"];
+			return Language.listId["id12527"];
 		}
 	}
 
@@ -929,7 +929,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id508"];
+			return Language.listId["id508"];
 		}
 	}
 
@@ -937,7 +937,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id502"];
+			return Language.listId["id502"];
 		}
 	}
 
@@ -945,7 +945,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2060"];
+			return Language.listId["id2060"];
 		}
 	}
 
@@ -953,7 +953,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id1186"];
+			return Language.listId["id1186"];
 		}
 	}
 
@@ -961,7 +961,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2929"];
+			return Language.listId["id2929"];
 		}
 	}
 
@@ -969,7 +969,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2034"];
+			return Language.listId["id2034"];
 		}
 	}
 
@@ -977,7 +977,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2080"];
+			return Language.listId["id2080"];
 		}
 	}
 
@@ -985,7 +985,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2050"];
+			return Language.listId["id2050"];
 		}
 	}
 
@@ -993,7 +993,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id515"];
+			return Language.listId["id515"];
 		}
 	}
 
@@ -1001,7 +1001,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id1143"];
+			return Language.listId["id1143"];
 		}
 	}
 
@@ -1009,7 +1009,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id540"];
+			return Language.listId["id540"];
 		}
 	}
 
@@ -1017,7 +1017,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id6264"];
+			return Language.listId["id6264"];
 		}
 	}
 
@@ -1025,7 +1025,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id8291"];
+			return Language.listId["id8291"];
 		}
 	}
 
@@ -1033,7 +1033,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id516"];
+			return Language.listId["id516"];
 		}
 	}
 
@@ -1041,7 +1041,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id12540"];
+			return Language.listId["id12540"];
 		}
 	}
 
@@ -1049,7 +1049,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id6217"];
+			return Language.listId["id6217"];
 		}
 	}
 
@@ -1057,7 +1057,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2404"];
+			return Language.listId["id2404"];
 		}
 	}
 
@@ -1065,7 +1065,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id1989"];
+			return Language.listId["id1989"];
 		}
 	}
 
@@ -1073,7 +1073,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id524"];
+			return Language.listId["id524"];
 		}
 	}
 
@@ -1081,7 +1081,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2817"];
+			return Language.listId["id2817"];
 		}
 	}
 
@@ -1089,7 +1089,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id11398"];
+			return Language.listId["id11398"];
 		}
 	}
 
@@ -1097,7 +1097,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id526"];
+			return Language.listId["id526"];
 		}
 	}
 
@@ -1105,7 +1105,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id11394"];
+			return Language.listId["id11394"];
 		}
 	}
 
@@ -1113,7 +1113,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id8082"];
+			return Language.listId["id8082"];
 		}
 	}
 
@@ -1121,7 +1121,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2005"];
+			return Language.listId["id2005"];
 		}
 	}
 
@@ -1129,7 +1129,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2254"];
+			return Language.listId["id2254"];
 		}
 	}
 
@@ -1137,7 +1137,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id8083"];
+			return Language.listId["id8083"];
 		}
 	}
 
@@ -1145,7 +1145,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id3454"];
+			return Language.listId["id3454"];
 		}
 	}
 
@@ -1153,7 +1153,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id12006"];
+			return Language.listId["id12006"];
 		}
 	}
 
@@ -1161,7 +1161,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2426"];
+			return Language.listId["id2426"];
 		}
 	}
 
@@ -1169,7 +1169,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id1146"];
+			return Language.listId["id1146"];
 		}
 	}
 
@@ -1177,7 +1177,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id518"];
+			return Language.listId["id518"];
 		}
 	}
 
@@ -1185,7 +1185,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id3453"];
+			return Language.listId["id3453"];
 		}
 	}
 
@@ -1193,7 +1193,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id227"];
+			return Language.listId["id227"];
 		}
 	}
 
@@ -1205,7 +1205,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id11400"];
+			return Language.listId["id11400"];
 		}
 	}
 
@@ -1213,7 +1213,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id5885"];
+			return Language.listId["id5885"];
 		}
 	}
 
@@ -1221,7 +1221,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2230"];
+			return Language.listId["id2230"];
 		}
 	}
 
@@ -1229,7 +1229,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id11396"];
+			return Language.listId["id11396"];
 		}
 	}
 
@@ -1237,7 +1237,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id6236"];
+			return Language.listId["id6236"];
 		}
 	}
 
@@ -1245,7 +1245,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id506"];
+			return Language.listId["id506"];
 		}
 	}
 
@@ -1253,7 +1253,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id3464"];
+			return Language.listId["id3464"];
 		}
 	}
 
@@ -1261,7 +1261,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2429"];
+			return Language.listId["id2429"];
 		}
 	}
 
@@ -1269,7 +1269,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id5886"];
+			return Language.listId["id5886"];
 		}
 	}
 
@@ -1277,7 +1277,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id5833"];
+			return Language.listId["id5833"];
 		}
 	}
 
@@ -1285,7 +1285,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id536"];
+			return Language.listId["id536"];
 		}
 	}
 
@@ -1293,7 +1293,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id11395"];
+			return Language.listId["id11395"];
 		}
 	}
 
@@ -1301,7 +1301,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2017"];
+			return Language.listId["id2017"];
 		}
 	}
 
@@ -1309,7 +1309,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id523"];
+			return Language.listId["id523"];
 		}
 	}
 
@@ -1317,7 +1317,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2428"];
+			return Language.listId["id2428"];
 		}
 	}
 
@@ -1325,7 +1325,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2846"];
+			return Language.listId["id2846"];
 		}
 	}
 
@@ -1333,7 +1333,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id6454"];
+			return Language.listId["id6454"];
 		}
 	}
 
@@ -1341,7 +1341,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2284"];
+			return Language.listId["id2284"];
 		}
 	}
 
@@ -1349,7 +1349,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id541"];
+			return Language.listId["id541"];
 		}
 	}
 
@@ -1357,7 +1357,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id1144"];
+			return Language.listId["id1144"];
 		}
 	}
 
@@ -1365,7 +1365,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id8101"];
+			return Language.listId["id8101"];
 		}
 	}
 
@@ -1373,7 +1373,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id1160"];
+			return Language.listId["id1160"];
 		}
 	}
 
@@ -1381,7 +1381,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2104"];
+			return Language.listId["id2104"];
 		}
 	}
 
@@ -1389,7 +1389,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2263"];
+			return Language.listId["id2263"];
 		}
 	}
 
@@ -1397,7 +1397,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id511"];
+			return Language.listId["id511"];
 		}
 	}
 
@@ -1405,7 +1405,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2331"];
+			return Language.listId["id2331"];
 		}
 	}
 
@@ -1413,7 +1413,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2412"];
+			return Language.listId["id2412"];
 		}
 	}
 
@@ -1421,7 +1421,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2409"];
+			return Language.listId["id2409"];
 		}
 	}
 
@@ -1429,7 +1429,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id6293"];
+			return Language.listId["id6293"];
 		}
 	}
 
@@ -1437,7 +1437,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id538"];
+			return Language.listId["id538"];
 		}
 	}
 
@@ -1445,7 +1445,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id1086"];
+			return Language.listId["id1086"];
 		}
 	}
 
@@ -1453,7 +1453,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2408"];
+			return Language.listId["id2408"];
 		}
 	}
 
@@ -1461,7 +1461,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id5863"];
+			return Language.listId["id5863"];
 		}
 	}
 
@@ -1469,7 +1469,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id531"];
+			return Language.listId["id531"];
 		}
 	}
 
@@ -1477,7 +1477,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id1201"];
+			return Language.listId["id1201"];
 		}
 	}
 
@@ -1485,7 +1485,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id12542"];
+			return Language.listId["id12542"];
 		}
 	}
 
@@ -1493,7 +1493,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id3303"];
+			return Language.listId["id3303"];
 		}
 	}
 
@@ -1501,7 +1501,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id11542"];
+			return Language.listId["id11542"];
 		}
 	}
 
@@ -1509,7 +1509,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2407"];
+			return Language.listId["id2407"];
 		}
 	}
 
@@ -1517,7 +1517,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2916"];
+			return Language.listId["id2916"];
 		}
 	}
 
@@ -1525,7 +1525,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id219"];
+			return Language.listId["id219"];
 		}
 	}
 
@@ -1533,7 +1533,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2406"];
+			return Language.listId["id2406"];
 		}
 	}
 
@@ -1541,7 +1541,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id505"];
+			return Language.listId["id505"];
 		}
 	}
 
@@ -1549,7 +1549,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id521"];
+			return Language.listId["id521"];
 		}
 	}
 
@@ -1557,7 +1557,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id1080"];
+			return Language.listId["id1080"];
 		}
 	}
 
@@ -1565,7 +1565,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id544"];
+			return Language.listId["id544"];
 		}
 	}
 
@@ -1573,7 +1573,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id543"];
+			return Language.listId["id543"];
 		}
 	}
 
@@ -1581,7 +1581,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2855"];
+			return Language.listId["id2855"];
 		}
 	}
 
@@ -1589,7 +1589,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id1141"];
+			return Language.listId["id1141"];
 		}
 	}
 
@@ -1597,7 +1597,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2264"];
+			return Language.listId["id2264"];
 		}
 	}
 
@@ -1605,7 +1605,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id4992"];
+			return Language.listId["id4992"];
 		}
 	}
 
@@ -1613,7 +1613,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id3417"];
+			return Language.listId["id3417"];
 		}
 	}
 
@@ -1621,7 +1621,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id1821"];
+			return Language.listId["id1821"];
 		}
 	}
 
@@ -1629,7 +1629,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id1717"];
+			return Language.listId["id1717"];
 		}
 	}
 
@@ -1637,7 +1637,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id11983"];
+			return Language.listId["id11983"];
 		}
 	}
 
@@ -1645,7 +1645,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2083"];
+			return Language.listId["id2083"];
 		}
 	}
 
@@ -1653,7 +1653,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id641"];
+			return Language.listId["id641"];
 		}
 	}
 
@@ -1661,7 +1661,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id1142"];
+			return Language.listId["id1142"];
 		}
 	}
 
@@ -1673,7 +1673,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id7933"];
+			return Language.listId["id7933"];
 		}
 	}
 
@@ -1681,7 +1681,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id509"];
+			return Language.listId["id509"];
 		}
 	}
 
@@ -1689,7 +1689,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2427"];
+			return Language.listId["id2427"];
 		}
 	}
 
@@ -1697,7 +1697,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id7703"];
+			return Language.listId["id7703"];
 		}
 	}
 
@@ -1705,7 +1705,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id3463"];
+			return Language.listId["id3463"];
 		}
 	}
 
@@ -1713,7 +1713,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id12536"];
+			return Language.listId["id12536"];
 		}
 	}
 
@@ -1721,7 +1721,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id1145"];
+			return Language.listId["id1145"];
 		}
 	}
 
@@ -1729,7 +1729,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id528"];
+			return Language.listId["id528"];
 		}
 	}
 
@@ -1737,7 +1737,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2330"];
+			return Language.listId["id2330"];
 		}
 	}
 
@@ -1745,7 +1745,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id2790"];
+			return Language.listId["id2790"];
 		}
 	}
 
@@ -1753,7 +1753,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id1140"];
+			return Language.listId["id1140"];
 		}
 	}
 
@@ -1761,7 +1761,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id504"];
+			return Language.listId["id504"];
 		}
 	}
 
@@ -1769,7 +1769,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id1711"];
+			return Language.listId["id1711"];
 		}
 	}
 
@@ -1777,7 +1777,7 @@ public class XCommon
 	{
 		get
 		{
-			return (string)Language.listId["id3151"];
+			return Language.listId["id3151"];
 		}
 	}
 
@@ -1787,7 +1787,7 @@ public class XCommon
 		{
 			// Every lookup is done again on each read, and there is no fallback text. If the table
 			// has an empty entry, the interface shows an empty caption.
-			return (string)Language.listId["id2118"];
+			return Language.listId["id2118"];
 		}
 	}
 }

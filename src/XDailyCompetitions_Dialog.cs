@@ -25,7 +25,7 @@ public class XDailyCompetitions_Dialog
 				// The cast to string assumes the node behind the key converts to text; a key
 				// absent from the table gives whatever the SimpleJSON indexer returns for a
 				// missing entry.
-				return (string)Language.listId["id11491"];
+				return Language.listId["id11491"];
 		}
 	} 
 	
@@ -34,7 +34,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id7918"];
+				return Language.listId["id7918"];
 		}
 	} 
 	
@@ -43,7 +43,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id5574"];
+				return Language.listId["id5574"];
 		}
 	} 
 	
@@ -52,7 +52,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id7919"];
+				return Language.listId["id7919"];
 		}
 	} 
 	
@@ -61,7 +61,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11490"];
+				return Language.listId["id11490"];
 		}
 	} 
 	
@@ -70,7 +70,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id5562"];
+				return Language.listId["id5562"];
 		}
 	} 
 	
@@ -79,7 +79,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11595"];
+				return Language.listId["id11595"];
 		}
 	} 
 	
@@ -88,7 +88,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id6116"];
+				return Language.listId["id6116"];
 		}
 	} 
 	
@@ -97,7 +97,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11517"];
+				return Language.listId["id11517"];
 		}
 	} 
 	
@@ -106,7 +106,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id5555"];
+				return Language.listId["id5555"];
 		}
 	} 
 	
@@ -115,7 +115,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11487"];
+				return Language.listId["id11487"];
 		}
 	} 
 	
@@ -124,7 +124,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11448"];
+				return Language.listId["id11448"];
 		}
 	} 
 	
@@ -133,7 +133,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11488"];
+				return Language.listId["id11488"];
 		}
 	} 
 	
@@ -142,7 +142,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11483"];
+				return Language.listId["id11483"];
 		}
 	} 
 	
@@ -151,7 +151,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id5847"];
+				return Language.listId["id5847"];
 		}
 	} 
 	
@@ -160,7 +160,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id5548"];
+				return Language.listId["id5548"];
 		}
 	} 
 	
@@ -169,7 +169,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id5552"];
+				return Language.listId["id5552"];
 		}
 	} 
 	
@@ -182,7 +182,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id660"];
+				return Language.listId["id660"];
 		}
 	} 
 	
@@ -191,7 +191,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id7542"];
+				return Language.listId["id7542"];
 		}
 	} 
 	
@@ -204,7 +204,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id5570"];
+				return Language.listId["id5570"];
 		}
 	} 
 	
@@ -213,7 +213,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id5565"];
+				return Language.listId["id5565"];
 		}
 	} 
 	
@@ -222,7 +222,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id5576"];
+				return Language.listId["id5576"];
 		}
 	} 
 	
@@ -231,7 +231,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11489"];
+				return Language.listId["id11489"];
 		}
 	} 
 	
@@ -240,7 +240,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id5559"];
+				return Language.listId["id5559"];
 		}
 	} 
 	
@@ -249,7 +249,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id5557"];
+				return Language.listId["id5557"];
 		}
 	} 
 	
@@ -258,7 +258,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id5560"];
+				return Language.listId["id5560"];
 		}
 	} 
 	
@@ -267,7 +267,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id12601"];
+				return Language.listId["id12601"];
 		}
 	} 
 	
@@ -276,7 +276,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id8254"];
+				return Language.listId["id8254"];
 		}
 	} 
 	
@@ -285,7 +285,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11447"];
+				return Language.listId["id11447"];
 		}
 	} 
 	
@@ -294,7 +294,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id5575"];
+				return Language.listId["id5575"];
 		}
 	} 
 	
@@ -303,7 +303,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id5867"];
+				return Language.listId["id5867"];
 		}
 	} 
 	
@@ -312,7 +312,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id6119"];
+				return Language.listId["id6119"];
 		}
 	}
 	
@@ -321,7 +321,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id5865"];
+				return Language.listId["id5865"];
 		}
 	} 
 	
@@ -330,7 +330,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id5551"];
+				return Language.listId["id5551"];
 		}
 	} 
 	
@@ -339,7 +339,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id5577"];
+				return Language.listId["id5577"];
 		}
 	} 
 	
@@ -348,7 +348,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id5547"];
+				return Language.listId["id5547"];
 		}
 	} 
 	
@@ -357,7 +357,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id5866"];
+				return Language.listId["id5866"];
 		}
 	} 
 	
@@ -366,7 +366,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id12539"];
+				return Language.listId["id12539"];
 		}
 	} 
 	
@@ -375,7 +375,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id6263"];
+				return Language.listId["id6263"];
 		}
 	}
 
@@ -384,7 +384,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id6118"];
+				return Language.listId["id6118"];
 		}
 	} 
 	
@@ -393,7 +393,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id5563"];
+				return Language.listId["id5563"];
 		}
 	} 
 	
@@ -402,7 +402,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id5561"];
+				return Language.listId["id5561"];
 		}
 	} 
 
@@ -411,7 +411,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id5556"];
+				return Language.listId["id5556"];
 		}
 	} 
 	
@@ -420,7 +420,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id7876"];
+				return Language.listId["id7876"];
 		}
 	} 
 	
@@ -429,7 +429,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id5580"];
+				return Language.listId["id5580"];
 		}
 	}
 	
@@ -438,7 +438,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id7875"];
+				return Language.listId["id7875"];
 		}
 	} 
 	
@@ -447,7 +447,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id5573"];
+				return Language.listId["id5573"];
 		}
 	} 
 	
@@ -456,7 +456,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id5564"];
+				return Language.listId["id5564"];
 		}
 	} 
 	
@@ -465,7 +465,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id7544"];
+				return Language.listId["id7544"];
 		}
 	}
 	
@@ -474,7 +474,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id5549"];
+				return Language.listId["id5549"];
 		}
 	} 
 	
@@ -483,7 +483,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id5553"];
+				return Language.listId["id5553"];
 		}
 	} 
 	
@@ -492,7 +492,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id6117"];
+				return Language.listId["id6117"];
 		}
 	} 
 	
@@ -501,7 +501,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id5841"];
+				return Language.listId["id5841"];
 		}
 	} 
 	
@@ -510,7 +510,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id5566"];
+				return Language.listId["id5566"];
 		}
 	} 
 	
@@ -519,7 +519,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id5568"];
+				return Language.listId["id5568"];
 		}
 	} 
 	
@@ -528,7 +528,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11525"];
+				return Language.listId["id11525"];
 		}
 	} 
 	
@@ -537,7 +537,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id7543"];
+				return Language.listId["id7543"];
 		}
 	} 
 	
@@ -546,7 +546,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11515"];
+				return Language.listId["id11515"];
 		}
 	}
 	
@@ -555,7 +555,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id5567"];
+				return Language.listId["id5567"];
 		}
 	} 
 	
@@ -564,7 +564,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id5550"];
+				return Language.listId["id5550"];
 		}
 	} 
 	
@@ -573,7 +573,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id5569"];
+				return Language.listId["id5569"];
 		}
 	} 
 	
@@ -582,7 +582,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id5579"];
+				return Language.listId["id5579"];
 		}
 	} 
 	
@@ -591,7 +591,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id5558"];
+				return Language.listId["id5558"];
 		}
 	} 
 	
@@ -600,7 +600,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id7920"];
+				return Language.listId["id7920"];
 		}
 	} 
 	
@@ -609,7 +609,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id5554"];
+				return Language.listId["id5554"];
 		}
 	} 
 	
@@ -618,7 +618,7 @@ public class XDailyCompetitions_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id5571"];
+				return Language.listId["id5571"];
 		}
 	}
 

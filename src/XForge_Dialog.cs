@@ -39,7 +39,7 @@ public class XForge_Dialog
 	{
 		get
 		{
-			return (string)Language.listId["id11352"];
+			return Language.listId["id11352"];
 		}
 	}
 	/// <summary>
@@ -49,63 +49,63 @@ public class XForge_Dialog
 	{
 		get
 		{
-			return (string)Language.listId["id2490"];
+			return Language.listId["id2490"];
 		}
 	}
 	public string ChoiceOfMaterialType
 	{
 		get
 		{
-			return (string)Language.listId["id5338"];
+			return Language.listId["id5338"];
 		}
 	}
 	public string CreatingInProgress
 	{
 		get
 		{
-			return (string)Language.listId["id1984"];
+			return Language.listId["id1984"];
 		}
 	}
 	public string CraftingItemInProgress
 	{
 		get
 		{
-			return (string)Language.listId["id5337"];
+			return Language.listId["id5337"];
 		}
 	}
 	public string CreateForResources
 	{
 		get
 		{
-			return (string)Language.listId["id5335"];
+			return Language.listId["id5335"];
 		}
 	}
 	public string PlayerHas
 	{
 		get
 		{
-			return (string)Language.listId["id1971"];
+			return Language.listId["id1971"];
 		}
 	}
 	public string TypeOfItem
 	{
 		get
 		{
-			return (string)Language.listId["id2492"];
+			return Language.listId["id2492"];
 		}
 	}
 	public string ByCompletingTasksAndReceivingRewards
 	{
 		get
 		{
-			return (string)Language.listId["id1698"];
+			return Language.listId["id1698"];
 		}
 	}
 	public string YouHaveForForge
 	{
 		get
 		{
-			return (string)Language.listId["id11998"];
+			return Language.listId["id11998"];
 		}
 	}
 	/// <summary>
@@ -117,7 +117,7 @@ public class XForge_Dialog
 	{
 		get
 		{
-			return (string)Language.listId["id5332"];
+			return Language.listId["id5332"];
 		}
 	}
 	/// <summary>
@@ -128,84 +128,84 @@ public class XForge_Dialog
 	{
 		get
 		{
-			return (string)Language.listId["id7864"];
+			return Language.listId["id7864"];
 		}
 	}
 	public string NoMaterials
 	{
 		get
 		{
-			return (string)Language.listId["id1801"];
+			return Language.listId["id1801"];
 		}
 	}
 	public string SelectMaterialItAutomaticallyPlaced
 	{
 		get
 		{
-			return (string)Language.listId["id11999"];
+			return Language.listId["id11999"];
 		}
 	}
 	public string Tab_Storage
 	{
 		get
 		{
-			return (string)Language.listId["id1965"];
+			return Language.listId["id1965"];
 		}
 	}
 	public string ByCapturingResourceLocationsOnGlobalMap
 	{
 		get
 		{
-			return (string)Language.listId["id1699"];
+			return Language.listId["id1699"];
 		}
 	}
 	public string ImpossibleToUpgradeEpicMaterial
 	{
 		get
 		{
-			return (string)Language.listId["id1806"];
+			return Language.listId["id1806"];
 		}
 	}
 	public string Tab_Info
 	{
 		get
 		{
-			return (string)Language.listId["id1962"];
+			return Language.listId["id1962"];
 		}
 	}
 	public string YouCanGetMoreMaterialsFollowingWays
 	{
 		get
 		{
-			return (string)Language.listId["id1697"];
+			return Language.listId["id1697"];
 		}
 	}
 	public string SubTab_Gloves
 	{
 		get
 		{
-			return (string)Language.listId["id1983"];
+			return Language.listId["id1983"];
 		}
 	}
 	public string NotEnoughMaterialsToCombine
 	{
 		get
 		{
-			return (string)Language.listId["id1978"];
+			return Language.listId["id1978"];
 		}
 	}
 	public string NotEnoughMaterialsBuySome
 	{
 		get
 		{
-			return (string)Language.listId["id1702"];
+			return Language.listId["id1702"];
 		}
 	}
 	public string YouCanIncreaseCapacityUsingInventoryExpanderOrDismantlingEquipment
 	{
 		get
 		{
-			return (string)Language.listId["id11996"];
+			return Language.listId["id11996"];
 		}
 	}
 	/// <summary>
@@ -216,70 +216,70 @@ public class XForge_Dialog
 	{
 		get
 		{
-			return (string)Language.listId["id12000"];
+			return Language.listId["id12000"];
 		}
 	}
 	public string Win_Name
 	{
 		get
 		{
-			return (string)Language.listId["id1961"];
+			return Language.listId["id1961"];
 		}
 	}
 	public string Type
 	{
 		get
 		{
-			return (string)Language.listId["id2489"];
+			return Language.listId["id2489"];
 		}
 	}
 	public string NoEquipment
 	{
 		get
 		{
-			return (string)Language.listId["id1802"];
+			return Language.listId["id1802"];
 		}
 	}
 	public string Tab_Items
 	{
 		get
 		{
-			return (string)Language.listId["id1967"];
+			return Language.listId["id1967"];
 		}
 	}
 	public string MaterialMaxLevel
 	{
 		get
 		{
-			return (string)Language.listId["id2020"];
+			return Language.listId["id2020"];
 		}
 	}
 	public string Bonuses
 	{
 		get
 		{
-			return (string)Language.listId["id5331"];
+			return Language.listId["id5331"];
 		}
 	}
 	public string CombineMaterialsToImproveTheirQuality
 	{
 		get
 		{
-			return (string)Language.listId["id1963"];
+			return Language.listId["id1963"];
 		}
 	}
 	public string YouCanIncreaseCapacityUsingInventoryExpander
 	{
 		get
 		{
-			return (string)Language.listId["id11997"];
+			return Language.listId["id11997"];
 		}
 	}
 	public string All
 	{
 		get
 		{
-			return (string)Language.listId["id1979"];
+			return Language.listId["id1979"];
 		}
 	}
 	/// <summary>
@@ -290,147 +290,147 @@ public class XForge_Dialog
 	{
 		get
 		{
-			return (string)Language.listId["id5339"];
+			return Language.listId["id5339"];
 		}
 	}
 	public string Connected_Win_Name_CraftingItem
 	{
 		get
 		{
-			return (string)Language.listId["id5333"];
+			return Language.listId["id5333"];
 		}
 	}
 	public string NotEnoughMaterials
 	{
 		get
 		{
-			return (string)Language.listId["id1696"];
+			return Language.listId["id1696"];
 		}
 	}
 	public string BtnInForge
 	{
 		get
 		{
-			return (string)Language.listId["id8204"];
+			return Language.listId["id8204"];
 		}
 	}
 	public string ResultOfCombining
 	{
 		get
 		{
-			return (string)Language.listId["id12002"];
+			return Language.listId["id12002"];
 		}
 	}
 	public string SubTab_Armors
 	{
 		get
 		{
-			return (string)Language.listId["id1981"];
+			return Language.listId["id1981"];
 		}
 	}
 	public string ChancesOfGettingItemOfCertainType
 	{
 		get
 		{
-			return (string)Language.listId["id2491"];
+			return Language.listId["id2491"];
 		}
 	}
 	public string NotAvailable
 	{
 		get
 		{
-			return (string)Language.listId["id5334"];
+			return Language.listId["id5334"];
 		}
 	}
 	public string SeparatorInvadersItem
 	{
 		get
 		{
-			return (string)Language.listId["id7865"];
+			return Language.listId["id7865"];
 		}
 	}
 	public string SubTab_Boots
 	{
 		get
 		{
-			return (string)Language.listId["id1982"];
+			return Language.listId["id1982"];
 		}
 	}
 	public string SubTab_Helmets
 	{
 		get
 		{
-			return (string)Language.listId["id1980"];
+			return Language.listId["id1980"];
 		}
 	}
 	public string ChooseAnyMaterialAndItWillAutomaticallyPlacedInSlotsForCombining
 	{
 		get
 		{
-			return (string)Language.listId["id1703"];
+			return Language.listId["id1703"];
 		}
 	}
 	public string SubTab_Items
 	{
 		get
 		{
-			return (string)Language.listId["id1970"];
+			return Language.listId["id1970"];
 		}
 	}
 	public string SubTab_Weapon
 	{
 		get
 		{
-			return (string)Language.listId["id4990"];
+			return Language.listId["id4990"];
 		}
 	}
 	public string Tab_Materials
 	{
 		get
 		{
-			return (string)Language.listId["id1966"];
+			return Language.listId["id1966"];
 		}
 	}
 	public string YourInventoryFull
 	{
 		get
 		{
-			return (string)Language.listId["id11995"];
+			return Language.listId["id11995"];
 		}
 	}
 	public string HeroLevel
 	{
 		get
 		{
-			return (string)Language.listId["id8193"];
+			return Language.listId["id8193"];
 		}
 	}
 	public string SubTab_Materials
 	{
 		get
 		{
-			return (string)Language.listId["id1964"];
+			return Language.listId["id1964"];
 		}
 	}
 	public string CreateForGold
 	{
 		get
 		{
-			return (string)Language.listId["id5336"];
+			return Language.listId["id5336"];
 		}
 	}
 	public string ListBtn
 	{
 		get
 		{
-			return (string)Language.listId["id12001"];
+			return Language.listId["id12001"];
 		}
 	}
 	public string ByPurchasingChestsInItemStore
 	{
 		get
 		{
-			return (string)Language.listId["id1700"];
+			return Language.listId["id1700"];
 		}
 	}
 	/// <summary>

@@ -14,7 +14,7 @@ public class XGameAccountConnection_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11425"];
+				return Language.listId["id11425"];
 		}
 	} 
 	
@@ -23,7 +23,7 @@ public class XGameAccountConnection_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11434"];
+				return Language.listId["id11434"];
 		}
 	} 
 	
@@ -32,7 +32,7 @@ public class XGameAccountConnection_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11426"];
+				return Language.listId["id11426"];
 		}
 	} 
 	
@@ -41,7 +41,7 @@ public class XGameAccountConnection_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11441"];
+				return Language.listId["id11441"];
 		}
 	} 
 	
@@ -50,7 +50,7 @@ public class XGameAccountConnection_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11442"];
+				return Language.listId["id11442"];
 		}
 	} 
 	
@@ -59,7 +59,7 @@ public class XGameAccountConnection_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11401"];
+				return Language.listId["id11401"];
 		}
 	} 
 	
@@ -68,7 +68,7 @@ public class XGameAccountConnection_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11501"];
+				return Language.listId["id11501"];
 		}
 	} 
 	
@@ -77,7 +77,7 @@ public class XGameAccountConnection_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11421"];
+				return Language.listId["id11421"];
 		}
 	} 
 	
@@ -86,7 +86,7 @@ public class XGameAccountConnection_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11539"];
+				return Language.listId["id11539"];
 		}
 	} 
 	
@@ -99,7 +99,7 @@ public class XGameAccountConnection_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11419"];
+				return Language.listId["id11419"];
 		}
 	} 
 	
@@ -108,7 +108,7 @@ public class XGameAccountConnection_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11436"];
+				return Language.listId["id11436"];
 		}
 	} 
 	
@@ -117,7 +117,7 @@ public class XGameAccountConnection_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11423"];
+				return Language.listId["id11423"];
 		}
 	} 
 	
@@ -126,7 +126,7 @@ public class XGameAccountConnection_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11538"];
+				return Language.listId["id11538"];
 		}
 	} 
 	
@@ -135,7 +135,7 @@ public class XGameAccountConnection_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11430"];
+				return Language.listId["id11430"];
 		}
 	} 
 	
@@ -144,7 +144,7 @@ public class XGameAccountConnection_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11417"];
+				return Language.listId["id11417"];
 		}
 	} 
 	
@@ -153,7 +153,7 @@ public class XGameAccountConnection_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11536"];
+				return Language.listId["id11536"];
 		}
 	} 
 	
@@ -162,7 +162,7 @@ public class XGameAccountConnection_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11437"];
+				return Language.listId["id11437"];
 		}
 	} 
 	
@@ -171,7 +171,7 @@ public class XGameAccountConnection_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11435"];
+				return Language.listId["id11435"];
 		}
 	} 
 	
@@ -180,7 +180,7 @@ public class XGameAccountConnection_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11433"];
+				return Language.listId["id11433"];
 		}
 	} 
 	
@@ -189,7 +189,7 @@ public class XGameAccountConnection_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11534"];
+				return Language.listId["id11534"];
 		}
 	} 
 	
@@ -198,7 +198,7 @@ public class XGameAccountConnection_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11537"];
+				return Language.listId["id11537"];
 		}
 	} 
 	
@@ -207,7 +207,7 @@ public class XGameAccountConnection_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11440"];
+				return Language.listId["id11440"];
 		}
 	} 
 	
@@ -220,7 +220,7 @@ public class XGameAccountConnection_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11415"];
+				return Language.listId["id11415"];
 		}
 	} 
 	
@@ -229,7 +229,7 @@ public class XGameAccountConnection_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11431"];
+				return Language.listId["id11431"];
 		}
 	} 
 	
@@ -238,7 +238,7 @@ public class XGameAccountConnection_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11438"];
+				return Language.listId["id11438"];
 		}
 	} 
 	
@@ -247,7 +247,7 @@ public class XGameAccountConnection_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11427"];
+				return Language.listId["id11427"];
 		}
 	} 
 	
@@ -256,7 +256,7 @@ public class XGameAccountConnection_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11535"];
+				return Language.listId["id11535"];
 		}
 	} 
 	
@@ -265,7 +265,7 @@ public class XGameAccountConnection_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11500"];
+				return Language.listId["id11500"];
 		}
 	} 
 	
@@ -274,7 +274,7 @@ public class XGameAccountConnection_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11533"];
+				return Language.listId["id11533"];
 		}
 	} 
 	
@@ -283,7 +283,7 @@ public class XGameAccountConnection_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11418"];
+				return Language.listId["id11418"];
 		}
 	} 
 	
@@ -295,7 +295,7 @@ public class XGameAccountConnection_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11420"];
+				return Language.listId["id11420"];
 		}
 	} 
 	
@@ -304,7 +304,7 @@ public class XGameAccountConnection_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11416"];
+				return Language.listId["id11416"];
 		}
 	} 
 	
@@ -313,7 +313,7 @@ public class XGameAccountConnection_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11402"];
+				return Language.listId["id11402"];
 		}
 	} 
 	
@@ -322,7 +322,7 @@ public class XGameAccountConnection_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11532"];
+				return Language.listId["id11532"];
 		}
 	} 
 	
@@ -331,7 +331,7 @@ public class XGameAccountConnection_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11422"];
+				return Language.listId["id11422"];
 		}
 	} 
 	
@@ -340,7 +340,7 @@ public class XGameAccountConnection_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11414"];
+				return Language.listId["id11414"];
 		}
 	} 
 	
@@ -349,7 +349,7 @@ public class XGameAccountConnection_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11432"];
+				return Language.listId["id11432"];
 		}
 	} 
 	
@@ -358,7 +358,7 @@ public class XGameAccountConnection_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11429"];
+				return Language.listId["id11429"];
 		}
 	} 
 	
@@ -367,7 +367,7 @@ public class XGameAccountConnection_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11428"];
+				return Language.listId["id11428"];
 		}
 	} 
 	
@@ -376,7 +376,7 @@ public class XGameAccountConnection_Dialog
 	{
 		get
 		{
-				return (string)Language.listId["id11424"];
+				return Language.listId["id11424"];
 		}
 	} 
 	

@@ -18,37 +18,37 @@ public class XGooglePlay_Dialog {
 	
 	public string MenuNameIcon {
 		get {
-			return (string)Language.listId["id7537"];
+			return Language.listId["id7537"];
 		}
 	}
 	
 	public string ConnectToGP_Text {
 		get {
-			return (string)Language.listId["id7530"];
+			return Language.listId["id7530"];
 		}
 	}
 	
 	public string PlayerConnectToGP_Text {
 		get {
-			return (string)Language.listId["id7535"];
+			return Language.listId["id7535"];
 		}
 	}
 	
 	public string PlayerNoConnectedToGP_Text {
 		get {
-			return (string)Language.listId["id7534"];
+			return Language.listId["id7534"];
 		}
 	}
 	
 	public string NoConnectionStatus {
 		get {
-			return (string)Language.listId["id7532"];
+			return Language.listId["id7532"];
 		}
 	}
 	
 	public string ConnectionStatus {
 		get {
-			return (string)Language.listId["id7533"];
+			return Language.listId["id7533"];
 		}
 	}
 	
@@ -57,13 +57,13 @@ public class XGooglePlay_Dialog {
 	/// </summary>
 	public string IfYouDisconnectGPSYouNotBeAbleToShareYourAchievementsWithFriends {
 		get {
-			return (string)Language.listId["id7704"];
+			return Language.listId["id7704"];
 		}
 	}
 	
 	public string ErrorConnection_Text {
 		get {
-			return (string)Language.listId["id7536"];
+			return Language.listId["id7536"];
 		}
 	}
 	
@@ -73,19 +73,19 @@ public class XGooglePlay_Dialog {
 	/// </summary>
 	public string PlayerGotAchievment {
 		get {
-			return (string)Language.listId["id7529"];
+			return Language.listId["id7529"];
 		}
 	}
 	
 	public string ConnectBtn {
 		get {
-			return (string)Language.listId["id7531"];
+			return Language.listId["id7531"];
 		}
 	}
 	
 	public string WinName {
 		get {
-			return (string)Language.listId["id7528"];
+			return Language.listId["id7528"];
 		}
 	}
 	

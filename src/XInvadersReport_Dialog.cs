@@ -3,6 +3,6 @@
 /// </summary>
 public class XInvadersReport_Dialog
 {
-    public string ForAttackInvadersPlayerMustJoinClan { get { return (string)Language.listId["id12630"]; } }
-    public string ForAttackNeedKnowledge { get { return (string)Language.listId["id12631"]; } }
+    public string ForAttackInvadersPlayerMustJoinClan { get { return Language.listId["id12630"]; } }
+    public string ForAttackNeedKnowledge { get { return Language.listId["id12631"]; } }
 }

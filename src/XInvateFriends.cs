@@ -5,6 +5,6 @@ using UnityEngine;
 /// </summary>
 public class XInvateFriends
 {
-	public string PlayWithYourFriends { get { return (string)Language.listId["id12525"]; } }
-	public string JoinTheGame { get { return (string)Language.listId["id12524"]; } }
+	public string PlayWithYourFriends { get { return Language.listId["id12525"]; } }
+	public string JoinTheGame { get { return Language.listId["id12524"]; } }
 }

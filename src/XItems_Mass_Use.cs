@@ -4,21 +4,21 @@
 /// </summary>
 public class XItems_Mass_Use
 {
-    public string useItemCaption { get { return (string)Language.listId["id12012"]; } }
-    public string buyAndUseItemCaption { get { return (string)Language.listId["id12018"]; } }
-    public string amountItems { get { return (string)Language.listId["id12015"]; } }
-    public string buyItemCaption { get { return (string)Language.listId["id12016"]; } }
-    public string amountAndPrice { get { return (string)Language.listId["id12007"]; } }
-    public string massBuyItems { get { return (string)Language.listId["id12017"]; } }
-    public string massUseItems { get { return (string)Language.listId["id12013"]; } }
-    public string resultUsing { get { return (string)Language.listId["id12014"]; } }
+    public string useItemCaption { get { return Language.listId["id12012"]; } }
+    public string buyAndUseItemCaption { get { return Language.listId["id12018"]; } }
+    public string amountItems { get { return Language.listId["id12015"]; } }
+    public string buyItemCaption { get { return Language.listId["id12016"]; } }
+    public string amountAndPrice { get { return Language.listId["id12007"]; } }
+    public string massBuyItems { get { return Language.listId["id12017"]; } }
+    public string massUseItems { get { return Language.listId["id12013"]; } }
+    public string resultUsing { get { return Language.listId["id12014"]; } }
     /// <summary>
     /// These two ids sit apart from the rest of the block and are not in numeric order with their
     /// neighbours, so ids cannot be inferred from position.
     /// </summary>
-    public string Buyed { get { return (string)Language.listId["id12345"]; } }
-    public string Used { get { return (string)Language.listId["id12344"]; } }
-    public string massBuyAndUseItems { get { return (string)Language.listId["id12019"]; } }
+    public string Buyed { get { return Language.listId["id12345"]; } }
+    public string Used { get { return Language.listId["id12344"]; } }
+    public string massBuyAndUseItems { get { return Language.listId["id12019"]; } }
 
     SimpleJson.JSONArray _longTap_Btns;
     /// <summary>

@@ -17,7 +17,7 @@ public class XLazaret_Dialog
         {
             // A few keys here (id11336, id11364 and id12314) are far from the others, so the
             // dialog's texts do not come from a single contiguous block of the table.
-            return (string)Language.listId["id11336"];
+            return Language.listId["id11336"];
         }
     }
 
@@ -25,7 +25,7 @@ public class XLazaret_Dialog
     {
         get
         {
-            return (string)Language.listId["id2257"];
+            return Language.listId["id2257"];
         }
     }
 
@@ -33,7 +33,7 @@ public class XLazaret_Dialog
     {
         get
         {
-            return (string)Language.listId["id8300"];
+            return Language.listId["id8300"];
         }
     }
 
@@ -41,7 +41,7 @@ public class XLazaret_Dialog
     {
         get
         {
-            return (string)Language.listId["id11364"];
+            return Language.listId["id11364"];
         }
     }
 
@@ -49,7 +49,7 @@ public class XLazaret_Dialog
     {
         get
         {
-            return (string)Language.listId["id2268"];
+            return Language.listId["id2268"];
         }
     }
 
@@ -57,7 +57,7 @@ public class XLazaret_Dialog
     {
         get
         {
-            return (string)Language.listId["id2266"];
+            return Language.listId["id2266"];
         }
     }
 
@@ -65,7 +65,7 @@ public class XLazaret_Dialog
     {
         get
         {
-            return (string)Language.listId["id8087"];
+            return Language.listId["id8087"];
         }
     }
 
@@ -77,7 +77,7 @@ public class XLazaret_Dialog
     {
         get
         {
-            return (string)Language.listId["id8299"];
+            return Language.listId["id8299"];
         }
     }
 
@@ -85,7 +85,7 @@ public class XLazaret_Dialog
     {
         get
         {
-            return (string)Language.listId["id8298"];
+            return Language.listId["id8298"];
         }
     }
 
@@ -93,7 +93,7 @@ public class XLazaret_Dialog
     {
         get
         {
-            return (string)Language.listId["id2258"];
+            return Language.listId["id2258"];
         }
     }
 
@@ -101,7 +101,7 @@ public class XLazaret_Dialog
     {
         get
         {
-            return (string)Language.listId["id12314"];
+            return Language.listId["id12314"];
         }
     }
 
@@ -109,7 +109,7 @@ public class XLazaret_Dialog
     {
         get
         {
-            return (string)Language.listId["id8090"];
+            return Language.listId["id8090"];
         }
     }
 
@@ -117,7 +117,7 @@ public class XLazaret_Dialog
     {
         get
         {
-            return (string)Language.listId["id8088"];
+            return Language.listId["id8088"];
         }
     }
 
@@ -125,7 +125,7 @@ public class XLazaret_Dialog
     {
         get
         {
-            return (string)Language.listId["id2265"];
+            return Language.listId["id2265"];
         }
     }
 }

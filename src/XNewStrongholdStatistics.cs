@@ -12,126 +12,126 @@ public class XNewStrongholdStatistics
   public string TrainingCost
   {
     get {
-      return (string) Language.listId["id12376"];
+      return Language.listId["id12376"];
     }
   }
 
   public string KillersDismissed
   {
     get {
-      return (string) Language.listId["id12426"];
+      return Language.listId["id12426"];
     }
   }
 
   public string EnemyEspionages
   {
     get {
-      return (string) Language.listId["id12418"];
+      return Language.listId["id12418"];
     }
   }
 
   public string Bonus
   {
     get {
-      return (string) Language.listId["id12388"];
+      return Language.listId["id12388"];
     }
   }
 
   public string RangedOffense
   {
     get {
-      return (string) Language.listId["id12394"];
+      return Language.listId["id12394"];
     }
   }
 
   public string TotalNumberConvoys
   {
     get {
-      return (string) Language.listId["id12370"];
+      return Language.listId["id12370"];
     }
   }
 
   public string GoldYieldingSpeed
   {
     get {
-      return (string) Language.listId["id12380"];
+      return Language.listId["id12380"];
     }
   }
 
   public string ReducedInvaderDefense
   {
     get {
-      return (string) Language.listId["id12439"];
+      return Language.listId["id12439"];
     }
   }
 
   public string KnowledgeLearningSpeed
   {
     get {
-      return (string) Language.listId["id12363"];
+      return Language.listId["id12363"];
     }
   }
 
   public string IncreasedFoodProduction
   {
     get {
-      return (string) Language.listId["id12451"];
+      return Language.listId["id12451"];
     }
   }
 
   public string EnemyTroopHealth
   {
     get {
-      return (string) Language.listId["id12386"];
+      return Language.listId["id12386"];
     }
   }
 
   public string MeleeDefense
   {
     get {
-      return (string) Language.listId["id12402"];
+      return Language.listId["id12402"];
     }
   }
 
   public string SecondCraftsman
   {
     get {
-      return (string) Language.listId["id12369"];
+      return Language.listId["id12369"];
     }
   }
 
   public string TroopOffenseDuringAttack
   {
     get {
-      return (string) Language.listId["id12392"];
+      return Language.listId["id12392"];
     }
   }
 
   public string TroopDefenseDuringAttack
   {
     get {
-      return (string) Language.listId["id12401"];
+      return Language.listId["id12401"];
     }
   }
 
   public string RangedDismissed
   {
     get {
-      return (string) Language.listId["id12424"];
+      return Language.listId["id12424"];
     }
   }
 
   public string ResourcesYield
   {
     get {
-      return (string) Language.listId["id12379"];
+      return Language.listId["id12379"];
     }
   }
 
   public string ScoutOffense
   {
     get {
-      return (string) Language.listId["id12398"];
+      return Language.listId["id12398"];
     }
   }
 
@@ -142,567 +142,567 @@ public class XNewStrongholdStatistics
   public string buildParams
   {
     get {
-      return (string) Language.listId["id12452"];
+      return Language.listId["id12452"];
     }
   }
 
   public string TroopOffenseDuringDefense
   {
     get {
-      return (string) Language.listId["id12391"];
+      return Language.listId["id12391"];
     }
   }
 
   public string SiegeOffense
   {
     get {
-      return (string) Language.listId["id12397"];
+      return Language.listId["id12397"];
     }
   }
 
   public string GemFusingSpeed
   {
     get {
-      return (string) Language.listId["id12365"];
+      return Language.listId["id12365"];
     }
   }
 
   public string TroopHealingSpeed
   {
     get {
-      return (string) Language.listId["id12381"];
+      return Language.listId["id12381"];
     }
   }
 
   public string ResurrectionCost
   {
     get {
-      return (string) Language.listId["id12382"];
+      return Language.listId["id12382"];
     }
   }
 
   public string rewardForQuest
   {
     get {
-      return (string) Language.listId["id12352"];
+      return Language.listId["id12352"];
     }
   }
 
   public string CavalryHealth
   {
     get {
-      return (string) Language.listId["id12413"];
+      return Language.listId["id12413"];
     }
   }
 
   public string RatioEspionages
   {
     get {
-      return (string) Language.listId["id12422"];
+      return Language.listId["id12422"];
     }
   }
 
   public string Prophet
   {
     get {
-      return (string) Language.listId["id12368"];
+      return Language.listId["id12368"];
     }
   }
 
   public string EnemyTroopOffense
   {
     get {
-      return (string) Language.listId["id12385"];
+      return Language.listId["id12385"];
     }
   }
 
   public string DecreasedFoodConsumption
   {
     get {
-      return (string) Language.listId["id12450"];
+      return Language.listId["id12450"];
     }
   }
 
   public string NumberAttacksInSeries
   {
     get {
-      return (string) Language.listId["id12434"];
+      return Language.listId["id12434"];
     }
   }
 
   public string RangeHealth
   {
     get {
-      return (string) Language.listId["id12412"];
+      return Language.listId["id12412"];
     }
   }
 
   public string spentOnKnowledge
   {
     get {
-      return (string) Language.listId["id12356"];
+      return Language.listId["id12356"];
     }
   }
 
   public string SiegeDefense
   {
     get {
-      return (string) Language.listId["id12406"];
+      return Language.listId["id12406"];
     }
   }
 
   public string TrainingCostForGold
   {
     get {
-      return (string) Language.listId["id12383"];
+      return Language.listId["id12383"];
     }
   }
 
   public string ScoutDefense
   {
     get {
-      return (string) Language.listId["id12407"];
+      return Language.listId["id12407"];
     }
   }
 
   public string History
   {
     get {
-      return (string) Language.listId["id12373"];
+      return Language.listId["id12373"];
     }
   }
 
   public string MarchSpeed
   {
     get {
-      return (string) Language.listId["id12377"];
+      return Language.listId["id12377"];
     }
   }
 
   public string EspionagesPrevented
   {
     get {
-      return (string) Language.listId["id12420"];
+      return Language.listId["id12420"];
     }
   }
 
   public string spentOnTraining
   {
     get {
-      return (string) Language.listId["id12354"];
+      return Language.listId["id12354"];
     }
   }
 
   public string HerosSpeed
   {
     get {
-      return (string) Language.listId["id12437"];
+      return Language.listId["id12437"];
     }
   }
 
   public string EspionagesNotPrevented
   {
     get {
-      return (string) Language.listId["id12421"];
+      return Language.listId["id12421"];
     }
   }
 
   public string PillagedFromMyTown
   {
     get {
-      return (string) Language.listId["id12361"];
+      return Language.listId["id12361"];
     }
   }
 
   public string TroopHealthDuringDefense
   {
     get {
-      return (string) Language.listId["id12409"];
+      return Language.listId["id12409"];
     }
   }
 
   public string generalInfo
   {
     get {
-      return (string) Language.listId["id12357"];
+      return Language.listId["id12357"];
     }
   }
 
   public string ScoutSpeed
   {
     get {
-      return (string) Language.listId["id12507"];
+      return Language.listId["id12507"];
     }
   }
 
   public string CavalryDismissed
   {
     get {
-      return (string) Language.listId["id12425"];
+      return Language.listId["id12425"];
     }
   }
 
   public string TroopsLost
   {
     get {
-      return (string) Language.listId["id12520"];
+      return Language.listId["id12520"];
     }
   }
 
   public string spentOnTroopUpkeep
   {
     get {
-      return (string) Language.listId["id12355"];
+      return Language.listId["id12355"];
     }
   }
 
   public string ReceivedFromClansmen
   {
     get {
-      return (string) Language.listId["id12359"];
+      return Language.listId["id12359"];
     }
   }
 
   public string EquipmentCraftingSpeed
   {
     get {
-      return (string) Language.listId["id12364"];
+      return Language.listId["id12364"];
     }
   }
 
   public string Capacity
   {
     get {
-      return (string) Language.listId["id12378"];
+      return Language.listId["id12378"];
     }
   }
 
   public string EnemyTroopsDestroyed
   {
     get {
-      return (string) Language.listId["id12521"];
+      return Language.listId["id12521"];
     }
   }
 
   public string NumberWarriorsInOnslaught
   {
     get {
-      return (string) Language.listId["id12374"];
+      return Language.listId["id12374"];
     }
   }
 
   public string Health
   {
     get {
-      return (string) Language.listId["id12390"];
+      return Language.listId["id12390"];
     }
   }
 
   public string TroopOffense
   {
     get {
-      return (string) Language.listId["id12389"];
+      return Language.listId["id12389"];
     }
   }
 
   public string TotalNumberWarriors
   {
     get {
-      return (string) Language.listId["id12371"];
+      return Language.listId["id12371"];
     }
   }
 
   public string KillerOffense
   {
     get {
-      return (string) Language.listId["id12396"];
+      return Language.listId["id12396"];
     }
   }
 
   public string CriticalHit
   {
     get {
-      return (string) Language.listId["id12518"];
+      return Language.listId["id12518"];
     }
   }
 
   public string TotalEnemyEspionages
   {
     get {
-      return (string) Language.listId["id12419"];
+      return Language.listId["id12419"];
     }
   }
 
   public string HerosEnergyRestoration
   {
     get {
-      return (string) Language.listId["id12436"];
+      return Language.listId["id12436"];
     }
   }
 
   public string MeleeOffense
   {
     get {
-      return (string) Language.listId["id12393"];
+      return Language.listId["id12393"];
     }
   }
 
   public string InfirmariesCapacity
   {
     get {
-      return (string) Language.listId["id12522"];
+      return Language.listId["id12522"];
     }
   }
 
   public string spentOnConstruction
   {
     get {
-      return (string) Language.listId["id12353"];
+      return Language.listId["id12353"];
     }
   }
 
   public string KnowledgeLearningCost
   {
     get {
-      return (string) Language.listId["id12367"];
+      return Language.listId["id12367"];
     }
   }
 
   public string WarriorsTrained
   {
     get {
-      return (string) Language.listId["id12519"];
+      return Language.listId["id12519"];
     }
   }
 
   public string RangedDefense
   {
     get {
-      return (string) Language.listId["id12403"];
+      return Language.listId["id12403"];
     }
   }
 
   public string Convoys
   {
     get {
-      return (string) Language.listId["id12358"];
+      return Language.listId["id12358"];
     }
   }
 
   public string AdditionalSlots
   {
     get {
-      return (string) Language.listId["id12431"];
+      return Language.listId["id12431"];
     }
   }
 
   public string TroopDefenseDuringDefense
   {
     get {
-      return (string) Language.listId["id12400"];
+      return Language.listId["id12400"];
     }
   }
 
   public string rewardForTask
   {
     get {
-      return (string) Language.listId["id12351"];
+      return Language.listId["id12351"];
     }
   }
 
   public string MeleeDismissed
   {
     get {
-      return (string) Language.listId["id12423"];
+      return Language.listId["id12423"];
     }
   }
 
   public string KillerDefense
   {
     get {
-      return (string) Language.listId["id12405"];
+      return Language.listId["id12405"];
     }
   }
 
   public string CavalryOffense
   {
     get {
-      return (string) Language.listId["id12395"];
+      return Language.listId["id12395"];
     }
   }
 
   public string HerosOffense
   {
     get {
-      return (string) Language.listId["id12438"];
+      return Language.listId["id12438"];
     }
   }
 
   public string KillerHealth
   {
     get {
-      return (string) Language.listId["id12414"];
+      return Language.listId["id12414"];
     }
   }
 
   public string CavalryDefense
   {
     get {
-      return (string) Language.listId["id12404"];
+      return Language.listId["id12404"];
     }
   }
 
   public string SiegeDismissed
   {
     get {
-      return (string) Language.listId["id12427"];
+      return Language.listId["id12427"];
     }
   }
 
   public string TroopHealth
   {
     get {
-      return (string) Language.listId["id12408"];
+      return Language.listId["id12408"];
     }
   }
 
   public string HerosEnergyReserve
   {
     get {
-      return (string) Language.listId["id12435"];
+      return Language.listId["id12435"];
     }
   }
 
   public string MainEnergyReserve
   {
     get {
-      return (string) Language.listId["id12432"];
+      return Language.listId["id12432"];
     }
   }
 
   public string SentToClansmen
   {
     get {
-      return (string) Language.listId["id12360"];
+      return Language.listId["id12360"];
     }
   }
 
   public string Troops
   {
     get {
-      return (string) Language.listId["id12372"];
+      return Language.listId["id12372"];
     }
   }
 
   public string HerosEnergyDepletion
   {
     get {
-      return (string) Language.listId["id12433"];
+      return Language.listId["id12433"];
     }
   }
 
   public string TroopOffenseInOnslaught
   {
     get {
-      return (string) Language.listId["id12387"];
+      return Language.listId["id12387"];
     }
   }
 
   public string ScoutHealth
   {
     get {
-      return (string) Language.listId["id12416"];
+      return Language.listId["id12416"];
     }
   }
 
   public string ScoutsDismissed
   {
     get {
-      return (string) Language.listId["id12428"];
+      return Language.listId["id12428"];
     }
   }
 
   public string ConstructionCost
   {
     get {
-      return (string) Language.listId["id12366"];
+      return Language.listId["id12366"];
     }
   }
 
   public string TroopDefense
   {
     get {
-      return (string) Language.listId["id12399"];
+      return Language.listId["id12399"];
     }
   }
 
   public string citySkin
   {
     get {
-      return (string) Language.listId["id12517"];
+      return Language.listId["id12517"];
     }
   }
 
   public string TroopHealthDuringAttack
   {
     get {
-      return (string) Language.listId["id12410"];
+      return Language.listId["id12410"];
     }
   }
 
   public string DefaultNumberSlots
   {
     get {
-      return (string) Language.listId["id12430"];
+      return Language.listId["id12430"];
     }
   }
 
   public string SiegeHealth
   {
     get {
-      return (string) Language.listId["id12415"];
+      return Language.listId["id12415"];
     }
   }
 
   public string TrainingSpeed
   {
     get {
-      return (string) Language.listId["id12375"];
+      return Language.listId["id12375"];
     }
   }
 
   public string MeleeHealth
   {
     get {
-      return (string) Language.listId["id12411"];
+      return Language.listId["id12411"];
     }
   }
 
   public string TotalSlotsInInventory
   {
     get {
-      return (string) Language.listId["id12429"];
+      return Language.listId["id12429"];
     }
   }
 
   public string EspionagesConducted
   {
     get {
-      return (string) Language.listId["id12417"];
+      return Language.listId["id12417"];
     }
   }
 
   public string EnemyTroopDefense
   {
     get {
-      return (string) Language.listId["id12384"];
+      return Language.listId["id12384"];
     }
   }
 
   public string ConstructionSpeed
   {
     get {
-      return (string) Language.listId["id12362"];
+      return Language.listId["id12362"];
     }
   }
 

@@ -16,7 +16,7 @@ public class XOnslaughtMoreDetailed_Dialog
     {
         get
         {
-            return (string) Language.listId["id6234"];
+            return Language.listId["id6234"];
         }
     }
 
@@ -24,7 +24,7 @@ public class XOnslaughtMoreDetailed_Dialog
     {
         get
         {
-            return (string) Language.listId["id6237"];
+            return Language.listId["id6237"];
         }
     }
 
@@ -32,7 +32,7 @@ public class XOnslaughtMoreDetailed_Dialog
     {
         get
         {
-            return (string) Language.listId["id6230"];
+            return Language.listId["id6230"];
         }
     }
 
@@ -40,7 +40,7 @@ public class XOnslaughtMoreDetailed_Dialog
     {
         get
         {
-            return (string) Language.listId["id6251"];
+            return Language.listId["id6251"];
         }
     }
 
@@ -52,7 +52,7 @@ public class XOnslaughtMoreDetailed_Dialog
     {
         get
         {
-            return (string) Language.listId["id11602"];
+            return Language.listId["id11602"];
         }
     }
 
@@ -60,7 +60,7 @@ public class XOnslaughtMoreDetailed_Dialog
     {
         get
         {
-            return (string) Language.listId["id6232"];
+            return Language.listId["id6232"];
         }
     }
 
@@ -68,7 +68,7 @@ public class XOnslaughtMoreDetailed_Dialog
     {
         get
         {
-            return (string) Language.listId["id6239"];
+            return Language.listId["id6239"];
         }
     }
 
@@ -80,7 +80,7 @@ public class XOnslaughtMoreDetailed_Dialog
     {
         get
         {
-            return (string) Language.listId["id6240"];
+            return Language.listId["id6240"];
         }
     }
 
@@ -88,7 +88,7 @@ public class XOnslaughtMoreDetailed_Dialog
     {
         get
         {
-            return (string) Language.listId["id11604"];
+            return Language.listId["id11604"];
         }
     }
 
@@ -96,7 +96,7 @@ public class XOnslaughtMoreDetailed_Dialog
     {
         get
         {
-            return (string) Language.listId["id6242"];
+            return Language.listId["id6242"];
         }
     }
 
@@ -104,7 +104,7 @@ public class XOnslaughtMoreDetailed_Dialog
     {
         get
         {
-            return (string) Language.listId["id6233"];
+            return Language.listId["id6233"];
         }
     }
 
@@ -112,7 +112,7 @@ public class XOnslaughtMoreDetailed_Dialog
     {
         get
         {
-            return (string) Language.listId["id6243"];
+            return Language.listId["id6243"];
         }
     }
 
@@ -124,7 +124,7 @@ public class XOnslaughtMoreDetailed_Dialog
     {
         get
         {
-            return (string) Language.listId["id6229"];
+            return Language.listId["id6229"];
         }
     }
 
@@ -132,7 +132,7 @@ public class XOnslaughtMoreDetailed_Dialog
     {
         get
         {
-            return (string) Language.listId["id11897"];
+            return Language.listId["id11897"];
         }
     }
 
@@ -140,7 +140,7 @@ public class XOnslaughtMoreDetailed_Dialog
     {
         get
         {
-            return (string) Language.listId["id6231"];
+            return Language.listId["id6231"];
         }
     }
 
@@ -148,7 +148,7 @@ public class XOnslaughtMoreDetailed_Dialog
     {
         get
         {
-            return (string) Language.listId["id6235"];
+            return Language.listId["id6235"];
         }
     }
 
@@ -156,7 +156,7 @@ public class XOnslaughtMoreDetailed_Dialog
     {
         get
         {
-            return (string) Language.listId["id6241"];
+            return Language.listId["id6241"];
         }
     }
 
@@ -164,7 +164,7 @@ public class XOnslaughtMoreDetailed_Dialog
     {
         get
         {
-            return (string) Language.listId["id11603"];
+            return Language.listId["id11603"];
         }
     }
 }

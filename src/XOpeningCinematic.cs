@@ -12,7 +12,7 @@ public class XOpeningCinematic
     {
         get
         {
-            return (string) Language.listId["id7701"];
+            return Language.listId["id7701"];
         }
     }
 
@@ -20,7 +20,7 @@ public class XOpeningCinematic
     {
         get
         {
-            return (string) Language.listId["id7699"];
+            return Language.listId["id7699"];
         }
     }
 
@@ -28,7 +28,7 @@ public class XOpeningCinematic
     {
         get
         {
-            return (string) Language.listId["id6387"];
+            return Language.listId["id6387"];
         }
     }
 
@@ -36,7 +36,7 @@ public class XOpeningCinematic
     {
         get
         {
-            return (string) Language.listId["id6389"];
+            return Language.listId["id6389"];
         }
     }
 
@@ -44,7 +44,7 @@ public class XOpeningCinematic
     {
         get
         {
-            return (string) Language.listId["id6388"];
+            return Language.listId["id6388"];
         }
     }
 
@@ -56,7 +56,7 @@ public class XOpeningCinematic
     {
         get
         {
-            return (string) Language.listId["id7561"];
+            return Language.listId["id7561"];
         }
     }
 
@@ -64,7 +64,7 @@ public class XOpeningCinematic
     {
         get
         {
-            return (string) Language.listId["id7700"];
+            return Language.listId["id7700"];
         }
     }
 
@@ -72,7 +72,7 @@ public class XOpeningCinematic
     {
         get
         {
-            return (string) Language.listId["id7721"];
+            return Language.listId["id7721"];
         }
     }
 }

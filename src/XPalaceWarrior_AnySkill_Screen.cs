@@ -3,5 +3,5 @@
 /// </summary>
 public class XPalaceWarrior_AnySkill_Screen
 {
-    public string Level3Of10 { get { return (string)Language.listId["id12632"]; } }
+    public string Level3Of10 { get { return Language.listId["id12632"]; } }
 }

@@ -6,7 +6,7 @@ public class XPalaceWarrior_Armor_Screen
   public string ProductionOfFood
   {
     get {
-      return (string) Language.listId["id2612"];
+      return Language.listId["id2612"];
     }
   }
 
@@ -17,84 +17,84 @@ public class XPalaceWarrior_Armor_Screen
   public string DefenceOfCavalry
   {
     get {
-      return (string) Language.listId["id2610"];
+      return Language.listId["id2610"];
     }
   }
 
   public string MilitaryBonuses
   {
     get {
-      return (string) Language.listId["id2605"];
+      return Language.listId["id2605"];
     }
   }
 
   public string RequiredHeroLevel
   {
     get {
-      return (string) Language.listId["id5320"];
+      return Language.listId["id5320"];
     }
   }
 
   public string AttackOfSiege
   {
     get {
-      return (string) Language.listId["id2608"];
+      return Language.listId["id2608"];
     }
   }
 
   public string ProductionOfStone
   {
     get {
-      return (string) Language.listId["id2614"];
+      return Language.listId["id2614"];
     }
   }
 
   public string AttackOfInfantry
   {
     get {
-      return (string) Language.listId["id2607"];
+      return Language.listId["id2607"];
     }
   }
 
   public string Type
   {
     get {
-      return (string) Language.listId["id2604"];
+      return Language.listId["id2604"];
     }
   }
 
   public string SpeedOfCraft
   {
     get {
-      return (string) Language.listId["id2611"];
+      return Language.listId["id2611"];
     }
   }
 
   public string DefenceOfMarksman
   {
     get {
-      return (string) Language.listId["id2609"];
+      return Language.listId["id2609"];
     }
   }
 
   public string EconomicBonuses
   {
     get {
-      return (string) Language.listId["id2606"];
+      return Language.listId["id2606"];
     }
   }
 
   public string Bonuses
   {
     get {
-      return (string) Language.listId["id5321"];
+      return Language.listId["id5321"];
     }
   }
 
   public string ProductionOfWood
   {
     get {
-      return (string) Language.listId["id2613"];
+      return Language.listId["id2613"];
     }
   }
 }

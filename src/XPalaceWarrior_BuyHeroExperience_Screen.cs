@@ -11,7 +11,7 @@ public class XPalaceWarrior_BuyHeroExperience_Screen
     {
         get
         {
-            return (string) Language.listId["id2646"];
+            return Language.listId["id2646"];
         }
     }
 
@@ -19,7 +19,7 @@ public class XPalaceWarrior_BuyHeroExperience_Screen
     {
         get
         {
-            return (string) Language.listId["id2645"];
+            return Language.listId["id2645"];
         }
     }
 }

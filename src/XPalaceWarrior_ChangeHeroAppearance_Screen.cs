@@ -16,7 +16,7 @@ public class XPalaceWarrior_ChangeHeroAppearance_Screen
         get
         {
             // The cast expects the table value under this key to be a string.
-            return (string)Language.listId["id2649"];
+            return Language.listId["id2649"];
         }
     }
 
@@ -24,7 +24,7 @@ public class XPalaceWarrior_ChangeHeroAppearance_Screen
     {
         get
         {
-            return (string)Language.listId["id2647"];
+            return Language.listId["id2647"];
         }
     }
 
@@ -32,7 +32,7 @@ public class XPalaceWarrior_ChangeHeroAppearance_Screen
     {
         get
         {
-            return (string)Language.listId["id2648"];
+            return Language.listId["id2648"];
         }
     }
 
@@ -40,7 +40,7 @@ public class XPalaceWarrior_ChangeHeroAppearance_Screen
     {
         get
         {
-            return (string)Language.listId["id2650"];
+            return Language.listId["id2650"];
         }
     }
 
@@ -48,7 +48,7 @@ public class XPalaceWarrior_ChangeHeroAppearance_Screen
     {
         get
         {
-            return (string)Language.listId["id2651"];
+            return Language.listId["id2651"];
         }
     }
 }

@@ -3,6 +3,6 @@
 /// </summary>
 public class XPalaceWarrior_HeroBonuses_Screen
 {
-    public string Economic { get { return (string)Language.listId["id12628"]; } }
-    public string Military { get { return (string)Language.listId["id12629"]; } }
+    public string Economic { get { return Language.listId["id12628"]; } }
+    public string Military { get { return Language.listId["id12629"]; } }
 }

@@ -4,19 +4,19 @@
 /// </summary>
 public class XPalaceWarrior_HeroSkills_Screen
 {
-	public string Tab_Skills => (string)Language.listId["id2636"];
+	public string Tab_Skills => Language.listId["id2636"];
 
-	public string Level => (string)Language.listId["id2639"];
+	public string Level => Language.listId["id2639"];
 
-	public string TabInvadersSkills => (string)Language.listId["id7926"];
+	public string TabInvadersSkills => Language.listId["id7926"];
 
-	public string Win_Name => (string)Language.listId["id2635"];
+	public string Win_Name => Language.listId["id2635"];
 
-	public string Tab_AdditionalSkills => (string)Language.listId["id2637"];
+	public string Tab_AdditionalSkills => Language.listId["id2637"];
 
-	public string PointsOfSkills => (string)Language.listId["id2638"];
+	public string PointsOfSkills => Language.listId["id2638"];
 
-	public string YouCanInstantlyRestoreHeroEnergy => (string)Language.listId["id12505"];
+	public string YouCanInstantlyRestoreHeroEnergy => Language.listId["id12505"];
 
-	public string TabMainSkills => (string)Language.listId["id7925"];
+	public string TabMainSkills => Language.listId["id7925"];
 }

@@ -4,33 +4,33 @@
 /// </summary>
 public class XPlaceOfPower_Title_Dialog
 {
-    public string PlaceOfPowerMostImportantLocationInCenterOfEachKingdomLeaderOfAClanThatOwnsAPlaceOfPowerItIsKonung { get { return (string)Language.listId["id6405"]; } }
-    public string TotalTroopsHeadcount { get { return (string)Language.listId["id6416"]; } }
-    public string ForSuccessfulOwnershipOfPlacesOfPowerForADayYouGetAReward { get { return (string)Language.listId["id6401"]; } }
-    public string YouHaveAlreadyAssignedAllAvailableTitles { get { return (string)Language.listId["id6398"]; } }
-    public string PlaceOfPowerOnMap { get { return (string)Language.listId["id12602"]; } }
-    public string Connected_Win_Name_AssignTitle { get { return (string)Language.listId["id6344"]; } }
-    public string AllOfYourClansmensTroopsGuardingPlaceOfPowerAreShownHere { get { return (string)Language.listId["id6415"]; } }
-    public string PlaceOfPowerKonung { get { return (string)Language.listId["id6403"]; } }
-    public string Tab_Troops { get { return (string)Language.listId["id6411"]; } }
-    public string Duration { get { return (string)Language.listId["id6408"]; } }
+    public string PlaceOfPowerMostImportantLocationInCenterOfEachKingdomLeaderOfAClanThatOwnsAPlaceOfPowerItIsKonung { get { return Language.listId["id6405"]; } }
+    public string TotalTroopsHeadcount { get { return Language.listId["id6416"]; } }
+    public string ForSuccessfulOwnershipOfPlacesOfPowerForADayYouGetAReward { get { return Language.listId["id6401"]; } }
+    public string YouHaveAlreadyAssignedAllAvailableTitles { get { return Language.listId["id6398"]; } }
+    public string PlaceOfPowerOnMap { get { return Language.listId["id12602"]; } }
+    public string Connected_Win_Name_AssignTitle { get { return Language.listId["id6344"]; } }
+    public string AllOfYourClansmensTroopsGuardingPlaceOfPowerAreShownHere { get { return Language.listId["id6415"]; } }
+    public string PlaceOfPowerKonung { get { return Language.listId["id6403"]; } }
+    public string Tab_Troops { get { return Language.listId["id6411"]; } }
+    public string Duration { get { return Language.listId["id6408"]; } }
     /// <summary>
     /// The N markers in this name suggest placeholders in the text; whoever formats it must supply
     /// values in the order the translated string expects.
     /// </summary>
-    public string AssignToJarlNTitleN { get { return (string)Language.listId["id6345"]; } }
-    public string IfYourPlaceWasCaptureWhenYourReinforceOnMarch { get { return (string)Language.listId["id7455"]; } }
-    public string PlaceOfPowerStatus { get { return (string)Language.listId["id6404"]; } }
-    public string NumberOfTroops { get { return (string)Language.listId["id6413"]; } }
-    public string RewardPlacePower { get { return (string)Language.listId["id6400"]; } }
-    public string HereAreListedAllTitlesThatKingCanAppointAndJarlsWhichTheyAreAssigned { get { return (string)Language.listId["id6407"]; } }
-    public string GivenTo { get { return (string)Language.listId["id6409"]; } }
-    public string TitleNotGiven { get { return (string)Language.listId["id6410"]; } }
-    public string Tab_Info { get { return (string)Language.listId["id7454"]; } }
-    public string NumberOfScouts { get { return (string)Language.listId["id6414"]; } }
-    public string ItIistsAllAvailableTitlesThatYouCanAssignToSelectedJarl { get { return (string)Language.listId["id6397"]; } }
-    public string TotalTroopsGuardingPlaceOfPower { get { return (string)Language.listId["id6412"]; } }
-    public string Tab_Title { get { return (string)Language.listId["id6406"]; } }
+    public string AssignToJarlNTitleN { get { return Language.listId["id6345"]; } }
+    public string IfYourPlaceWasCaptureWhenYourReinforceOnMarch { get { return Language.listId["id7455"]; } }
+    public string PlaceOfPowerStatus { get { return Language.listId["id6404"]; } }
+    public string NumberOfTroops { get { return Language.listId["id6413"]; } }
+    public string RewardPlacePower { get { return Language.listId["id6400"]; } }
+    public string HereAreListedAllTitlesThatKingCanAppointAndJarlsWhichTheyAreAssigned { get { return Language.listId["id6407"]; } }
+    public string GivenTo { get { return Language.listId["id6409"]; } }
+    public string TitleNotGiven { get { return Language.listId["id6410"]; } }
+    public string Tab_Info { get { return Language.listId["id7454"]; } }
+    public string NumberOfScouts { get { return Language.listId["id6414"]; } }
+    public string ItIistsAllAvailableTitlesThatYouCanAssignToSelectedJarl { get { return Language.listId["id6397"]; } }
+    public string TotalTroopsGuardingPlaceOfPower { get { return Language.listId["id6412"]; } }
+    public string Tab_Title { get { return Language.listId["id6406"]; } }
 
     SimpleJson.JSONArray _Titles_Description;
     /// <summary>

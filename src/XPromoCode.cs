@@ -4,10 +4,10 @@
 /// </summary>
 public class XPromoCode
 {
-	public string YouGotGiftsCaption { get { return (string)Language.listId["id11548"]; } }
-	public string ActivationPromoCodeCaption { get { return (string)Language.listId["id11591"]; } }
-	public string ActivationPromoCodeInstructions { get { return (string)Language.listId["id11592"]; } }
-	public string ActivationPromoCodeInstructions_Text { get { return (string)Language.listId["id11593"]; } }
-	public string ActivationPromoCodeEnter { get { return (string)Language.listId["id11594"]; } }
-	public string InsertBtn { get { return (string)Language.listId["id11601"]; } }
+	public string YouGotGiftsCaption { get { return Language.listId["id11548"]; } }
+	public string ActivationPromoCodeCaption { get { return Language.listId["id11591"]; } }
+	public string ActivationPromoCodeInstructions { get { return Language.listId["id11592"]; } }
+	public string ActivationPromoCodeInstructions_Text { get { return Language.listId["id11593"]; } }
+	public string ActivationPromoCodeEnter { get { return Language.listId["id11594"]; } }
+	public string InsertBtn { get { return Language.listId["id11601"]; } }
 }

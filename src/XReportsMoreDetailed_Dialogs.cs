@@ -26,7 +26,7 @@ public class XReportsMoreDetailed_Dialogs
 		{
 			// This reads the table on every access, so the value follows whatever language table
 			// is currently loaded.
-			return (string)Language.listId["id2329"];
+			return Language.listId["id2329"];
 		}
 	}
 
@@ -34,7 +34,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2333"];
+			return Language.listId["id2333"];
 		}
 	}
 
@@ -42,7 +42,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id7860"];
+			return Language.listId["id7860"];
 		}
 	}
 
@@ -50,7 +50,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id7863"];
+			return Language.listId["id7863"];
 		}
 	}
 
@@ -58,7 +58,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id7861"];
+			return Language.listId["id7861"];
 		}
 	}
 
@@ -66,7 +66,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id7862"];
+			return Language.listId["id7862"];
 		}
 	}
 
@@ -74,7 +74,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id7743"];
+			return Language.listId["id7743"];
 		}
 	}
 
@@ -82,7 +82,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id11863"];
+			return Language.listId["id11863"];
 		}
 	}
 
@@ -90,7 +90,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id7503"];
+			return Language.listId["id7503"];
 		}
 	}
 
@@ -98,7 +98,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id11921"];
+			return Language.listId["id11921"];
 		}
 	}
 
@@ -106,7 +106,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id1774"];
+			return Language.listId["id1774"];
 		}
 	}
 
@@ -114,7 +114,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id970"];
+			return Language.listId["id970"];
 		}
 	}
 
@@ -122,7 +122,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2359"];
+			return Language.listId["id2359"];
 		}
 	}
 
@@ -130,7 +130,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2358"];
+			return Language.listId["id2358"];
 		}
 	}
 
@@ -138,7 +138,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2354"];
+			return Language.listId["id2354"];
 		}
 	}
 
@@ -146,7 +146,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2345"];
+			return Language.listId["id2345"];
 		}
 	}
 
@@ -154,7 +154,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2353"];
+			return Language.listId["id2353"];
 		}
 	}
 
@@ -162,7 +162,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2361"];
+			return Language.listId["id2361"];
 		}
 	}
 
@@ -170,7 +170,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id1773"];
+			return Language.listId["id1773"];
 		}
 	}
 
@@ -178,7 +178,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2321"];
+			return Language.listId["id2321"];
 		}
 	}
 
@@ -186,7 +186,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2343"];
+			return Language.listId["id2343"];
 		}
 	}
 
@@ -194,7 +194,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2325"];
+			return Language.listId["id2325"];
 		}
 	}
 
@@ -202,7 +202,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id5581"];
+			return Language.listId["id5581"];
 		}
 	}
 
@@ -210,7 +210,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2360"];
+			return Language.listId["id2360"];
 		}
 	}
 
@@ -218,7 +218,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2324"];
+			return Language.listId["id2324"];
 		}
 	}
 
@@ -226,7 +226,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2323"];
+			return Language.listId["id2323"];
 		}
 	}
 
@@ -234,7 +234,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2322"];
+			return Language.listId["id2322"];
 		}
 	}
 
@@ -242,7 +242,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2344"];
+			return Language.listId["id2344"];
 		}
 	}
 
@@ -250,7 +250,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2346"];
+			return Language.listId["id2346"];
 		}
 	}
 
@@ -258,7 +258,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2352"];
+			return Language.listId["id2352"];
 		}
 	}
 
@@ -266,7 +266,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2365"];
+			return Language.listId["id2365"];
 		}
 	}
 
@@ -274,7 +274,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2366"];
+			return Language.listId["id2366"];
 		}
 	}
 
@@ -282,7 +282,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2368"];
+			return Language.listId["id2368"];
 		}
 	}
 
@@ -290,7 +290,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2364"];
+			return Language.listId["id2364"];
 		}
 	}
 
@@ -298,7 +298,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2348"];
+			return Language.listId["id2348"];
 		}
 	}
 
@@ -306,7 +306,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2355"];
+			return Language.listId["id2355"];
 		}
 	}
 
@@ -314,7 +314,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2335"];
+			return Language.listId["id2335"];
 		}
 	}
 
@@ -322,7 +322,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2339"];
+			return Language.listId["id2339"];
 		}
 	}
 
@@ -330,7 +330,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2334"];
+			return Language.listId["id2334"];
 		}
 	}
 
@@ -338,7 +338,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2349"];
+			return Language.listId["id2349"];
 		}
 	}
 
@@ -346,7 +346,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2340"];
+			return Language.listId["id2340"];
 		}
 	}
 
@@ -354,7 +354,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2336"];
+			return Language.listId["id2336"];
 		}
 	}
 
@@ -362,7 +362,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2849"];
+			return Language.listId["id2849"];
 		}
 	}
 
@@ -370,7 +370,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2327"];
+			return Language.listId["id2327"];
 		}
 	}
 
@@ -378,7 +378,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2341"];
+			return Language.listId["id2341"];
 		}
 	}
 
@@ -386,7 +386,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2847"];
+			return Language.listId["id2847"];
 		}
 	}
 
@@ -397,7 +397,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2152"];
+			return Language.listId["id2152"];
 		}
 	}
 
@@ -405,7 +405,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2328"];
+			return Language.listId["id2328"];
 		}
 	}
 
@@ -413,7 +413,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id3405"];
+			return Language.listId["id3405"];
 		}
 	}
 
@@ -421,7 +421,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2362"];
+			return Language.listId["id2362"];
 		}
 	}
 
@@ -433,7 +433,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id200"];
+			return Language.listId["id200"];
 		}
 	}
 
@@ -441,7 +441,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id214"];
+			return Language.listId["id214"];
 		}
 	}
 
@@ -449,7 +449,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id213"];
+			return Language.listId["id213"];
 		}
 	}
 
@@ -457,7 +457,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id1088"];
+			return Language.listId["id1088"];
 		}
 	}
 
@@ -465,7 +465,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id8042"];
+			return Language.listId["id8042"];
 		}
 	}
 
@@ -473,7 +473,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id8043"];
+			return Language.listId["id8043"];
 		}
 	}
 
@@ -481,7 +481,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id8041"];
+			return Language.listId["id8041"];
 		}
 	}
 
@@ -489,7 +489,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id3406"];
+			return Language.listId["id3406"];
 		}
 	}
 
@@ -497,7 +497,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2369"];
+			return Language.listId["id2369"];
 		}
 	}
 
@@ -505,7 +505,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2351"];
+			return Language.listId["id2351"];
 		}
 	}
 
@@ -513,7 +513,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id201"];
+			return Language.listId["id201"];
 		}
 	}
 
@@ -521,7 +521,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id3459"];
+			return Language.listId["id3459"];
 		}
 	}
 
@@ -529,7 +529,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2347"];
+			return Language.listId["id2347"];
 		}
 	}
 
@@ -537,7 +537,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2338"];
+			return Language.listId["id2338"];
 		}
 	}
 
@@ -545,7 +545,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id1772"];
+			return Language.listId["id1772"];
 		}
 	}
 
@@ -553,7 +553,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2363"];
+			return Language.listId["id2363"];
 		}
 	}
 
@@ -561,7 +561,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2370"];
+			return Language.listId["id2370"];
 		}
 	}
 
@@ -569,7 +569,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2326"];
+			return Language.listId["id2326"];
 		}
 	}
 
@@ -577,7 +577,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2356"];
+			return Language.listId["id2356"];
 		}
 	}
 
@@ -585,7 +585,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2367"];
+			return Language.listId["id2367"];
 		}
 	}
 
@@ -593,7 +593,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2350"];
+			return Language.listId["id2350"];
 		}
 	}
 
@@ -693,7 +693,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id7505"];
+			return Language.listId["id7505"];
 		}
 	}
 
@@ -701,7 +701,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id7449"];
+			return Language.listId["id7449"];
 		}
 	}
 
@@ -709,7 +709,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2850"];
+			return Language.listId["id2850"];
 		}
 	}
 
@@ -717,7 +717,7 @@ public class XReportsMoreDetailed_Dialogs
 	{
 		get
 		{
-			return (string)Language.listId["id2357"];
+			return Language.listId["id2357"];
 		}
 	}
 

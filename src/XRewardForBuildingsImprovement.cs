@@ -16,7 +16,7 @@ public class XRewardForBuildingsImprovement
     {
         get
         {
-            return (string) Language.listId["id1011"];
+            return Language.listId["id1011"];
         }
     }
 
@@ -24,7 +24,7 @@ public class XRewardForBuildingsImprovement
     {
         get
         {
-            return (string) Language.listId["id993"];
+            return Language.listId["id993"];
         }
     }
 
@@ -37,7 +37,7 @@ public class XRewardForBuildingsImprovement
     {
         get
         {
-            return (string) Language.listId["id1006"];
+            return Language.listId["id1006"];
         }
     }
 
@@ -45,7 +45,7 @@ public class XRewardForBuildingsImprovement
     {
         get
         {
-            return (string) Language.listId["id1009"];
+            return Language.listId["id1009"];
         }
     }
 
@@ -53,7 +53,7 @@ public class XRewardForBuildingsImprovement
     {
         get
         {
-            return (string) Language.listId["id992"];
+            return Language.listId["id992"];
         }
     }
 
@@ -61,7 +61,7 @@ public class XRewardForBuildingsImprovement
     {
         get
         {
-            return (string) Language.listId["id1016"];
+            return Language.listId["id1016"];
         }
     }
 
@@ -69,7 +69,7 @@ public class XRewardForBuildingsImprovement
     {
         get
         {
-            return (string) Language.listId["id1004"];
+            return Language.listId["id1004"];
         }
     }
 
@@ -77,7 +77,7 @@ public class XRewardForBuildingsImprovement
     {
         get
         {
-            return (string) Language.listId["id995"];
+            return Language.listId["id995"];
         }
     }
 
@@ -85,7 +85,7 @@ public class XRewardForBuildingsImprovement
     {
         get
         {
-            return (string) Language.listId["id1008"];
+            return Language.listId["id1008"];
         }
     }
 
@@ -93,7 +93,7 @@ public class XRewardForBuildingsImprovement
     {
         get
         {
-            return (string) Language.listId["id996"];
+            return Language.listId["id996"];
         }
     }
 
@@ -101,7 +101,7 @@ public class XRewardForBuildingsImprovement
     {
         get
         {
-            return (string) Language.listId["id999"];
+            return Language.listId["id999"];
         }
     }
 
@@ -113,7 +113,7 @@ public class XRewardForBuildingsImprovement
     {
         get
         {
-            return (string) Language.listId["id3295"];
+            return Language.listId["id3295"];
         }
     }
 
@@ -121,7 +121,7 @@ public class XRewardForBuildingsImprovement
     {
         get
         {
-            return (string) Language.listId["id1017"];
+            return Language.listId["id1017"];
         }
     }
 
@@ -129,7 +129,7 @@ public class XRewardForBuildingsImprovement
     {
         get
         {
-            return (string) Language.listId["id994"];
+            return Language.listId["id994"];
         }
     }
 
@@ -137,7 +137,7 @@ public class XRewardForBuildingsImprovement
     {
         get
         {
-            return (string) Language.listId["id1013"];
+            return Language.listId["id1013"];
         }
     }
 
@@ -145,7 +145,7 @@ public class XRewardForBuildingsImprovement
     {
         get
         {
-            return (string) Language.listId["id1014"];
+            return Language.listId["id1014"];
         }
     }
 
@@ -153,7 +153,7 @@ public class XRewardForBuildingsImprovement
     {
         get
         {
-            return (string) Language.listId["id6313"];
+            return Language.listId["id6313"];
         }
     }
 
@@ -161,7 +161,7 @@ public class XRewardForBuildingsImprovement
     {
         get
         {
-            return (string) Language.listId["id2260"];
+            return Language.listId["id2260"];
         }
     }
 
@@ -169,7 +169,7 @@ public class XRewardForBuildingsImprovement
     {
         get
         {
-            return (string) Language.listId["id991"];
+            return Language.listId["id991"];
         }
     }
 
@@ -177,7 +177,7 @@ public class XRewardForBuildingsImprovement
     {
         get
         {
-            return (string) Language.listId["id997"];
+            return Language.listId["id997"];
         }
     }
 
@@ -185,7 +185,7 @@ public class XRewardForBuildingsImprovement
     {
         get
         {
-            return (string) Language.listId["id1012"];
+            return Language.listId["id1012"];
         }
     }
 
@@ -193,7 +193,7 @@ public class XRewardForBuildingsImprovement
     {
         get
         {
-            return (string) Language.listId["id1003"];
+            return Language.listId["id1003"];
         }
     }
 
@@ -201,7 +201,7 @@ public class XRewardForBuildingsImprovement
     {
         get
         {
-            return (string) Language.listId["id1010"];
+            return Language.listId["id1010"];
         }
     }
 
@@ -209,7 +209,7 @@ public class XRewardForBuildingsImprovement
     {
         get
         {
-            return (string) Language.listId["id1007"];
+            return Language.listId["id1007"];
         }
     }
 
@@ -217,7 +217,7 @@ public class XRewardForBuildingsImprovement
     {
         get
         {
-            return (string) Language.listId["id998"];
+            return Language.listId["id998"];
         }
     }
 
@@ -225,7 +225,7 @@ public class XRewardForBuildingsImprovement
     {
         get
         {
-            return (string) Language.listId["id990"];
+            return Language.listId["id990"];
         }
     }
 
@@ -237,7 +237,7 @@ public class XRewardForBuildingsImprovement
     {
         get
         {
-            return (string) Language.listId["id1000"];
+            return Language.listId["id1000"];
         }
     }
 
@@ -245,7 +245,7 @@ public class XRewardForBuildingsImprovement
     {
         get
         {
-            return (string) Language.listId["id1002"];
+            return Language.listId["id1002"];
         }
     }
 
@@ -253,7 +253,7 @@ public class XRewardForBuildingsImprovement
     {
         get
         {
-            return (string) Language.listId["id2259"];
+            return Language.listId["id2259"];
         }
     }
 
@@ -261,7 +261,7 @@ public class XRewardForBuildingsImprovement
     {
         get
         {
-            return (string) Language.listId["id1001"];
+            return Language.listId["id1001"];
         }
     }
 
@@ -269,7 +269,7 @@ public class XRewardForBuildingsImprovement
     {
         get
         {
-            return (string) Language.listId["id1015"];
+            return Language.listId["id1015"];
         }
     }
 
@@ -277,7 +277,7 @@ public class XRewardForBuildingsImprovement
     {
         get
         {
-            return (string) Language.listId["id1005"];
+            return Language.listId["id1005"];
         }
     }
 }

@@ -14,7 +14,7 @@ public class XSetHero
 	{
 		get
 		{
-				return (string)Language.listId["id11763"];
+				return Language.listId["id11763"];
 		}
 	} 
 	
@@ -23,7 +23,7 @@ public class XSetHero
 	{
 		get
 		{
-				return (string)Language.listId["id11967"];
+				return Language.listId["id11967"];
 		}
 	} 
 	
@@ -32,7 +32,7 @@ public class XSetHero
 	{
 		get
 		{
-				return (string)Language.listId["id11914"];
+				return Language.listId["id11914"];
 		}
 	} 
 	
@@ -41,7 +41,7 @@ public class XSetHero
 	{
 		get
 		{
-				return (string)Language.listId["id11826"];
+				return Language.listId["id11826"];
 		}
 	} 
 	
@@ -50,7 +50,7 @@ public class XSetHero
 	{
 		get
 		{
-				return (string)Language.listId["id11918"];
+				return Language.listId["id11918"];
 		}
 	} 
 	
@@ -59,7 +59,7 @@ public class XSetHero
 	{
 		get
 		{
-				return (string)Language.listId["id11772"];
+				return Language.listId["id11772"];
 		}
 	} 
 	
@@ -71,7 +71,7 @@ public class XSetHero
 	{
 		get
 		{
-				return (string)Language.listId["id11771"];
+				return Language.listId["id11771"];
 		}
 	} 
 	
@@ -80,7 +80,7 @@ public class XSetHero
 	{
 		get
 		{
-				return (string)Language.listId["id11769"];
+				return Language.listId["id11769"];
 		}
 	} 
 	
@@ -89,7 +89,7 @@ public class XSetHero
 	{
 		get
 		{
-				return (string)Language.listId["id11753"];
+				return Language.listId["id11753"];
 		}
 	} 
 	
@@ -98,7 +98,7 @@ public class XSetHero
 	{
 		get
 		{
-				return (string)Language.listId["id11915"];
+				return Language.listId["id11915"];
 		}
 	} 
 	
@@ -107,7 +107,7 @@ public class XSetHero
 	{
 		get
 		{
-				return (string)Language.listId["id11762"];
+				return Language.listId["id11762"];
 		}
 	} 
 	
@@ -119,7 +119,7 @@ public class XSetHero
 	{
 		get
 		{
-				return (string)Language.listId["id11768"];
+				return Language.listId["id11768"];
 		}
 	} 
 	 
@@ -128,7 +128,7 @@ public class XSetHero
 	{
 		get
 		{
-				return (string)Language.listId["id11756"];
+				return Language.listId["id11756"];
 		}
 	} 
 	
@@ -137,7 +137,7 @@ public class XSetHero
 	{
 		get
 		{
-				return (string)Language.listId["id11781"];
+				return Language.listId["id11781"];
 		}
 	} 
 	
@@ -146,7 +146,7 @@ public class XSetHero
 	{
 		get
 		{
-				return (string)Language.listId["id11770"];
+				return Language.listId["id11770"];
 		}
 	} 
 	
@@ -155,7 +155,7 @@ public class XSetHero
 	{
 		get
 		{
-				return (string)Language.listId["id11773"];
+				return Language.listId["id11773"];
 		}
 	} 
 		
@@ -164,7 +164,7 @@ public class XSetHero
 	{
 		get
 		{
-				return (string)Language.listId["id11778"];
+				return Language.listId["id11778"];
 		}
 	} 
 	
@@ -173,7 +173,7 @@ public class XSetHero
 	{
 		get
 		{
-				return (string)Language.listId["id11825"];
+				return Language.listId["id11825"];
 		}
 	} 
 	
@@ -182,7 +182,7 @@ public class XSetHero
 	{
 		get
 		{
-				return (string)Language.listId["id11764"];
+				return Language.listId["id11764"];
 		}
 	} 
 	
@@ -195,7 +195,7 @@ public class XSetHero
 	{
 		get
 		{
-				return (string)Language.listId["id11776"];
+				return Language.listId["id11776"];
 		}
 	} 
 	
@@ -204,7 +204,7 @@ public class XSetHero
 	{
 		get
 		{
-				return (string)Language.listId["id11919"];
+				return Language.listId["id11919"];
 		}
 	} 
 	
@@ -213,7 +213,7 @@ public class XSetHero
 	{
 		get
 		{
-				return (string)Language.listId["id11760"];
+				return Language.listId["id11760"];
 		}
 	} 
 	 
@@ -222,7 +222,7 @@ public class XSetHero
 	{
 		get
 		{
-				return (string)Language.listId["id11757"];
+				return Language.listId["id11757"];
 		}
 	} 
 	
@@ -234,7 +234,7 @@ public class XSetHero
 	{
 		get
 		{
-				return (string)Language.listId["id11777"];
+				return Language.listId["id11777"];
 		}
 	} 
 	 
@@ -243,7 +243,7 @@ public class XSetHero
 	{
 		get
 		{
-				return (string)Language.listId["id11774"];
+				return Language.listId["id11774"];
 		}
 	} 
 	
@@ -252,7 +252,7 @@ public class XSetHero
 	{
 		get
 		{
-				return (string)Language.listId["id11749"];
+				return Language.listId["id11749"];
 		}
 	} 
 	  
@@ -261,7 +261,7 @@ public class XSetHero
 	{
 		get
 		{
-				return (string)Language.listId["id11916"];
+				return Language.listId["id11916"];
 		}
 	} 
 	 
@@ -270,7 +270,7 @@ public class XSetHero
 	{
 		get
 		{
-				return (string)Language.listId["id11824"];
+				return Language.listId["id11824"];
 		}
 	} 
 	 
@@ -279,7 +279,7 @@ public class XSetHero
 	{
 		get
 		{
-				return (string)Language.listId["id11917"];
+				return Language.listId["id11917"];
 		}
 	} 
 	 
@@ -288,7 +288,7 @@ public class XSetHero
 	{
 		get
 		{
-				return (string)Language.listId["id11754"];
+				return Language.listId["id11754"];
 		}
 	} 
 	
@@ -297,7 +297,7 @@ public class XSetHero
 	{
 		get
 		{
-				return (string)Language.listId["id11759"];
+				return Language.listId["id11759"];
 		}
 	} 
 	 
@@ -306,7 +306,7 @@ public class XSetHero
 	{
 		get
 		{
-				return (string)Language.listId["id11755"];
+				return Language.listId["id11755"];
 		}
 	} 
 	 
@@ -315,7 +315,7 @@ public class XSetHero
 	{
 		get
 		{
-				return (string)Language.listId["id11775"];
+				return Language.listId["id11775"];
 		}
 	} 
 	
@@ -324,7 +324,7 @@ public class XSetHero
 	{
 		get
 		{
-				return (string)Language.listId["id11913"];
+				return Language.listId["id11913"];
 		}
 	} 
 	
@@ -333,7 +333,7 @@ public class XSetHero
 	{
 		get
 		{
-				return (string)Language.listId["id11761"];
+				return Language.listId["id11761"];
 		}
 	} 
 	
@@ -342,7 +342,7 @@ public class XSetHero
 	{
 		get
 		{
-				return (string)Language.listId["id11758"];
+				return Language.listId["id11758"];
 		}
 	} 
 	
@@ -351,7 +351,7 @@ public class XSetHero
 	{
 		get
 		{
-				return (string)Language.listId["id11779"];
+				return Language.listId["id11779"];
 		}
 	} 
 	
@@ -360,7 +360,7 @@ public class XSetHero
 	{
 		get
 		{
-				return (string)Language.listId["id11780"];
+				return Language.listId["id11780"];
 		}
 	} 
 	
@@ -369,7 +369,7 @@ public class XSetHero
 	{
 		get
 		{
-				return (string)Language.listId["id11750"];
+				return Language.listId["id11750"];
 		}
 	} 
 	
@@ -378,7 +378,7 @@ public class XSetHero
 	{
 		get
 		{
-				return (string)Language.listId["id11767"];
+				return Language.listId["id11767"];
 		}
 	} 
 	 

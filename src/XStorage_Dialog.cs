@@ -16,7 +16,7 @@ public class XStorage_Dialog
 	{
 		get
 		{
-			return (string)Language.listId["id1169"];
+			return Language.listId["id1169"];
 		}
 	}
 
@@ -24,7 +24,7 @@ public class XStorage_Dialog
 	{
 		get
 		{
-			return (string)Language.listId["id1176"];
+			return Language.listId["id1176"];
 		}
 	}
 
@@ -32,7 +32,7 @@ public class XStorage_Dialog
 	{
 		get
 		{
-			return (string)Language.listId["id1175"];
+			return Language.listId["id1175"];
 		}
 	}
 
@@ -43,7 +43,7 @@ public class XStorage_Dialog
 	{
 		get
 		{
-			return (string)Language.listId["id1165"];
+			return Language.listId["id1165"];
 		}
 	}
 
@@ -51,7 +51,7 @@ public class XStorage_Dialog
 	{
 		get
 		{
-			return (string)Language.listId["id1167"];
+			return Language.listId["id1167"];
 		}
 	}
 
@@ -59,7 +59,7 @@ public class XStorage_Dialog
 	{
 		get
 		{
-			return (string)Language.listId["id1180"];
+			return Language.listId["id1180"];
 		}
 	}
 
@@ -67,7 +67,7 @@ public class XStorage_Dialog
 	{
 		get
 		{
-			return (string)Language.listId["id1178"];
+			return Language.listId["id1178"];
 		}
 	}
 
@@ -75,7 +75,7 @@ public class XStorage_Dialog
 	{
 		get
 		{
-			return (string)Language.listId["id1177"];
+			return Language.listId["id1177"];
 		}
 	}
 
@@ -83,7 +83,7 @@ public class XStorage_Dialog
 	{
 		get
 		{
-			return (string)Language.listId["id1168"];
+			return Language.listId["id1168"];
 		}
 	}
 
@@ -91,7 +91,7 @@ public class XStorage_Dialog
 	{
 		get
 		{
-			return (string)Language.listId["id1166"];
+			return Language.listId["id1166"];
 		}
 	}
 }

@@ -17,7 +17,7 @@ public class XStronghold_Statistics_AnyResourse_Screen
     {
         get
         {
-            return (string) Language.listId["id11369"];
+            return Language.listId["id11369"];
         }
     }
 
@@ -25,7 +25,7 @@ public class XStronghold_Statistics_AnyResourse_Screen
     {
         get
         {
-            return (string) Language.listId["id2530"];
+            return Language.listId["id2530"];
         }
     }
 
@@ -33,7 +33,7 @@ public class XStronghold_Statistics_AnyResourse_Screen
     {
         get
         {
-            return (string) Language.listId["id2538"];
+            return Language.listId["id2538"];
         }
     }
 
@@ -41,7 +41,7 @@ public class XStronghold_Statistics_AnyResourse_Screen
     {
         get
         {
-            return (string) Language.listId["id2545"];
+            return Language.listId["id2545"];
         }
     }
 
@@ -49,7 +49,7 @@ public class XStronghold_Statistics_AnyResourse_Screen
     {
         get
         {
-            return (string) Language.listId["id2528"];
+            return Language.listId["id2528"];
         }
     }
 
@@ -57,7 +57,7 @@ public class XStronghold_Statistics_AnyResourse_Screen
     {
         get
         {
-            return (string) Language.listId["id2529"];
+            return Language.listId["id2529"];
         }
     }
 
@@ -65,7 +65,7 @@ public class XStronghold_Statistics_AnyResourse_Screen
     {
         get
         {
-            return (string) Language.listId["id2541"];
+            return Language.listId["id2541"];
         }
     }
 
@@ -73,7 +73,7 @@ public class XStronghold_Statistics_AnyResourse_Screen
     {
         get
         {
-            return (string) Language.listId["id11370"];
+            return Language.listId["id11370"];
         }
     }
 
@@ -81,7 +81,7 @@ public class XStronghold_Statistics_AnyResourse_Screen
     {
         get
         {
-            return (string) Language.listId["id2542"];
+            return Language.listId["id2542"];
         }
     }
 
@@ -89,7 +89,7 @@ public class XStronghold_Statistics_AnyResourse_Screen
     {
         get
         {
-            return (string) Language.listId["id2546"];
+            return Language.listId["id2546"];
         }
     }
 
@@ -97,7 +97,7 @@ public class XStronghold_Statistics_AnyResourse_Screen
     {
         get
         {
-            return (string) Language.listId["id2527"];
+            return Language.listId["id2527"];
         }
     }
 
@@ -105,7 +105,7 @@ public class XStronghold_Statistics_AnyResourse_Screen
     {
         get
         {
-            return (string) Language.listId["id11374"];
+            return Language.listId["id11374"];
         }
     }
 
@@ -113,7 +113,7 @@ public class XStronghold_Statistics_AnyResourse_Screen
     {
         get
         {
-            return (string) Language.listId["id2537"];
+            return Language.listId["id2537"];
         }
     }
 
@@ -121,7 +121,7 @@ public class XStronghold_Statistics_AnyResourse_Screen
     {
         get
         {
-            return (string) Language.listId["id2532"];
+            return Language.listId["id2532"];
         }
     }
 
@@ -129,7 +129,7 @@ public class XStronghold_Statistics_AnyResourse_Screen
     {
         get
         {
-            return (string) Language.listId["id2536"];
+            return Language.listId["id2536"];
         }
     }
 
@@ -137,7 +137,7 @@ public class XStronghold_Statistics_AnyResourse_Screen
     {
         get
         {
-            return (string) Language.listId["id2534"];
+            return Language.listId["id2534"];
         }
     }
 
@@ -149,7 +149,7 @@ public class XStronghold_Statistics_AnyResourse_Screen
     {
         get
         {
-            return (string) Language.listId["id6114"];
+            return Language.listId["id6114"];
         }
     }
 
@@ -157,7 +157,7 @@ public class XStronghold_Statistics_AnyResourse_Screen
     {
         get
         {
-            return (string) Language.listId["id2539"];
+            return Language.listId["id2539"];
         }
     }
 
@@ -165,7 +165,7 @@ public class XStronghold_Statistics_AnyResourse_Screen
     {
         get
         {
-            return (string) Language.listId["id11372"];
+            return Language.listId["id11372"];
         }
     }
 
@@ -173,7 +173,7 @@ public class XStronghold_Statistics_AnyResourse_Screen
     {
         get
         {
-            return (string) Language.listId["id2540"];
+            return Language.listId["id2540"];
         }
     }
 
@@ -181,7 +181,7 @@ public class XStronghold_Statistics_AnyResourse_Screen
     {
         get
         {
-            return (string) Language.listId["id2535"];
+            return Language.listId["id2535"];
         }
     }
 
@@ -189,7 +189,7 @@ public class XStronghold_Statistics_AnyResourse_Screen
     {
         get
         {
-            return (string) Language.listId["id2533"];
+            return Language.listId["id2533"];
         }
     }
 
@@ -201,7 +201,7 @@ public class XStronghold_Statistics_AnyResourse_Screen
     {
         get
         {
-            return (string) Language.listId["id2543"];
+            return Language.listId["id2543"];
         }
     }
 
@@ -213,7 +213,7 @@ public class XStronghold_Statistics_AnyResourse_Screen
     {
         get
         {
-            return (string) Language.listId["id7712"];
+            return Language.listId["id7712"];
         }
     }
 
@@ -221,7 +221,7 @@ public class XStronghold_Statistics_AnyResourse_Screen
     {
         get
         {
-            return (string) Language.listId["id11373"];
+            return Language.listId["id11373"];
         }
     }
 
@@ -229,7 +229,7 @@ public class XStronghold_Statistics_AnyResourse_Screen
     {
         get
         {
-            return (string) Language.listId["id11371"];
+            return Language.listId["id11371"];
         }
     }
 
@@ -237,7 +237,7 @@ public class XStronghold_Statistics_AnyResourse_Screen
     {
         get
         {
-            return (string) Language.listId["id2544"];
+            return Language.listId["id2544"];
         }
     }
 
@@ -245,7 +245,7 @@ public class XStronghold_Statistics_AnyResourse_Screen
     {
         get
         {
-            return (string) Language.listId["id2531"];
+            return Language.listId["id2531"];
         }
     }
 }

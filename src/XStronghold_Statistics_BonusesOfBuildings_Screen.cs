@@ -20,7 +20,7 @@ public class XStronghold_Statistics_BonusesOfBuildings_Screen
     {
         get
         {
-            return (string) Language.listId["id2547"];
+            return Language.listId["id2547"];
         }
     }
 
@@ -28,7 +28,7 @@ public class XStronghold_Statistics_BonusesOfBuildings_Screen
     {
         get
         {
-            return (string) Language.listId["id2681"];
+            return Language.listId["id2681"];
         }
     }
 
@@ -36,7 +36,7 @@ public class XStronghold_Statistics_BonusesOfBuildings_Screen
     {
         get
         {
-            return (string) Language.listId["id2549"];
+            return Language.listId["id2549"];
         }
     }
 
@@ -44,7 +44,7 @@ public class XStronghold_Statistics_BonusesOfBuildings_Screen
     {
         get
         {
-            return (string) Language.listId["id2550"];
+            return Language.listId["id2550"];
         }
     }
 
@@ -52,7 +52,7 @@ public class XStronghold_Statistics_BonusesOfBuildings_Screen
     {
         get
         {
-            return (string) Language.listId["id2552"];
+            return Language.listId["id2552"];
         }
     }
 
@@ -63,7 +63,7 @@ public class XStronghold_Statistics_BonusesOfBuildings_Screen
     {
         get
         {
-            return (string) Language.listId["id7716"];
+            return Language.listId["id7716"];
         }
     }
 
@@ -71,7 +71,7 @@ public class XStronghold_Statistics_BonusesOfBuildings_Screen
     {
         get
         {
-            return (string) Language.listId["id2682"];
+            return Language.listId["id2682"];
         }
     }
 
@@ -79,7 +79,7 @@ public class XStronghold_Statistics_BonusesOfBuildings_Screen
     {
         get
         {
-            return (string) Language.listId["id2551"];
+            return Language.listId["id2551"];
         }
     }
 
@@ -87,7 +87,7 @@ public class XStronghold_Statistics_BonusesOfBuildings_Screen
     {
         get
         {
-            return (string) Language.listId["id2548"];
+            return Language.listId["id2548"];
         }
     }
 

@@ -18,7 +18,7 @@ public class XStronghold_Statistics_HelpByResources_Screen
             // The resource names here use keys id2567 to id2571. The looted screen's class has
             // properties with the same names that read other keys (id2877 to id2881), so the two
             // sets are separate texts.
-            return (string)Language.listId["id2570"];
+            return Language.listId["id2570"];
         }
     }
 
@@ -30,7 +30,7 @@ public class XStronghold_Statistics_HelpByResources_Screen
     {
         get
         {
-            return (string)Language.listId["id2834"];
+            return Language.listId["id2834"];
         }
     }
 
@@ -38,7 +38,7 @@ public class XStronghold_Statistics_HelpByResources_Screen
     {
         get
         {
-            return (string)Language.listId["id2569"];
+            return Language.listId["id2569"];
         }
     }
 
@@ -46,7 +46,7 @@ public class XStronghold_Statistics_HelpByResources_Screen
     {
         get
         {
-            return (string)Language.listId["id2565"];
+            return Language.listId["id2565"];
         }
     }
 
@@ -54,7 +54,7 @@ public class XStronghold_Statistics_HelpByResources_Screen
     {
         get
         {
-            return (string)Language.listId["id2571"];
+            return Language.listId["id2571"];
         }
     }
 
@@ -62,7 +62,7 @@ public class XStronghold_Statistics_HelpByResources_Screen
     {
         get
         {
-            return (string)Language.listId["id2837"];
+            return Language.listId["id2837"];
         }
     }
 
@@ -70,7 +70,7 @@ public class XStronghold_Statistics_HelpByResources_Screen
     {
         get
         {
-            return (string)Language.listId["id2839"];
+            return Language.listId["id2839"];
         }
     }
 
@@ -78,7 +78,7 @@ public class XStronghold_Statistics_HelpByResources_Screen
     {
         get
         {
-            return (string)Language.listId["id2567"];
+            return Language.listId["id2567"];
         }
     }
 
@@ -86,7 +86,7 @@ public class XStronghold_Statistics_HelpByResources_Screen
     {
         get
         {
-            return (string)Language.listId["id2835"];
+            return Language.listId["id2835"];
         }
     }
 
@@ -94,7 +94,7 @@ public class XStronghold_Statistics_HelpByResources_Screen
     {
         get
         {
-            return (string)Language.listId["id2882"];
+            return Language.listId["id2882"];
         }
     }
 
@@ -102,7 +102,7 @@ public class XStronghold_Statistics_HelpByResources_Screen
     {
         get
         {
-            return (string)Language.listId["id2566"];
+            return Language.listId["id2566"];
         }
     }
 
@@ -110,7 +110,7 @@ public class XStronghold_Statistics_HelpByResources_Screen
     {
         get
         {
-            return (string)Language.listId["id2883"];
+            return Language.listId["id2883"];
         }
     }
 
@@ -118,7 +118,7 @@ public class XStronghold_Statistics_HelpByResources_Screen
     {
         get
         {
-            return (string)Language.listId["id2838"];
+            return Language.listId["id2838"];
         }
     }
 
@@ -126,7 +126,7 @@ public class XStronghold_Statistics_HelpByResources_Screen
     {
         get
         {
-            return (string)Language.listId["id2836"];
+            return Language.listId["id2836"];
         }
     }
 
@@ -134,7 +134,7 @@ public class XStronghold_Statistics_HelpByResources_Screen
     {
         get
         {
-            return (string)Language.listId["id2568"];
+            return Language.listId["id2568"];
         }
     }
 }

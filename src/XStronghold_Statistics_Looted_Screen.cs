@@ -15,7 +15,7 @@ public class XStronghold_Statistics_Looted_Screen
     {
         get
         {
-            return (string)Language.listId["id2889"];
+            return Language.listId["id2889"];
         }
     }
 
@@ -23,7 +23,7 @@ public class XStronghold_Statistics_Looted_Screen
     {
         get
         {
-            return (string)Language.listId["id2887"];
+            return Language.listId["id2887"];
         }
     }
 
@@ -31,7 +31,7 @@ public class XStronghold_Statistics_Looted_Screen
     {
         get
         {
-            return (string)Language.listId["id2893"];
+            return Language.listId["id2893"];
         }
     }
 
@@ -39,7 +39,7 @@ public class XStronghold_Statistics_Looted_Screen
     {
         get
         {
-            return (string)Language.listId["id2885"];
+            return Language.listId["id2885"];
         }
     }
 
@@ -47,7 +47,7 @@ public class XStronghold_Statistics_Looted_Screen
     {
         get
         {
-            return (string)Language.listId["id2556"];
+            return Language.listId["id2556"];
         }
     }
 
@@ -60,7 +60,7 @@ public class XStronghold_Statistics_Looted_Screen
     {
         get
         {
-            return (string)Language.listId["id2877"];
+            return Language.listId["id2877"];
         }
     }
 
@@ -68,7 +68,7 @@ public class XStronghold_Statistics_Looted_Screen
     {
         get
         {
-            return (string)Language.listId["id2880"];
+            return Language.listId["id2880"];
         }
     }
 
@@ -76,7 +76,7 @@ public class XStronghold_Statistics_Looted_Screen
     {
         get
         {
-            return (string)Language.listId["id2881"];
+            return Language.listId["id2881"];
         }
     }
 
@@ -84,7 +84,7 @@ public class XStronghold_Statistics_Looted_Screen
     {
         get
         {
-            return (string)Language.listId["id2879"];
+            return Language.listId["id2879"];
         }
     }
 
@@ -92,7 +92,7 @@ public class XStronghold_Statistics_Looted_Screen
     {
         get
         {
-            return (string)Language.listId["id2891"];
+            return Language.listId["id2891"];
         }
     }
 
@@ -100,7 +100,7 @@ public class XStronghold_Statistics_Looted_Screen
     {
         get
         {
-            return (string)Language.listId["id2886"];
+            return Language.listId["id2886"];
         }
     }
 
@@ -108,7 +108,7 @@ public class XStronghold_Statistics_Looted_Screen
     {
         get
         {
-            return (string)Language.listId["id2896"];
+            return Language.listId["id2896"];
         }
     }
 
@@ -116,7 +116,7 @@ public class XStronghold_Statistics_Looted_Screen
     {
         get
         {
-            return (string)Language.listId["id2890"];
+            return Language.listId["id2890"];
         }
     }
 
@@ -124,7 +124,7 @@ public class XStronghold_Statistics_Looted_Screen
     {
         get
         {
-            return (string)Language.listId["id2560"];
+            return Language.listId["id2560"];
         }
     }
 
@@ -136,7 +136,7 @@ public class XStronghold_Statistics_Looted_Screen
     {
         get
         {
-            return (string)Language.listId["id2912"];
+            return Language.listId["id2912"];
         }
     }
 
@@ -144,7 +144,7 @@ public class XStronghold_Statistics_Looted_Screen
     {
         get
         {
-            return (string)Language.listId["id2894"];
+            return Language.listId["id2894"];
         }
     }
 
@@ -152,7 +152,7 @@ public class XStronghold_Statistics_Looted_Screen
     {
         get
         {
-            return (string)Language.listId["id2888"];
+            return Language.listId["id2888"];
         }
     }
 
@@ -160,7 +160,7 @@ public class XStronghold_Statistics_Looted_Screen
     {
         get
         {
-            return (string)Language.listId["id2895"];
+            return Language.listId["id2895"];
         }
     }
 
@@ -168,7 +168,7 @@ public class XStronghold_Statistics_Looted_Screen
     {
         get
         {
-            return (string)Language.listId["id2892"];
+            return Language.listId["id2892"];
         }
     }
 
@@ -176,7 +176,7 @@ public class XStronghold_Statistics_Looted_Screen
     {
         get
         {
-            return (string)Language.listId["id2878"];
+            return Language.listId["id2878"];
         }
     }
 }

@@ -17,25 +17,25 @@ public class XStronghold_Statistics_Miscellaneous_Screen {
 	
 	public string ItemStatistics {
 		get {
-			return (string)Language.listId["id7733"];
+			return Language.listId["id7733"];
 		}
 	}
 	
 	public string TitleStatistics {
 		get {
-			return (string)Language.listId["id7729"];
+			return Language.listId["id7729"];
 		}
 	}
 	
 	public string AmountItemsStatistics {
 		get {
-			return (string)Language.listId["id7710"];
+			return Language.listId["id7710"];
 		}
 	}
 	
 	public string VIPStatistics {
 		get {
-			return (string)Language.listId["id7730"];
+			return Language.listId["id7730"];
 		}
 	}
 	
@@ -45,25 +45,25 @@ public class XStronghold_Statistics_Miscellaneous_Screen {
 	/// </summary>
 	public string AmountGemStatistics {
 		get {
-			return (string)Language.listId["id11353"];
+			return Language.listId["id11353"];
 		}
 	}
 	
 	public string UnsuccessfulDefencesOfYourCity {
 		get {
-			return (string)Language.listId["id2902"];
+			return Language.listId["id2902"];
 		}
 	}
 	
 	public string AmountMaterialsStatistics {
 		get {
-			return (string)Language.listId["id7711"];
+			return Language.listId["id7711"];
 		}
 	}
 	
 	public string BoostStatistics {
 		get {
-			return (string)Language.listId["id7746"];
+			return Language.listId["id7746"];
 		}
 	}
 	
@@ -73,61 +73,61 @@ public class XStronghold_Statistics_Miscellaneous_Screen {
 	/// </summary>
 	public string TimeInGame {
 		get {
-			return (string)Language.listId["id2899"];
+			return Language.listId["id2899"];
 		}
 	}
 	
 	public string ImprovementsOfLearnedResearches {
 		get {
-			return (string)Language.listId["id2903"];
+			return Language.listId["id2903"];
 		}
 	}
 	
 	public string AmountOpenHeroSkillsStatistics {
 		get {
-			return (string)Language.listId["id7713"];
+			return Language.listId["id7713"];
 		}
 	}
 	
 	public string HeroSkillsStatistics {
 		get {
-			return (string)Language.listId["id7731"];
+			return Language.listId["id7731"];
 		}
 	}
 	
 	public string KnowledgeStatistics {
 		get {
-			return (string)Language.listId["id7732"];
+			return Language.listId["id7732"];
 		}
 	}
 	
 	public string FleetnessStats {
 		get {
-			return (string)Language.listId["id7717"];
+			return Language.listId["id7717"];
 		}
 	}
 	
 	public string ImprovementsOfConstructedBuildings {
 		get {
-			return (string)Language.listId["id2904"];
+			return Language.listId["id2904"];
 		}
 	}
 	
 	public string TrainingSpeedStats {
 		get {
-			return (string)Language.listId["id7718"];
+			return Language.listId["id7718"];
 		}
 	}
 	
 	public string SuccessfulAttacksOnOtherCities {
 		get {
-			return (string)Language.listId["id2901"];
+			return Language.listId["id2901"];
 		}
 	}
 	
 	public string MaxPower {
 		get {
-			return (string)Language.listId["id2900"];
+			return Language.listId["id2900"];
 		}
 	}
 }

@@ -6,42 +6,42 @@ public class XStronghold_Statistics_Power_Screen
   public string Buildings
   {
     get {
-      return (string) Language.listId["id2575"];
+      return Language.listId["id2575"];
     }
   }
 
   public string TotalPower
   {
     get {
-      return (string) Language.listId["id2572"];
+      return Language.listId["id2572"];
     }
   }
 
   public string Quests
   {
     get {
-      return (string) Language.listId["id222"];
+      return Language.listId["id222"];
     }
   }
 
   public string Researches
   {
     get {
-      return (string) Language.listId["id2573"];
+      return Language.listId["id2573"];
     }
   }
 
   public string Hero
   {
     get {
-      return (string) Language.listId["id2576"];
+      return Language.listId["id2576"];
     }
   }
 
   public string Forces
   {
     get {
-      return (string) Language.listId["id2574"];
+      return Language.listId["id2574"];
     }
   }
 }

@@ -11,7 +11,7 @@ public class XStronghold_Statistics_Reinforcements_Screen
     {
         get
         {
-            return (string) Language.listId["id2829"];
+            return Language.listId["id2829"];
         }
     }
 
@@ -19,7 +19,7 @@ public class XStronghold_Statistics_Reinforcements_Screen
     {
         get
         {
-            return (string) Language.listId["id2825"];
+            return Language.listId["id2825"];
         }
     }
 
@@ -27,7 +27,7 @@ public class XStronghold_Statistics_Reinforcements_Screen
     {
         get
         {
-            return (string) Language.listId["id2826"];
+            return Language.listId["id2826"];
         }
     }
 
@@ -35,7 +35,7 @@ public class XStronghold_Statistics_Reinforcements_Screen
     {
         get
         {
-            return (string) Language.listId["id2828"];
+            return Language.listId["id2828"];
         }
     }
 
@@ -47,7 +47,7 @@ public class XStronghold_Statistics_Reinforcements_Screen
     {
         get
         {
-            return (string) Language.listId["id2833"];
+            return Language.listId["id2833"];
         }
     }
 
@@ -55,7 +55,7 @@ public class XStronghold_Statistics_Reinforcements_Screen
     {
         get
         {
-            return (string) Language.listId["id2832"];
+            return Language.listId["id2832"];
         }
     }
 
@@ -63,7 +63,7 @@ public class XStronghold_Statistics_Reinforcements_Screen
     {
         get
         {
-            return (string) Language.listId["id2830"];
+            return Language.listId["id2830"];
         }
     }
 
@@ -71,7 +71,7 @@ public class XStronghold_Statistics_Reinforcements_Screen
     {
         get
         {
-            return (string) Language.listId["id2827"];
+            return Language.listId["id2827"];
         }
     }
 
@@ -79,7 +79,7 @@ public class XStronghold_Statistics_Reinforcements_Screen
     {
         get
         {
-            return (string) Language.listId["id2831"];
+            return Language.listId["id2831"];
         }
     }
 }

@@ -16,7 +16,7 @@ public class XTutorial
     {
         get
         {
-            return (string)Language.listId["id2962"];
+            return Language.listId["id2962"];
         }
     }
 
@@ -24,7 +24,7 @@ public class XTutorial
     {
         get
         {
-            return (string)Language.listId["id2965"];
+            return Language.listId["id2965"];
         }
     }
 
@@ -32,7 +32,7 @@ public class XTutorial
     {
         get
         {
-            return (string)Language.listId["id2964"];
+            return Language.listId["id2964"];
         }
     }
 
@@ -40,7 +40,7 @@ public class XTutorial
     {
         get
         {
-            return (string)Language.listId["id2928"];
+            return Language.listId["id2928"];
         }
     }
 
@@ -48,7 +48,7 @@ public class XTutorial
     {
         get
         {
-            return (string)Language.listId["id2959"];
+            return Language.listId["id2959"];
         }
     }
 
@@ -56,7 +56,7 @@ public class XTutorial
     {
         get
         {
-            return (string)Language.listId["id2924"];
+            return Language.listId["id2924"];
         }
     }
 
@@ -64,7 +64,7 @@ public class XTutorial
     {
         get
         {
-            return (string)Language.listId["id2957"];
+            return Language.listId["id2957"];
         }
     }
 
@@ -75,7 +75,7 @@ public class XTutorial
     {
         get
         {
-            return (string)Language.listId["id6380"];
+            return Language.listId["id6380"];
         }
     }
 
@@ -83,7 +83,7 @@ public class XTutorial
     {
         get
         {
-            return (string)Language.listId["id2956"];
+            return Language.listId["id2956"];
         }
     }
 
@@ -91,7 +91,7 @@ public class XTutorial
     {
         get
         {
-            return (string)Language.listId["id2968"];
+            return Language.listId["id2968"];
         }
     }
 
@@ -99,7 +99,7 @@ public class XTutorial
     {
         get
         {
-            return (string)Language.listId["id2961"];
+            return Language.listId["id2961"];
         }
     }
 
@@ -107,7 +107,7 @@ public class XTutorial
     {
         get
         {
-            return (string)Language.listId["id2952"];
+            return Language.listId["id2952"];
         }
     }
 
@@ -115,7 +115,7 @@ public class XTutorial
     {
         get
         {
-            return (string)Language.listId["id2970"];
+            return Language.listId["id2970"];
         }
     }
 
@@ -123,7 +123,7 @@ public class XTutorial
     {
         get
         {
-            return (string)Language.listId["id2966"];
+            return Language.listId["id2966"];
         }
     }
 
@@ -135,7 +135,7 @@ public class XTutorial
     {
         get
         {
-            return (string)Language.listId["id1799"];
+            return Language.listId["id1799"];
         }
     }
 
@@ -143,7 +143,7 @@ public class XTutorial
     {
         get
         {
-            return (string)Language.listId["id2949"];
+            return Language.listId["id2949"];
         }
     }
 
@@ -151,7 +151,7 @@ public class XTutorial
     {
         get
         {
-            return (string)Language.listId["id2926"];
+            return Language.listId["id2926"];
         }
     }
 
@@ -163,7 +163,7 @@ public class XTutorial
     {
         get
         {
-            return (string)Language.listId["id2925"];
+            return Language.listId["id2925"];
         }
     }
 
@@ -171,7 +171,7 @@ public class XTutorial
     {
         get
         {
-            return (string)Language.listId["id2951"];
+            return Language.listId["id2951"];
         }
     }
 
@@ -179,7 +179,7 @@ public class XTutorial
     {
         get
         {
-            return (string)Language.listId["id2958"];
+            return Language.listId["id2958"];
         }
     }
 
@@ -187,7 +187,7 @@ public class XTutorial
     {
         get
         {
-            return (string)Language.listId["id2963"];
+            return Language.listId["id2963"];
         }
     }
 
@@ -195,7 +195,7 @@ public class XTutorial
     {
         get
         {
-            return (string)Language.listId["id2955"];
+            return Language.listId["id2955"];
         }
     }
 
@@ -203,7 +203,7 @@ public class XTutorial
     {
         get
         {
-            return (string)Language.listId["id1803"];
+            return Language.listId["id1803"];
         }
     }
 
@@ -211,7 +211,7 @@ public class XTutorial
     {
         get
         {
-            return (string)Language.listId["id2950"];
+            return Language.listId["id2950"];
         }
     }
 
@@ -219,7 +219,7 @@ public class XTutorial
     {
         get
         {
-            return (string)Language.listId["id2967"];
+            return Language.listId["id2967"];
         }
     }
 
@@ -227,7 +227,7 @@ public class XTutorial
     {
         get
         {
-            return (string)Language.listId["id2960"];
+            return Language.listId["id2960"];
         }
     }
 
@@ -235,7 +235,7 @@ public class XTutorial
     {
         get
         {
-            return (string)Language.listId["id2953"];
+            return Language.listId["id2953"];
         }
     }
 
@@ -243,7 +243,7 @@ public class XTutorial
     {
         get
         {
-            return (string)Language.listId["id2954"];
+            return Language.listId["id2954"];
         }
     }
 
@@ -251,7 +251,7 @@ public class XTutorial
     {
         get
         {
-            return (string)Language.listId["id2969"];
+            return Language.listId["id2969"];
         }
     }
 }

@@ -19,121 +19,121 @@ public class XVIP_Purchase_Dialog {
 	
 	public string IncreaseOfAttackPowerOfForces {
 		get {
-			return (string)Language.listId["id1937"];
+			return Language.listId["id1937"];
 		}
 	}
 	
 	public string ChooseGreaterNumberOfDaysAndGetADiscount {
 		get {
-			return (string)Language.listId["id1953"];
+			return Language.listId["id1953"];
 		}
 	}
 	
 	public string YouCanImproveStatusUpToSilverForRemainingTimeFor {
 		get {
-			return (string)Language.listId["id2013"];
+			return Language.listId["id2013"];
 		}
 	}
 	
 	public string Win_Name {
 		get {
-			return (string)Language.listId["id1930"];
+			return Language.listId["id1930"];
 		}
 	}
 	
 	public string ForcesAutomaticallyTransferAfterTrainingInStorage {
 		get {
-			return (string)Language.listId["id1934"];
+			return Language.listId["id1934"];
 		}
 	}
 	
 	public string PriceWithDiscount {
 		get {
-			return (string)Language.listId["id1952"];
+			return Language.listId["id1952"];
 		}
 	}
 	
 	public string ReductionOfFoodConsumptionByForces {
 		get {
-			return (string)Language.listId["id1943"];
+			return Language.listId["id1943"];
 		}
 	}
 	
 	public string YouCanImproveAccountUsingVipPoints {
 		get {
-			return (string)Language.listId["id1931"];
+			return Language.listId["id1931"];
 		}
 	}
 	
 	public string Purchase {
 		get {
-			return (string)Language.listId["id1944"];
+			return Language.listId["id1944"];
 		}
 	}
 	
 	public string VipStatusIconDisplayInChat {
 		get {
-			return (string)Language.listId["id1932"];
+			return Language.listId["id1932"];
 		}
 	}
 	
 	public string SpeedUpOfForcesMovementOnMarch {
 		get {
-			return (string)Language.listId["id1936"];
+			return Language.listId["id1936"];
 		}
 	}
 	
 	public string ChooseNumberOfDaysForWhichYouWantToImproveYourAccount {
 		get {
-			return (string)Language.listId["id1945"];
+			return Language.listId["id1945"];
 		}
 	}
 	
 	public string YouCanImproveStatusUpToGoldenForRemainingTimeFor {
 		get {
-			return (string)Language.listId["id1959"];
+			return Language.listId["id1959"];
 		}
 	}
 	
 	public string IncreaseOfProtectionOfForces {
 		get {
-			return (string)Language.listId["id1938"];
+			return Language.listId["id1938"];
 		}
 	}
 	
 	public string IncreaseOfDropChanceOfMaterials {
 		get {
-			return (string)Language.listId["id1954"];
+			return Language.listId["id1954"];
 		}
 	}
 	
 	public string TimeLeft {
 		get {
-			return (string)Language.listId["id1957"];
+			return Language.listId["id1957"];
 		}
 	}
 	
 	public string IncreaseOfProductionOfAllResources {
 		get {
-			return (string)Language.listId["id1935"];
+			return Language.listId["id1935"];
 		}
 	}
 	
 	public string YouCantActivateLowerClassAccount {
 		get {
-			return (string)Language.listId["id1956"];
+			return Language.listId["id1956"];
 		}
 	}
 	
 	public string DiscountForTheNumberOfDays {
 		get {
-			return (string)Language.listId["id1951"];
+			return Language.listId["id1951"];
 		}
 	}
 	
 	public string DisplayOfRestoreTimeOfWildLands {
 		get {
-			return (string)Language.listId["id1933"];
+			return Language.listId["id1933"];
 		}
 	}
 	

@@ -14,7 +14,7 @@ public class XVip_GettingNewLevel_Screen
 	{
 		get
 		{
-				return (string)Language.listId["id2940"];
+				return Language.listId["id2940"];
 		}
 	} 
 	
@@ -23,7 +23,7 @@ public class XVip_GettingNewLevel_Screen
 	{
 		get
 		{
-				return (string)Language.listId["id2939"];
+				return Language.listId["id2939"];
 		}
 	} 
 	
@@ -32,7 +32,7 @@ public class XVip_GettingNewLevel_Screen
 	{
 		get
 		{
-				return (string)Language.listId["id2941"];
+				return Language.listId["id2941"];
 		}
 	} 
 	
@@ -44,7 +44,7 @@ public class XVip_GettingNewLevel_Screen
 	{
 		get
 		{
-				return (string)Language.listId["id2942"];
+				return Language.listId["id2942"];
 		}
 	} 
 	
@@ -53,7 +53,7 @@ public class XVip_GettingNewLevel_Screen
 	{
 		get
 		{
-				return (string)Language.listId["id12347"];
+				return Language.listId["id12347"];
 		}
 	} 
 	
