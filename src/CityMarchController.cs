@@ -145,7 +145,7 @@ public class CityMarchController : MonoBehaviour {
 
 	protected void StartCoroutineAdvanced(IEnumerator enumerator) {
 		_activeRoutines.Add(enumerator);
-		Coroutine cr = StartCoroutine(WatchRoutine(enumerator));
+		StartCoroutine(WatchRoutine(enumerator));
 	}
 
 	void StopAllCoroutinesAdvanced() {

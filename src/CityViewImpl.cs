@@ -19,8 +19,7 @@ public class CityViewImpl : CityView_v2 {
 	
 	protected override bool IsSpritesExist {
 		get {
-			bool res = _mapSpritesContainer != null;
-			return res;
+			return _mapSpritesContainer != null;
 		}
 	}
 
@@ -49,7 +48,7 @@ public class CityViewImpl : CityView_v2 {
 		
 		// Builds renderers only once, while the list is empty; ClearMapRenderersOptional empties
 		// it so they can be rebuilt.
-		if (_mapSpriteRenderers != null && _citySkinMaterial != null && _mapSpriteRenderers.Count == 0)
+		if (_mapSpriteRenderers != null && _citySkinRenderer != null && _mapSpriteRenderers.Count == 0)
 		{
 			foreach (var itemInfo in _mapSpritesInfo) {
 				var sprite = new GameObject("Sprite_" + itemInfo.sprite);
@@ -59,7 +58,7 @@ public class CityViewImpl : CityView_v2 {
 				sr.transform.localPosition = itemInfo.pos;
 				// Position is set before parenting, so the stored world position is used as the
 				// local offset under the new parent.
-				sr.transform.parent = _citySkinMaterial.transform;
+				sr.transform.parent = _citySkinRenderer.transform;
 				_mapSpriteRenderers.Add(sr);
 			}
 		}
@@ -118,16 +117,16 @@ public class CityViewImpl : CityView_v2 {
 		if (currentCameraZoom < _maximumZoom / 2.5) {
 			// Half-width of the square around a building with id 11, e.g. a building at X 1000
 			// covers X above 650 up to 1350.
-			int s = 350;	//сторона
+			int halfSide = 350;	//сторона
 			var currentCity = CoreBase.Game.User.CurrentCity;
 			foreach (var item in currentCity.Buildings) {
 				if (item.Value.Id == 11) {
 					var p = currentCity.Skin.Grid [item.Value.PlacementId];
 					// The grid Y is negated to match camera space.
-					if (CurrentCameraPosition.y > -p.Y - s &&
-					    CurrentCameraPosition.y < -p.Y + s &&
-					    CurrentCameraPosition.x <= p.X + s &&
-					    CurrentCameraPosition.x > p.X - s) {
+					if (CurrentCameraPosition.y > -p.Y - halfSide &&
+					    CurrentCameraPosition.y < -p.Y + halfSide &&
+					    CurrentCameraPosition.x <= p.X + halfSide &&
+					    CurrentCameraPosition.x > p.X - halfSide) {
 						isBarracksSound = true;
 						break;
 					}

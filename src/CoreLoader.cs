@@ -13,18 +13,18 @@ public class CoreLoader : MonoBehaviour
 	/// </summary>
 	private void Awake()
 	{
-		GameObject gameObject = GameObject.FindGameObjectWithTag("GuiHelpCamera");
-		if (gameObject)
+		GameObject helpCamera = GameObject.FindGameObjectWithTag("GuiHelpCamera");
+		if (helpCamera)
 		{
-			gameObject.SetActive(false);
+			helpCamera.SetActive(false);
 		}
 	}
 
 	private void Start()
 	{
 		// An object tagged Core means Main is already loaded, so loading it again is skipped.
-		GameObject gameObject = GameObject.FindGameObjectWithTag("Core");
-		if (gameObject)
+		GameObject core = GameObject.FindGameObjectWithTag("Core");
+		if (core)
 		{
 			return;
 		}

@@ -124,7 +124,7 @@ public class HorizontalUIListBox : UIWidget
         _scrollFix = 0f;
         _dispatch = true;
         var fDelta = delta.x / PanelManager.Instance.Scale;
-        ScrollInternall(Direction == ListDirection.LeftToRight ? fDelta : -fDelta);
+        ScrollInternal(Direction == ListDirection.LeftToRight ? fDelta : -fDelta);
     }
 
     public void SelectItem(int i)
@@ -156,7 +156,7 @@ public class HorizontalUIListBox : UIWidget
         _pressed = pressed;
     }
 
-    private void ScrollInternall(float delta)
+    private void ScrollInternal(float delta)
     {
         _lastDelta = delta;
         // A change of direction discards the leftover fraction, so it cannot push the list back
@@ -184,7 +184,7 @@ public class HorizontalUIListBox : UIWidget
             return;
         }
         _lastDelta *= 0.9f;
-        ScrollInternall(_lastDelta);
+        ScrollInternal(_lastDelta);
     }
 
     private void CheckDelta()
@@ -233,14 +233,14 @@ public class HorizontalUIListBox : UIWidget
         // Lays items out edge to edge from -_scrollAbsolutePosition, then wraps those that fall
         // off either end.
         int neededWidth = _childs.Count * _itemWidth;
-        float inchPerWidth = -_scrollAbsolutePosition;
+        float nextX = -_scrollAbsolutePosition;
 
         foreach (UIWidget child in _childs)
         {
             Vector3 p = child.transform.localPosition;
-            p.x = inchPerWidth;
+            p.x = nextX;
             child.transform.localPosition = p;
-            inchPerWidth += _itemWidth;
+            nextX += _itemWidth;
         }
 
         #region Идем вперед

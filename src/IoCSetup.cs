@@ -23,54 +23,51 @@ public class IoCSetup
 		{
 			parameters = new object[1];
 		}
-		Type typeFromHandle = typeof(T);
-		string text = typeFromHandle.Name;
-		if (typeFromHandle.IsInterface && text.StartsWith("I"))
+		Type requestedType = typeof(T);
+		string typeName = requestedType.Name;
+		if (requestedType.IsInterface && typeName.StartsWith("I"))
 		{
-			text = text.Substring(1);
+			typeName = typeName.Substring(1);
 		}
-		Type value;
-		if (_veltelixTypes.TryGetValue(text, out value))
+		Type veltelixType;
+		if (_veltelixTypes.TryGetValue(typeName, out veltelixType))
 		{
 			// A Veltelix class with the same name that does not implement T is ignored, and
 			// control falls through to the container resolve below.
-			if (typeof(T).IsAssignableFrom(value))
+			if (typeof(T).IsAssignableFrom(veltelixType))
 			{
-				T val = (T)SimpleIoC.Container.CreateInstance(value, parameters);
-				if (val != null)
+				T instance = (T)SimpleIoC.Container.CreateInstance(veltelixType, parameters);
+				if (instance != null)
 				{
-					return val;
+					return instance;
 				}
-				throw new Exception($"Type {value.FullName} doesn't have appropriate constructor");
+				throw new Exception($"Type {veltelixType.FullName} doesn't have appropriate constructor");
 			}
 		}
-		else if (!typeFromHandle.IsInterface && !typeFromHandle.IsAbstract)
+		else if (!requestedType.IsInterface && !requestedType.IsAbstract)
 		{
-			T val2 = (T)SimpleIoC.Container.CreateInstance(typeFromHandle, parameters);
-			if (val2 != null)
+			T instance = (T)SimpleIoC.Container.CreateInstance(requestedType, parameters);
+			if (instance != null)
 			{
-				return val2;
+				return instance;
 			}
 		}
-		T val3 = SimpleIoC.Container.Default.Resolve<T>(parameters);
-		if (val3 == null)
+		T resolved = SimpleIoC.Container.Default.Resolve<T>(parameters);
+		if (resolved == null)
 		{
-			CoreBase.LogWarning("Type '{0}' doesn't have implementation", new object[1]
-			{
-				typeof(T).ToString()
-			});
+			CoreBase.LogWarning("Type '{0}' doesn't have implementation", typeof(T).ToString());
 			// Interfaces cannot be instantiated directly, so they end here with null after the
 			// warning.
-			if (typeFromHandle.IsInterface)
+			if (requestedType.IsInterface)
 			{
 				return null;
 			}
 		}
-		if (val3 == null)
+		if (resolved == null)
 		{
-			val3 = (T)SimpleIoC.Container.CreateInstance(typeof(T), parameters);
+			resolved = (T)SimpleIoC.Container.CreateInstance(typeof(T), parameters);
 		}
-		return val3;
+		return resolved;
 	}
 
 	/// <summary>
@@ -80,16 +77,16 @@ public class IoCSetup
 	public static Type ResolveType<T>() where T : class
 	{
 		Setup();
-		Type typeFromHandle = typeof(T);
-		string name = typeFromHandle.Name;
-		if (!typeFromHandle.IsInterface && _veltelixTypes.TryGetValue(name, out Type value) && typeof(T).IsAssignableFrom(value))
+		Type requestedType = typeof(T);
+		string name = requestedType.Name;
+		if (!requestedType.IsInterface && _veltelixTypes.TryGetValue(name, out Type veltelixType) && typeof(T).IsAssignableFrom(veltelixType))
 		{
-			return value;
+			return veltelixType;
 		}
 		Type type = SimpleIoC.Container.Default.ResolveType<T>();
-		if (!typeFromHandle.IsInterface && type == null)
+		if (!requestedType.IsInterface && type == null)
 		{
-			type = typeFromHandle;
+			type = requestedType;
 		}
 		return type;
 	}
@@ -110,13 +107,10 @@ public class IoCSetup
 	}
 	private static void PrepareTypeList()
 	{
-		Assembly[] assemblies = AppDomain.CurrentDomain.GetAssemblies();
 		Assembly assembly = Assembly.GetAssembly(typeof(Core));
 		// Only the assembly that holds Core is scanned. If two Veltelix types share a short name,
 		// the one enumerated last wins.
-		Type[] types = assembly.GetTypes();
-		Type[] array = types;
-		foreach (Type type in array)
+		foreach (Type type in assembly.GetTypes())
 		{
 			if (type.Namespace != "Veltelix")
 						{
@@ -128,8 +122,8 @@ public class IoCSetup
 
 	private static void SetupDynamicControls()
 	{
-		SimpleIoC.Container @default = SimpleIoC.Container.Default;
-		@default.Register<IAllianceListBox, HorizontalListBox>();
-		@default.Register<IColorsHelper, ColorsHelper>();
+		SimpleIoC.Container container = SimpleIoC.Container.Default;
+		container.Register<IAllianceListBox, HorizontalListBox>();
+		container.Register<IColorsHelper, ColorsHelper>();
 	}
 }

@@ -195,7 +195,7 @@ public class LanguageHelper
 	/// list and the hero skill names. DamageAll and the EnemyDecr cases share entries with
 	/// GetHeroBonusTranslation, so changing those entries changes both screens.
 	/// </summary>
-	public static string GetReportBonusTranlation(ReportBonusType bonus)
+	public static string GetReportBonusTranslation(ReportBonusType bonus)
 	{
 		switch (bonus)
 		{

@@ -9,16 +9,16 @@ public class MeshUnloader : MonoBehaviour
 	/// </summary>
 	private void Awake()
 	{
-		MeshFilter component = base.gameObject.GetComponent<MeshFilter>();
-		if (component)
+		MeshFilter meshFilter = base.gameObject.GetComponent<MeshFilter>();
+		if (meshFilter)
 		{
-			_mesh = component.sharedMesh;
+			_mesh = meshFilter.sharedMesh;
 			return;
 		}
-		SkinnedMeshRenderer component2 = base.gameObject.GetComponent<SkinnedMeshRenderer>();
-		if ((bool)component2)
+		SkinnedMeshRenderer skinnedMeshRenderer = base.gameObject.GetComponent<SkinnedMeshRenderer>();
+		if (skinnedMeshRenderer)
 		{
-			_mesh = component2.sharedMesh;
+			_mesh = skinnedMeshRenderer.sharedMesh;
 		}
 	}
 

@@ -81,19 +81,19 @@ public class ParticleSystemHelper : MonoBehaviour
 		{
 			return;
 		}
-		// flag ends up true only when the state must change: running with no sprite visible, or
-		// paused with one visible. It then pauses or plays accordingly.
-		bool flag = particlesEnabled;
+		// mustToggle ends up true only when the state must change: running with no sprite visible,
+		// or paused with one visible. It then pauses or plays accordingly.
+		bool mustToggle = particlesEnabled;
 		for (int i = 0; i < checkRenderersVisibility.Length; i++)
 		{
 			Renderer renderer = checkRenderersVisibility[i];
-			if (!(renderer == null) && renderer.isVisible)
+			if (renderer != null && renderer.isVisible)
 			{
-				flag = !flag;
+				mustToggle = !mustToggle;
 				break;
 			}
 		}
-		if (!flag)
+		if (!mustToggle)
 		{
 			return;
 		}

@@ -21,14 +21,14 @@ public class UIOrthoCamera : MonoBehaviour
 
 	void Update()
 	{
-		float den	= mCam.rect.yMin * Screen.height;
-		float den2	= mCam.rect.yMax * Screen.height;
+		float y0	= mCam.rect.yMin * Screen.height;
+		float y1	= mCam.rect.yMax * Screen.height;
 		// Half the viewport's pixel height, so one world unit maps to one pixel at scale 1.
 		// Example: full rect, 720-pixel screen, scale 1 gives 360.
-		float newVal = (den2 - den) * 0.5f * mTrans.lossyScale.y;
+		float size = (y1 - y0) * 0.5f * mTrans.lossyScale.y;
 
 		// Only assigns the size when it has changed, avoiding a write every frame.
-		if (!Mathf.Approximately(mCam.orthographicSize, newVal))
-			mCam.orthographicSize = newVal;
+		if (!Mathf.Approximately(mCam.orthographicSize, size))
+			mCam.orthographicSize = size;
 	}
 }

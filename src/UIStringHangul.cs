@@ -113,12 +113,12 @@ public static class UIStringHangul
 			if (check == 4)
 			{
 				// Double Final
-				int char4 = GetNextSymbol(symbols, i);
+				int finalStart = GetNextSymbol(symbols, i);
 				// Walks to the third visible symbol, where the two-letter final begins, and merges
 				// it. After that, the case is the same as 3.
-				char4 = GetNextSymbol(symbols, char4 + 1);
-				char4 = GetNextSymbol(symbols, char4 + 1);
-				CombineDouble(symbols, char4);
+				finalStart = GetNextSymbol(symbols, finalStart + 1);
+				finalStart = GetNextSymbol(symbols, finalStart + 1);
+				CombineDouble(symbols, finalStart);
 				check--;
 			}
 			Combine(symbols, i, check);
@@ -131,9 +131,9 @@ public static class UIStringHangul
 		{
 			return;
 		}
-		_modernInitialList = PrepareList(12593, 12622, _modernInitialExclude);
-		_modernMedialList = PrepareList(12623, 12643, null);
-		_modernFinalList = PrepareList(12592, 12622, _modernFinalExclude);
+		_modernInitialList = PrepareList(0x3131, 0x314E, _modernInitialExclude);
+		_modernMedialList = PrepareList(0x314F, 0x3163, null);
+		_modernFinalList = PrepareList(0x3130, 0x314E, _modernFinalExclude);
 	}
 
 	private static List<int> PrepareList(int first, int last, List<int> exclude)
@@ -378,13 +378,13 @@ public static class UIStringHangul
 			return x;
 		}
 		UISymbolInfo char2 = symbols[char2Index];
-		int check = CombineDouble(char1.Character, char2.Character);
-		if (check == 0)
+		int combined = CombineDouble(char1.Character, char2.Character);
+		if (combined == 0)
 		{
 			return x;
 		}
 		char1.OriginalCharacter = char1.Character;
-		char1.Character = check;
+		char1.Character = combined;
 
 		char2.IsHidden = true;
 		char2.CanWrap = false;

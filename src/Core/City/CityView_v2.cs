@@ -18,7 +18,7 @@ public class CityView_v2 : MapView
 
 	protected Material _mapPartMaterial;
 	protected List<SpriteRenderer> _mapSpriteRenderers = new List<SpriteRenderer>();
-	protected Renderer _citySkinMaterial;
+	protected Renderer _citySkinRenderer;
 	protected float currentCameraZoom;
 	protected float _maximumZoom = 2f;
 	protected bool _showWater;
@@ -49,7 +49,7 @@ public class CityView_v2 : MapView
 	{
 		currentCameraZoom = _maximumZoom;
 		_camera = Child("CityCamera").AddComponent<Camera>();
-		_citySkinMaterial = Child("CitySkin").AddComponent<Renderer>();
+		_citySkinRenderer = Child("CitySkin").AddComponent<Renderer>();
 		CityData city = CoreBase.Game.User.CurrentCity;
 		foreach (int placementId in city.Skin.Grid.Keys)
 		{
