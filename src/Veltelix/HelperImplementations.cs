@@ -499,7 +499,7 @@ namespace Veltelix
 			LineVisible = IndexInParent != 0;
 		}
 
-		protected override string GetHitDescriptionMainColor()
+		protected override string GetHintDescriptionMainColor()
 		{
 			return "[909BB0]";
 		}

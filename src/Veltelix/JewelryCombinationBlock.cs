@@ -121,7 +121,7 @@ namespace Veltelix
 			CombineTimeText = Helper.SecondsToString(time);
 		}
 
-		protected override void UpdateTilesUnabledOnJewelAdded()
+		protected override void UpdateTilesDisabledOnJewelAdded()
 		{
 			// nothing
 		}

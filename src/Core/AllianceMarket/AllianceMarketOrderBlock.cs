@@ -115,7 +115,7 @@ public class AllianceMarketOrderBlock : DynamicControl
 	protected override void CreateControls()
 	{
 		Item item = CoreBase.Game.Dictionary.Items[ItemId];
-		Name = (string)Language.Items.Name[item.Id];
+		Name = Language.Items.Name[item.Id];
 		SetImage(IconProperty, item.IconURL);
 		CostCaption = Language.ClanStore_Dialog.Cost;
 		Count = Math.Max(1, Count);

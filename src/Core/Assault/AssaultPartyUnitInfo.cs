@@ -57,7 +57,7 @@ public class AssaultPartyUnitInfo : DynamicControl
 		}
 		else
 		{
-			Name = (string)Language.Units.Name[(int)_unitData.Id];
+			Name = Language.Units.Name[(int)_unitData.Id];
 			Count = FormatTroopsCount();
 		}
 	}

@@ -64,7 +64,7 @@ public class AssaultStartTimeItem : DynamicControl
 	public virtual void SetIsActive(bool value)
 	{
 		IsActive = value;
-		TimeName = (string)Language.Locations_Dialog.Timing[_timeIndex];
+		TimeName = Language.Locations_Dialog.Timing[_timeIndex];
 	}
 
 	protected override void CreateControls()

@@ -57,10 +57,10 @@ public class BankBonusItem : DynamicControl
 	{
 		SetImage(IconProperty, _presentData.Type == PresentType.Item ? CoreBase.Game.Dictionary.Items[_presentData.Id].IconURL : "Icons/" + _presentData.Resource);
 		Value = "x" + Helper.FormatNumberWithSeparator(_presentData.Value);
-		HintText = GetHitDescriptionMainColor() + BankOffer.GetPresentDescription(_presentData) + "[-]";
+		HintText = GetHintDescriptionMainColor() + BankOffer.GetPresentDescription(_presentData) + "[-]";
 	}
 
-	protected virtual string GetHitDescriptionMainColor()
+	protected virtual string GetHintDescriptionMainColor()
 	{
 		return "[ffffff]";
 	}

@@ -96,7 +96,7 @@ public class ChestBlock : DynamicControl
 	protected override void CreateControls()
 	{
 		_hint = new HintControl(Instance, 15);
-		Name = (string)Language.Items.Name[Chest.Id];
+		Name = Language.Items.Name[Chest.Id];
 		Text = Language.Chest_Dialog.YouFoundHiddenGift;
 		GetPrizeText = Language.Chest_Dialog.Reward;
 		GetPrizeVisible = true;

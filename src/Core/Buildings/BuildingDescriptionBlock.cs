@@ -89,8 +89,8 @@ public class BuildingDescriptionBlock : DynamicControl
 	protected virtual void BuildingsUpdated()
 	{
 		DictionaryInfo.Building building = Data.Get<DictionaryInfo.Building>("building") ?? Data.Get<BuildingData>("buildingData").Building;
-		Name = (string)Language.Buildings.Name[building.Id];
-		Description = (string)Language.Buildings.Description_short[building.Id];
+		Name = Language.Buildings.Name[building.Id];
+		Description = Language.Buildings.Description_short[building.Id];
 		Vector2 position = Veltelix.DescriptionBlockConst.DescriptionPos;
 		DescriptionPos = new Vector3(position.x, position.y, 0f);
 		SetImage(IconProperty, "Buildings/" + building.Id);

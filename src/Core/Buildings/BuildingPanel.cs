@@ -48,7 +48,7 @@ public class BuildingPanel : DialogControl
 
 	protected override void CreateControls()
 	{
-		Caption = (string)Language.Buildings.Name[Building.Id];
+		Caption = Language.Buildings.Name[Building.Id];
 		CoreBase.Game.BuildingManager.WorksChanged += Refresh;
 		CoreBase.Game.BuildingManager.Changed += BuildingChanged;
 		Fill();

@@ -42,7 +42,7 @@ public class BuildingsStoreItem : DynamicControl
 		_store = new PanelData { CityId = store.CityId };
 		_store.Set("placementId", store.Get<int>("placementId"));
 		_store.Set("building", building);
-		Name = (string)Language.Buildings.Name[building.Id];
+		Name = Language.Buildings.Name[building.Id];
 		Level first;
 		Cost = building.Levels.TryGetValue(1, out first) ? Helper.SecondsToString(first.Time) : "";
 	}

@@ -21,7 +21,7 @@ public class ResearchItem : DynamicControl
 		_research = research;
 		int level;
 		CoreBase.Game.User.Researches.TryGetValue(research.Id, out level);
-		Name = (string)Language.Researches.Name[research.Id];
+		Name = Language.Researches.Name[research.Id];
 		Level = string.Format(Language.Researches_Dialog.NOfN, level, research.MaxLevel);
 		InProgress = CoreBase.Game.User.ResearchQueue.Exists(w => w.Key == research.Id);
 		Next = research.Levels.ContainsKey(level + 1) ? research.Levels[level + 1] : null;

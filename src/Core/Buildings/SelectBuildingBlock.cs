@@ -14,7 +14,7 @@ public abstract class SelectBuildingBlock : DialogControl
 
 	protected override void CreateControls()
 	{
-		Caption = (string)Language.Buildings.Name[Building.Id];
+		Caption = Language.Buildings.Name[Building.Id];
 		BeforeSpacing();
 		AddContent();
 		AfterSpacing();

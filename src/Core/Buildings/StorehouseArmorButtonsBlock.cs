@@ -61,7 +61,7 @@ public class StorehouseArmorButtonsBlock : DynamicControl
 
 	protected override void CreateControls()
 	{
-		Name = (string)Language.Items.Name[_armorData.Id];
+		Name = Language.Items.Name[_armorData.Id];
 		Equipped = _isEquipped;
 		UpdateButtons();
 	}

@@ -60,13 +60,13 @@ public class CommandCenterUnitsContent : DynamicControl
 		{
 			foreach (UnitData unit in list)
 			{
-				UnitData was;
-				if (!sum.TryGetValue(unit.Id, out was))
+				UnitData total;
+				if (!sum.TryGetValue(unit.Id, out total))
 				{
-					was = new UnitData { Id = unit.Id, Unit = unit.Unit ?? CoreBase.Game.Dictionary.Units[unit.Id] };
-					sum[unit.Id] = was;
+					total = new UnitData { Id = unit.Id, Unit = unit.Unit ?? CoreBase.Game.Dictionary.Units[unit.Id] };
+					sum[unit.Id] = total;
 				}
-				was.Count += unit.Count;
+				total.Count += unit.Count;
 			}
 		}
 		return new List<UnitData>(sum.Values);

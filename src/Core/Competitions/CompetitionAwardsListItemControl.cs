@@ -74,9 +74,9 @@ public class CompetitionAwardsListItemControl : DynamicControl
 		switch (present.Type)
 		{
 			case PresentType.Item:
-				return (string)Language.Items.Name[present.Id];
+				return Language.Items.Name[present.Id];
 			case PresentType.Unit:
-				return (string)Language.Units.Name[present.Id];
+				return Language.Units.Name[present.Id];
 			case PresentType.Resource:
 				return ResourceCaption(present.Resource);
 			default:

@@ -12,8 +12,8 @@ public class CompetitionLeagueInfoContent : DynamicControl
 		: base("Competitions/CompetitionLeagueInfoContent")
 	{
 		LeagueType = leagueType;
-		Name = (string)Language.DailyCompetitions_Dialog.LeagueName[(int)leagueType];
-		Info = (string)Language.DailyCompetitions_Dialog.LeagueNameInfo[(int)leagueType];
+		Name = Language.DailyCompetitions_Dialog.LeagueName[(int)leagueType];
+		Info = Language.DailyCompetitions_Dialog.LeagueNameInfo[(int)leagueType];
 	}
 
 	public CompetitionLeagueType LeagueType { get; }

@@ -112,7 +112,7 @@ public class CompetitionLeaguesListControl : DynamicControl
 	protected override void CreateControls()
 	{
 		Caption = Language.DailyCompetitions_Dialog.YourLeague;
-		LeagueName = (string)Language.DailyCompetitions_Dialog.LeagueName[(int)_selectedLeague];
+		LeagueName = Language.DailyCompetitions_Dialog.LeagueName[(int)_selectedLeague];
 		Hint = Language.DailyCompetitions_Dialog.YouCanViewListOfAllLeaguesInCompetition;
 		SetPlayerAvatar();
 		for (int i = 0; i < Language.DailyCompetitions_Dialog.LeagueName.Count; i++)

@@ -92,7 +92,7 @@ public class ArmorDescriptionBlock : DynamicControl
 			Data.ArmorData = current;
 		}
 		Armor info = CoreBase.Game.Dictionary.Armors[Data.ArmorData.Id];
-		Name = (string)Language.Items.Name[info.Id];
+		Name = Language.Items.Name[info.Id];
 		SlotName = HeroActions.SlotName(info.Slot);
 		ClassName = CraftActions.ClassName(Data.ArmorData.ClassType);
 		LevelText = Language.Forge_Dialog.HeroLevel + " " + info.MinHeroLevel;

@@ -17,7 +17,7 @@ public class ArmorDetailsContent : DialogControl
 	{
 		ArmorData armor = Data.ArmorData;
 		Armor info = CoreBase.Game.Dictionary.Armors[armor.Id];
-		Caption = (string)Language.Items.Name[armor.Id];
+		Caption = Language.Items.Name[armor.Id];
 		AddTopControls();
 		AddChild(IoCSetup.Resolve<ArmorDescriptionBlock>(), Data);
 		_scroll = AddChild<Scroll>();

@@ -64,7 +64,7 @@ public class CraftArmorItem : DynamicControl
 
 	protected override void CreateControls()
 	{
-		Name = (string)Language.Items.Name[_armor.Id];
+		Name = Language.Items.Name[_armor.Id];
 		NeedTime = Helper.SecondsToString(_armor.Time);
 		CoreBase.Game.CraftManager.MaterialsChanged += Refresh;
 		Fill();

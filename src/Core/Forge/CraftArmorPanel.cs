@@ -45,7 +45,7 @@ public class CraftArmorPanel : DialogControl
 	protected override void CreateControls()
 	{
 		_armor = Data.Get<Armor>("armor");
-		Caption = (string)Language.Items.Name[_armor.Id];
+		Caption = Language.Items.Name[_armor.Id];
 		Selected = CraftActions.AutoSelect(_armor);
 		CoreBase.Game.CraftManager.CraftChanged += Refresh;
 		CoreBase.Game.CraftManager.MaterialsChanged += Refresh;

@@ -41,7 +41,7 @@ public class CraftProgressLayer : DynamicControl
 
 	protected override void CreateControls()
 	{
-		Name = (string)Language.Items.Name[_craftData.ArmorId];
+		Name = Language.Items.Name[_craftData.ArmorId];
 		UpdateEachFrame(() => TimeLeft = Helper.SecondsToString(_craftData.EndTime - UnityEngine.Time.time));
 	}
 }

@@ -149,7 +149,7 @@ public class HeroEquipmentBlock : DynamicControl
 			{
 				if (armor.Equipped && CoreBase.Game.Dictionary.Armors[armor.Id].Slot == slot)
 				{
-					worn = (string)Language.Items.Name[armor.Id];
+					worn = Language.Items.Name[armor.Id];
 				}
 			}
 			_slots.AddChild(new TextMessageBlock(HeroActions.SlotName(slot) + ": " + worn));

@@ -72,8 +72,8 @@ public class HeroSkillDescriptionBlock : DynamicControl
 	protected override void CreateControls()
 	{
 		HeroSkill skill = Data.Get<HeroSkill>("skill");
-		Name = (string)Language.Hero_Skills.Name[skill.Id];
-		Description = (string)Language.Hero_Skills.Description[skill.Id];
+		Name = Language.Hero_Skills.Name[skill.Id];
+		Description = Language.Hero_Skills.Description[skill.Id];
 		ShowLevel();
 		CoreBase.Game.HeroChanged += ShowLevel;
 	}

@@ -10,7 +10,7 @@ public class HeroSkillDetailsPanel : DialogControl
 
 	protected override void CreateControls()
 	{
-		Caption = (string)Language.Hero_Skills.Name[Data.Get<HeroSkill>("skill").Id];
+		Caption = Language.Hero_Skills.Name[Data.Get<HeroSkill>("skill").Id];
 		TopBorder();
 		AddChild(IoCSetup.Resolve<HeroSkillDetailsContent>(), Data);
 	}

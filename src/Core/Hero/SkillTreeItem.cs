@@ -110,7 +110,7 @@ public class SkillTreeItem : DynamicControl
 
 	protected override void CreateControls()
 	{
-		Name = (string)Language.Hero_Skills.Name_ForSkillTree[Skill.Id];
+		Name = Language.Hero_Skills.Name_ForSkillTree[Skill.Id];
 		ShowSkill();
 		Instance.AddComponent<ResearchScrollControl>();
 		((SkillContextBinding)Instance.AddComponent(IoCSetup.ResolveType<SkillContextBinding>())).Bind(this);

@@ -93,7 +93,7 @@ public class HospitalUnitItem : DynamicControl
 
 	protected override void CreateControls()
 	{
-		Name = (string)Language.Units.Name[(int)_unit.Id];
+		Name = Language.Units.Name[(int)_unit.Id];
 		Count = Helper.FormatNumberWithSeparator(UnitCount);
 		SetUnitImage(_unit);
 	}

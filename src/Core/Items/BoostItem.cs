@@ -91,7 +91,7 @@ public class BoostItem : DynamicControl
 
 	protected override void CreateControls()
 	{
-		Name = (string)Language.Boosts.BoostsName[(int)Type];
+		Name = Language.Boosts.BoostsName[(int)Type];
 		UpdateEachFrame(Refresh);
 	}
 }

@@ -103,7 +103,7 @@ public class GameItem : DynamicControl
 
 	protected override void CreateControls()
 	{
-		Name = (string)Language.Items.Name[Item.Id];
+		Name = Language.Items.Name[Item.Id];
 		SetImage(IconProperty, Item.IconURL);
 		CompetitionBonusValue = Helper.FormatNumberWithSeparator(Item.Value);
 		ShowCount();

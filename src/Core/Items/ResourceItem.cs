@@ -84,7 +84,7 @@ public class ResourceItem : DynamicControl
 		_item = item;
 		long count;
 		CoreBase.Game.User.Items.TryGetValue(item.Id, out count);
-		Name = (string)Language.Items.Name[item.Id];
+		Name = Language.Items.Name[item.Id];
 		Count = Language.Items_Store_Dialog.PlayerHas + " " + Helper.FormatNumberWithSeparator(count);
 		Price = Helper.FormatNumberWithSeparator(item.RealMoney);
 		Value = Helper.FormatNumberWithSeparator(item.Value, 0, ",", true);

@@ -22,7 +22,7 @@ public class ShopItemBonusBlock : DynamicControl
 				AddChild(new BonusBlockItem(Item.Resource, Item.Value));
 				break;
 			case ItemType.Boost:
-				AddChild(new BonusBlockItem((string)Language.Boosts.BoostsName[(int)Item.BoostType], Item.Value, "%"));
+				AddChild(new BonusBlockItem(Language.Boosts.BoostsName[(int)Item.BoostType], Item.Value, "%"));
 				break;
 			case ItemType.SpeedUp:
 				AddChild(new BonusBlockItem(Language.Common.SpeedUp, Item.Value));

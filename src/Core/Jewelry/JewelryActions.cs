@@ -15,7 +15,7 @@ public static class JewelryActions
 
 	public static string StoneName(int jewelId)
 	{
-		return (string)Language.Jewellery_Dialog.StoneName[jewelId];
+		return Language.Jewellery_Dialog.StoneName[jewelId];
 	}
 
 	/// <summary>The stone's name and class, in the class's colour.</summary>

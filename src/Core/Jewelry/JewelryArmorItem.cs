@@ -81,7 +81,7 @@ public class JewelryArmorItem : DynamicControl
 
 	private void Fill()
 	{
-		Name = (string)Language.Items.Name[_armor.Id];
+		Name = Language.Items.Name[_armor.Id];
 		ClassName = CraftActions.ClassName(_data.ClassType);
 		SetBackgroundClass();
 		for (int slot = 0; slot < _armor.JewelSlots.Count; slot++)

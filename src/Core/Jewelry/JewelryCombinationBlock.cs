@@ -238,7 +238,7 @@ public class JewelryCombinationBlock : DynamicControl
 		return DataHelper.GetBuildingByType(BuildingType.Jewelry, CoreBase.Game.User.CurrentCity.Id);
 	}
 
-	protected virtual void UpdateTilesUnabledOnJewelAdded()
+	protected virtual void UpdateTilesDisabledOnJewelAdded()
 	{
 		UpdateTilesEnabling(0, 0, MaterialClassType.Undefined);
 	}
@@ -274,7 +274,7 @@ public class JewelryCombinationBlock : DynamicControl
 	{
 		CoreBase.Game.CraftManager.JewelAdded -= OnJewelAdded;
 		PlayJewelCompleteAnimation();
-		UpdateTilesUnabledOnJewelAdded();
+		UpdateTilesDisabledOnJewelAdded();
 		ResetTexts();
 		SetJewelClass(craft.ClassType);
 		if (_resultTexture != null)

@@ -23,6 +23,6 @@ public class SystemMailControl : DynamicControl
 	/// <summary>The message of the mail's kind.</summary>
 	protected string Message
 	{
-		get { return (string)Language.Types_Of_System_Messages.Message[(int)System.SubType]; }
+		get { return Language.Types_Of_System_Messages.Message[(int)System.SubType]; }
 	}
 }

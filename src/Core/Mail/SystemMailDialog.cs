@@ -31,7 +31,7 @@ public class SystemMailDialog : DialogControl
 
 	public static string GetTitle(SystemMailType type)
 	{
-		return (string)Language.Types_Of_System_Messages.Title[(int)type];
+		return Language.Types_Of_System_Messages.Title[(int)type];
 	}
 
 	protected override void CreateControls()

@@ -291,7 +291,7 @@ public class NewHeroLevelPanel : Control
 		_soundsAfterEnd.Add(sound);
 	}
 
-	/// <summary>Runs the popup's particles at the game's speed; the main screen's stand-in draws none.</summary>
+	/// <summary>Runs the popup's particles at the game's speed; the base has none to run.</summary>
 	protected void SetupParticlesSpeed()
 	{
 	}

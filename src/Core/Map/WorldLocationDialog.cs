@@ -71,7 +71,7 @@ public class WorldLocationDialog : CompactDialog
 	protected override void CreateControls()
 	{
 		LocationType type = Location.Data.Type;
-		Caption = (string)Language.Locations.Name[(int)type];
+		Caption = Language.Locations.Name[(int)type];
 		LockUpdate(true);
 		_bg = AddChild(new BackgroundControl(), Data);
 		AddUpSpacing();

@@ -77,7 +77,7 @@ public class WorldSendUnitItem : DynamicControl
 
 	protected override void CreateControls()
 	{
-		Name = (string)Language.Units.Name[(int)Unit.Id];
+		Name = Language.Units.Name[(int)Unit.Id];
 		SetUnitImage(CoreBase.Game.Dictionary.Units[Unit.Id]);
 		UpdateCount();
 	}

@@ -10,7 +10,7 @@ public class WorldWonderLocationDialog : DialogControl
 
 	protected override void CreateControls()
 	{
-		Caption = (string)Language.Locations.Name[(int)LocationType.Capital];
+		Caption = Language.Locations.Name[(int)LocationType.Capital];
 		TopSpacing();
 		AddChild(IoCSetup.Resolve<WonderStatusControl>(), Data);
 		TabControl tabs = (TabControl)AddChild(new TabControl("TabButton", "TabControl"));

@@ -124,7 +124,7 @@ public class CompetitionManager
 
 	public static string GetName(CompetitionData competition)
 	{
-		return (string)Language.DailyCompetitions_Dialog.TasksForCompetitionName[competition.NameId];
+		return Language.DailyCompetitions_Dialog.TasksForCompetitionName[competition.NameId];
 	}
 
 	public static string GetTypeCaption(CompetitionsType type)

@@ -102,7 +102,7 @@ public class TaskManager
 
 	public static string GetTitle(TaskData task)
 	{
-		return (string)Language.Tasks.Title[task.TitleId];
+		return Language.Tasks.Title[task.TitleId];
 	}
 
 	/// <summary>Takes the done task's award on the server, true when taken; a task not done, or taken already, is refused with its message.</summary>

@@ -49,7 +49,7 @@ public class QuestDescriptionBlock : DynamicControl
 	{
 		TaskData task = FindParent<QuestPanel>().Task;
 		Title = TaskManager.GetTitle(task);
-		Category = (string)Language.Quests_Dialog.QuestsCategory[(int)task.Category];
+		Category = Language.Quests_Dialog.QuestsCategory[(int)task.Category];
 		Progress = task.Taken ? Language.Quests_Dialog.Done : CoreBase.Game.TaskManager.GetProgressText(task);
 	}
 }

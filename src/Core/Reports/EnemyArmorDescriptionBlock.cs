@@ -6,7 +6,7 @@ public class EnemyArmorDescriptionBlock : ArmorDescriptionBlock
 	protected override void UpdateControls()
 	{
 		Armor info = CoreBase.Game.Dictionary.Armors[Data.ArmorData.Id];
-		Name = (string)Language.Items.Name[info.Id];
+		Name = Language.Items.Name[info.Id];
 		SlotName = HeroActions.SlotName(info.Slot);
 		ClassName = CraftActions.ClassName(Data.ArmorData.ClassType);
 		LevelText = Language.Forge_Dialog.HeroLevel + " " + info.MinHeroLevel;

@@ -21,7 +21,7 @@ public class EnemyArmorDetailsContent : DialogControl
 	protected override void CreateControls()
 	{
 		ArmorData armor = Data.ArmorData;
-		Caption = (string)Language.Items.Name[armor.Id];
+		Caption = Language.Items.Name[armor.Id];
 		AddTopBorderControl();
 		AddUpSpacing();
 		AddChild(IoCSetup.Resolve<EnemyArmorDescriptionBlock>(), Data);

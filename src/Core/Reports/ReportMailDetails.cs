@@ -24,7 +24,7 @@ public class ReportMailDetails : ReportBlock
 		Caption = Language.ReportsMoreDetailed_Dialogs.Results;
 		if (_armyDetails)
 		{
-			MarchBaseData march = new MarchBaseData { Type = MarchType.March, Target = (string)Language.Locations.Name[(int)Mail.LocationType] };
+			MarchBaseData march = new MarchBaseData { Type = MarchType.March, Target = Language.Locations.Name[(int)Mail.LocationType] };
 			march.Units.AddRange(PartyOf(Mail.IsAttacker).Units.List);
 			AddChild(IoCSetup.Resolve<ReportArmyDetailsInformation>(march));
 		}

@@ -91,7 +91,7 @@ public class ReportMailDialog : DialogControl
 	protected override void CreateControls()
 	{
 		MailReportHelper helper = IoCSetup.Resolve<MailReportHelper>();
-		int line = helper.GetUnitCountInLine();
+		int lineCount = helper.GetUnitCountInLine();
 		Caption = GetTitle(Mail);
 		AddUpSpacing();
 		_scroll = AddChild<Scroll>();
@@ -106,12 +106,12 @@ public class ReportMailDialog : DialogControl
 				break;
 			case MailType.Spy:
 				_scroll.AddChild(IoCSetup.Resolve<ReportMailUser>(!Mail.IsAttacker));
-				_scroll.AddChild(IoCSetup.Resolve<ReportMailSpyUnitsInfoBlock>(!Mail.IsAttacker, line));
+				_scroll.AddChild(IoCSetup.Resolve<ReportMailSpyUnitsInfoBlock>(!Mail.IsAttacker, lineCount));
 				_scroll.AddChild(IoCSetup.Resolve<ReportMailResourceGain>());
 				break;
 			case MailType.ResourceGain:
 				_scroll.AddChild(IoCSetup.Resolve<ReportMailResourceGain>());
-				_scroll.AddChild(IoCSetup.Resolve<ReportMailUserUnits>(Mail.IsAttacker, line));
+				_scroll.AddChild(IoCSetup.Resolve<ReportMailUserUnits>(Mail.IsAttacker, lineCount));
 				helper.AddSpacingBeforeDetails(_scroll);
 				_scroll.AddChild(IoCSetup.Resolve<ReportMailDetails>(true));
 				break;
@@ -121,7 +121,7 @@ public class ReportMailDialog : DialogControl
 				break;
 			default:
 				_scroll.AddChild(IoCSetup.Resolve<ReportMonsterInfoBlock>(!Mail.IsAttacker));
-				_scroll.AddChild(IoCSetup.Resolve<ReportMailUserUnitsBattle>(Mail.IsAttacker, line));
+				_scroll.AddChild(IoCSetup.Resolve<ReportMailUserUnitsBattle>(Mail.IsAttacker, lineCount));
 				helper.AddSpacingBeforeDetails(_scroll);
 				_scroll.AddChild(IoCSetup.Resolve<ReportMailDetails>(false, true));
 				if (Mail.Presents.List.Count > 0)

@@ -57,7 +57,7 @@ public class ReportMailUserUnitsItem : DynamicControl
 	protected override void CreateControls()
 	{
 		SetUnitIcon();
-		Name = (string)Language.Units.Name[(int)_unit.Id];
+		Name = Language.Units.Name[(int)_unit.Id];
 		Count = GetFirstColor() + "-" + Helper.FormatNumberWithSeparator(_lost) + "[-] " + GetSecondColor() + Helper.FormatNumberWithSeparator(_total - _lost) + "[-]/" + Helper.FormatNumberWithSeparator(_total);
 	}
 

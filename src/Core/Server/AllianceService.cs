@@ -193,12 +193,12 @@ public class AllianceService
 			return null;
 		}
 		Dictionary<AllianceStatisticsType, double> statistics = new Dictionary<AllianceStatisticsType, double>();
-		foreach (JProperty value in ((JObject)answer["statistics"]).Properties())
+		foreach (JProperty counter in ((JObject)answer["statistics"]).Properties())
 		{
 			AllianceStatisticsType type;
-			if (Enum.TryParse(value.Name, out type))
+			if (Enum.TryParse(counter.Name, out type))
 			{
-				statistics[type] = (double)value.Value;
+				statistics[type] = (double)counter.Value;
 			}
 		}
 		return statistics;

@@ -21,7 +21,7 @@ public class PushNotificationSettingsPanel : DialogControl
 				helper.AddSeparator(background);
 			}
 			int index = i;
-			background.AddChild(new SwitchControl((string)Language.Message.PushNotifications[i], enabled[i], on => CoreBase.Server.Account.SetPushNotification(index, on)));
+			background.AddChild(new SwitchControl(Language.Message.PushNotifications[i], enabled[i], on => CoreBase.Server.Account.SetPushNotification(index, on)));
 		}
 	}
 }

@@ -31,7 +31,7 @@ public class DetailBonusBuildingsStatistics : DetailStatistics
 				}
 				if (!headed)
 				{
-					CreateSeparatorTile(StatisticGroupType.Bonuses, (string)Language.Buildings.Name[building.Id]);
+					CreateSeparatorTile(StatisticGroupType.Bonuses, Language.Buildings.Name[building.Id]);
 					headed = true;
 				}
 				CreateItemTile(StatisticGroupType.Bonuses, LanguageHelper.GetDescriptionByBuildingBonusType(bonus.Key), string.Format(GetPercentString((BuildingType)building.Id, bonus.Key), Helper.FormatNumberWithSeparator(bonus.Value)), false, false);

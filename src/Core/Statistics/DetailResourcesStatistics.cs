@@ -172,7 +172,7 @@ public class DetailResourcesStatistics : DetailStatistics
 	/// <summary>A building's production an hour at its level.</summary>
 	protected virtual void CreateSecondaryBuildingTile(StatisticGroupType groupType, Building building, BuildingData buildingData, float gain)
 	{
-		CreateBuildingTile(groupType, (string)Language.Buildings.Name[building.Id], Helper.FormatNumberWithSeparator(gain), buildingData.Level.ToString(), false);
+		CreateBuildingTile(groupType, Language.Buildings.Name[building.Id], Helper.FormatNumberWithSeparator(gain), buildingData.Level.ToString(), false);
 	}
 
 	/// <summary>The heading of the army's food.</summary>

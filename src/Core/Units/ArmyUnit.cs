@@ -57,7 +57,7 @@ public class ArmyUnit : DynamicControl
 
 	protected override void CreateControls()
 	{
-		Name = (string)Language.Units.Name[(int)_unit.Unit.Id];
+		Name = Language.Units.Name[(int)_unit.Unit.Id];
 		Count = Helper.FormatNumberWithSeparator(_unit.Count);
 		SetUnitImage(_unit.Unit);
 	}

@@ -91,7 +91,7 @@ public class BarrackUnitListItem : DynamicControl
 
 	protected override void CreateControls()
 	{
-		Name = (string)Language.Units.Name[(int)Unit.Id];
+		Name = Language.Units.Name[(int)Unit.Id];
 		SetUnitImage(Unit);
 		UnitsChanged();
 		CoreBase.Game.UnitsManager.UnitsChanged += UnitsChanged;

@@ -53,7 +53,7 @@ public class CommonUnitContent : DialogControl
 	protected override void CreateControls()
 	{
 		Unit unit = CoreBase.Game.Dictionary.Units[Data.Get<UnitId>("unitId")];
-		Caption = (string)Language.Units.Name[(int)unit.Id];
+		Caption = Language.Units.Name[(int)unit.Id];
 		BeforeScrollSpacing();
 		_scroll = AddChild<Scroll>();
 		AddScrollSpacing(_scroll);

@@ -80,7 +80,7 @@ public class UnitCountControl : DynamicControl
 	protected override void CreateControls()
 	{
 		Unit unit = CoreBase.Game.Dictionary.Units[UnitId];
-		Name = (string)Language.Units.Name[(int)UnitId];
+		Name = Language.Units.Name[(int)UnitId];
 		Count = Helper.FormatNumberWithSeparator(UnitCount);
 		SetUnitImage(unit);
 	}

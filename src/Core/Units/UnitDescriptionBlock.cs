@@ -57,7 +57,7 @@ public class UnitDescriptionBlock : BaseBlock
 	{
 		base.CreateControls();
 		Unit unit = CoreBase.Game.Dictionary.Units[Data.Get<UnitId>("unitId")];
-		Name = (string)Language.Units.Name[(int)unit.Id];
+		Name = Language.Units.Name[(int)unit.Id];
 		Description = Language.Units_Dialog.UnitTypes[(int)unit.Type];
 		IsLock = DataHelper.GetUpgradeProblems(Data.CityId, unit, 1, 1f).Requirements.Count > 0;
 		SetDescriptionImage(unit);
