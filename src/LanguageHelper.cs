@@ -34,7 +34,7 @@ public class LanguageHelper
 		{
 			return ruleType.ToString();
 		}
-		return (string)Language.DailyCompetitions_Dialog.TasksForCompetition[(int)ruleType];
+		return Language.DailyCompetitions_Dialog.TasksForCompetition[(int)ruleType];
 	}
 
 	/// <summary>
@@ -47,109 +47,109 @@ public class LanguageHelper
 		switch (bonus)
 		{
 		case HeroSkillsType.StoneGainBonus:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroEconomicBonusList[1];
+			return Language.ReportsMoreDetailed_Dialogs.HeroEconomicBonusList[1];
 		case HeroSkillsType.IronGainBonus:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroEconomicBonusList[2];
+			return Language.ReportsMoreDetailed_Dialogs.HeroEconomicBonusList[2];
 		case HeroSkillsType.FoodGainBonus:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroEconomicBonusList[3];
+			return Language.ReportsMoreDetailed_Dialogs.HeroEconomicBonusList[3];
 		case HeroSkillsType.GoldGainBonus:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroEconomicBonusList[4];
+			return Language.ReportsMoreDetailed_Dialogs.HeroEconomicBonusList[4];
 		case HeroSkillsType.WoodGainBonus:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroEconomicBonusList[5];
+			return Language.ReportsMoreDetailed_Dialogs.HeroEconomicBonusList[5];
 		case HeroSkillsType.CoalGainBonus:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroEconomicBonusList[6];
+			return Language.ReportsMoreDetailed_Dialogs.HeroEconomicBonusList[6];
 		case HeroSkillsType.ResearchSpeedSkill:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroEconomicBonusList[7];
+			return Language.ReportsMoreDetailed_Dialogs.HeroEconomicBonusList[7];
 		case HeroSkillsType.BuildingSpeedSkill:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroEconomicBonusList[8];
+			return Language.ReportsMoreDetailed_Dialogs.HeroEconomicBonusList[8];
 		case HeroSkillsType.CraftSpeedSkill:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroEconomicBonusList[9];
+			return Language.ReportsMoreDetailed_Dialogs.HeroEconomicBonusList[9];
 		case HeroSkillsType.JewelryUpgradeSpeedSkill:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroEconomicBonusList[10];
+			return Language.ReportsMoreDetailed_Dialogs.HeroEconomicBonusList[10];
 		case HeroSkillsType.ResourcesLimitUpgrade:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroEconomicBonusList[11];
+			return Language.ReportsMoreDetailed_Dialogs.HeroEconomicBonusList[11];
 		case HeroSkillsType.MarketSpeedupSkill:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroEconomicBonusList[12];
+			return Language.ReportsMoreDetailed_Dialogs.HeroEconomicBonusList[12];
 		case HeroSkillsType.DiscountInTavern:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroEconomicBonusList[13];
+			return Language.ReportsMoreDetailed_Dialogs.HeroEconomicBonusList[13];
 		case HeroSkillsType.HeroesXPBonus:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroEconomicBonusList[14];
+			return Language.ReportsMoreDetailed_Dialogs.HeroEconomicBonusList[14];
 		case HeroSkillsType.MarchSpeed:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[1];
+			return Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[1];
 		case HeroSkillsType.MarchLoad:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[2];
+			return Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[2];
 		case HeroSkillsType.IncreaseMeleeDamage:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[3];
+			return Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[3];
 		case HeroSkillsType.IncreaseRangeDamage:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[4];
+			return Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[4];
 		case HeroSkillsType.IncreaseDamage:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[5];
+			return Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[5];
 		case HeroSkillsType.IncreaseAllDamage:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[6];
+			return Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[6];
 		case HeroSkillsType.IncreaseCavalryDamage:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[7];
+			return Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[7];
 		case HeroSkillsType.IncreaseKillerDamage:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[8];
+			return Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[8];
 		case HeroSkillsType.IncreaseSiegeDamage:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[9];
+			return Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[9];
 		case HeroSkillsType.IncreaseSpyDamage:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[10];
+			return Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[10];
 		case HeroSkillsType.IncreaseMeleeHealth:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[11];
+			return Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[11];
 		// From here the defence and health skills use indexes 19 to 31, which do not follow the
 		// enum order. Each case must be checked against the list itself.
 		case HeroSkillsType.IncreaseMeleDefence:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[23];
+			return Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[23];
 		case HeroSkillsType.IncreaseAllDefence:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[27];
+			return Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[27];
 		case HeroSkillsType.IncreaseCavalryDefence:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[19];
+			return Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[19];
 		case HeroSkillsType.IncreaseKillerDefence:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[21];
+			return Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[21];
 		case HeroSkillsType.IncreaseSiegeDefence:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[25];
+			return Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[25];
 		case HeroSkillsType.IncreaseSpyDefence:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[29];
+			return Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[29];
 		case HeroSkillsType.IncreaseRangeHealth:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[24];
+			return Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[24];
 		case HeroSkillsType.IncreaseHealth:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[28];
+			return Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[28];
 		case HeroSkillsType.IncreaseCavalryHealth:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[20];
+			return Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[20];
 		case HeroSkillsType.IncreaseKillerHealth:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[22];
+			return Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[22];
 		case HeroSkillsType.IncreaseSiegeHealth:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[26];
+			return Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[26];
 		case HeroSkillsType.IncreaseSpyHealth:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[30];
+			return Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[30];
 		case HeroSkillsType.IncreaseAllHealth:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[31];
+			return Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[31];
 		case HeroSkillsType.TrainingSpeed:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[12];
+			return Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[12];
 		case HeroSkillsType.TrainingCost:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[13];
+			return Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[13];
 		case HeroSkillsType.IncreaseDamageForArmyFromBag:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[14];
+			return Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[14];
 		case HeroSkillsType.IncreaseDefenceForArmyFromBag:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[15];
+			return Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[15];
 		case HeroSkillsType.IncreaseHealthForArmyFromBag:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[16];
+			return Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[16];
 		case HeroSkillsType.IncreaseDamageForScoutFromBag:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[17];
+			return Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[17];
 		case HeroSkillsType.IncreaseDefenceForScoutFromBag:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[18];
+			return Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[18];
 		case HeroSkillsType.IncreaseDamageRanging:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroInvadersBonusList[1];
+			return Language.ReportsMoreDetailed_Dialogs.HeroInvadersBonusList[1];
 		case HeroSkillsType.IncreaseDefenceRanging:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroInvadersBonusList[2];
+			return Language.ReportsMoreDetailed_Dialogs.HeroInvadersBonusList[2];
 		case HeroSkillsType.IncreaseHealthRanging:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroInvadersBonusList[3];
+			return Language.ReportsMoreDetailed_Dialogs.HeroInvadersBonusList[3];
 		case HeroSkillsType.IncreaseAssaultCapacity:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroInvadersBonusList[4];
+			return Language.ReportsMoreDetailed_Dialogs.HeroInvadersBonusList[4];
 		case HeroSkillsType.IncreaseDefenceBalance:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroInvadersBonusList[5];
+			return Language.ReportsMoreDetailed_Dialogs.HeroInvadersBonusList[5];
 		case HeroSkillsType.IncreaseMaximumRangingDistance:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroInvadersBonusList[6];
+			return Language.ReportsMoreDetailed_Dialogs.HeroInvadersBonusList[6];
 		default:
 			return string.Empty;
 		}
@@ -200,102 +200,102 @@ public class LanguageHelper
 		switch (bonus)
 		{
 		case ReportBonusType.DamageAll:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[5];
+			return Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[5];
 		case ReportBonusType.DamageMelee:
-			return (string)Language.ReportsMoreDetailed_Dialogs.BonusesList[18];
+			return Language.ReportsMoreDetailed_Dialogs.BonusesList[18];
 		case ReportBonusType.DamageRange:
-			return (string)Language.ReportsMoreDetailed_Dialogs.BonusesList[19];
+			return Language.ReportsMoreDetailed_Dialogs.BonusesList[19];
 		case ReportBonusType.DamageCavalry:
-			return (string)Language.ReportsMoreDetailed_Dialogs.BonusesList[22];
+			return Language.ReportsMoreDetailed_Dialogs.BonusesList[22];
 		case ReportBonusType.DamageKiller:
-			return (string)Language.ReportsMoreDetailed_Dialogs.BonusesList[20];
+			return Language.ReportsMoreDetailed_Dialogs.BonusesList[20];
 		case ReportBonusType.DamageSiege:
-			return (string)Language.ReportsMoreDetailed_Dialogs.BonusesList[21];
+			return Language.ReportsMoreDetailed_Dialogs.BonusesList[21];
 		case ReportBonusType.DamageSpy:
-			return (string)Language.ReportsMoreDetailed_Dialogs.BonusesList[30];
+			return Language.ReportsMoreDetailed_Dialogs.BonusesList[30];
 		case ReportBonusType.DefenceAll:
-			return (string)Language.ReportsMoreDetailed_Dialogs.BonusesList[33];
+			return Language.ReportsMoreDetailed_Dialogs.BonusesList[33];
 		case ReportBonusType.DefenceMelee:
-			return (string)Language.ReportsMoreDetailed_Dialogs.BonusesList[23];
+			return Language.ReportsMoreDetailed_Dialogs.BonusesList[23];
 		case ReportBonusType.DefenceRange:
-			return (string)Language.ReportsMoreDetailed_Dialogs.BonusesList[24];
+			return Language.ReportsMoreDetailed_Dialogs.BonusesList[24];
 		case ReportBonusType.DefenceCavalry:
-			return (string)Language.ReportsMoreDetailed_Dialogs.BonusesList[27];
+			return Language.ReportsMoreDetailed_Dialogs.BonusesList[27];
 		case ReportBonusType.DefenceKiller:
-			return (string)Language.ReportsMoreDetailed_Dialogs.BonusesList[25];
+			return Language.ReportsMoreDetailed_Dialogs.BonusesList[25];
 		case ReportBonusType.DefenceSiege:
-			return (string)Language.ReportsMoreDetailed_Dialogs.BonusesList[26];
+			return Language.ReportsMoreDetailed_Dialogs.BonusesList[26];
 		case ReportBonusType.DefenceSpy:
-			return (string)Language.ReportsMoreDetailed_Dialogs.BonusesList[31];
+			return Language.ReportsMoreDetailed_Dialogs.BonusesList[31];
 		case ReportBonusType.HealthAll:
-			return (string)Language.ReportsMoreDetailed_Dialogs.BonusesList[32];
+			return Language.ReportsMoreDetailed_Dialogs.BonusesList[32];
 		case ReportBonusType.HealthMelee:
-			return (string)Language.Forge_Dialog.BonusesOfMaterialsForCraft[29];
+			return Language.Forge_Dialog.BonusesOfMaterialsForCraft[29];
 		case ReportBonusType.HealthRange:
-			return (string)Language.Forge_Dialog.BonusesOfMaterialsForCraft[30];
+			return Language.Forge_Dialog.BonusesOfMaterialsForCraft[30];
 		case ReportBonusType.HealthCavalry:
-			return (string)Language.Forge_Dialog.BonusesOfMaterialsForCraft[33];
+			return Language.Forge_Dialog.BonusesOfMaterialsForCraft[33];
 		case ReportBonusType.HealthKiller:
-			return (string)Language.Forge_Dialog.BonusesOfMaterialsForCraft[31];
+			return Language.Forge_Dialog.BonusesOfMaterialsForCraft[31];
 		case ReportBonusType.HealthSiege:
-			return (string)Language.Forge_Dialog.BonusesOfMaterialsForCraft[32];
+			return Language.Forge_Dialog.BonusesOfMaterialsForCraft[32];
 		// Scout health has its own named text rather than a list entry.
 		case ReportBonusType.HealthSpy:
 			return Language.ReportsMoreDetailed_Dialogs.ScoutHealth;
 		case ReportBonusType.MarchSpeed:
-			return (string)Language.ReportsMoreDetailed_Dialogs.BonusesList[17];
+			return Language.ReportsMoreDetailed_Dialogs.BonusesList[17];
 		case ReportBonusType.MarchLoad:
-			return (string)Language.ReportsMoreDetailed_Dialogs.BonusesList[16];
+			return Language.ReportsMoreDetailed_Dialogs.BonusesList[16];
 		case ReportBonusType.Train:
-			return (string)Language.ReportsMoreDetailed_Dialogs.BonusesList[15];
+			return Language.ReportsMoreDetailed_Dialogs.BonusesList[15];
 		case ReportBonusType.MarchUnitsQuantity:
-			return (string)Language.ReportsMoreDetailed_Dialogs.BonusesList[34];
+			return Language.ReportsMoreDetailed_Dialogs.BonusesList[34];
 		case ReportBonusType.AssaultCapacity:
-			return (string)Language.ReportsMoreDetailed_Dialogs.BonusesList[166];
+			return Language.ReportsMoreDetailed_Dialogs.BonusesList[166];
 		case ReportBonusType.EnemyDefenceDecr:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[14];
+			return Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[14];
 		case ReportBonusType.EnemyAttackDecr:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[15];
+			return Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[15];
 		case ReportBonusType.EnemyHealthDecr:
-			return (string)Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[16];
+			return Language.ReportsMoreDetailed_Dialogs.HeroMilitaryBonusList[16];
 		case ReportBonusType.RestoreSpellPower:
-			return (string)Language.ReportsMoreDetailed_Dialogs.BonusesList[114];
+			return Language.ReportsMoreDetailed_Dialogs.BonusesList[114];
 		case ReportBonusType.HeroMarchSpeed:
-			return (string)Language.ReportsMoreDetailed_Dialogs.BonusesList[115];
+			return Language.ReportsMoreDetailed_Dialogs.BonusesList[115];
 		case ReportBonusType.HeroCriticalDamage:
-			return (string)Language.ReportsMoreDetailed_Dialogs.BonusesList[116];
+			return Language.ReportsMoreDetailed_Dialogs.BonusesList[116];
 		case ReportBonusType.SpellPowerCost:
-			return (string)Language.ReportsMoreDetailed_Dialogs.BonusesList[117];
+			return Language.ReportsMoreDetailed_Dialogs.BonusesList[117];
 		case ReportBonusType.AttackSeriesCount:
-			return (string)Language.ReportsMoreDetailed_Dialogs.BonusesList[118];
+			return Language.ReportsMoreDetailed_Dialogs.BonusesList[118];
 		case ReportBonusType.AttackIncreaseMonstr:
-			return (string)Language.ReportsMoreDetailed_Dialogs.BonusesList[120];
+			return Language.ReportsMoreDetailed_Dialogs.BonusesList[120];
 		case ReportBonusType.MarchQuantity2:
-			return (string)Language.ReportsMoreDetailed_Dialogs.BonusesList[122];
+			return Language.ReportsMoreDetailed_Dialogs.BonusesList[122];
 		case ReportBonusType.MaximumSpellPower:
-			return (string)Language.ReportsMoreDetailed_Dialogs.BonusesList[123];
+			return Language.ReportsMoreDetailed_Dialogs.BonusesList[123];
 		case ReportBonusType.Train3:
-			return (string)Language.ReportsMoreDetailed_Dialogs.BonusesList[124];
+			return Language.ReportsMoreDetailed_Dialogs.BonusesList[124];
 		case ReportBonusType.MonstrDefenceDecrease:
-			return (string)Language.ReportsMoreDetailed_Dialogs.BonusesList[125];
+			return Language.ReportsMoreDetailed_Dialogs.BonusesList[125];
 		case ReportBonusType.LazaretRecoverSpeedup:
-			return (string)Language.ReportsMoreDetailed_Dialogs.BonusesList[126];
+			return Language.ReportsMoreDetailed_Dialogs.BonusesList[126];
 		case ReportBonusType.DefenceUnits2:
-			return (string)Language.ReportsMoreDetailed_Dialogs.BonusesList[130];
+			return Language.ReportsMoreDetailed_Dialogs.BonusesList[130];
 		case ReportBonusType.AttackUnits:
-			return (string)Language.ReportsMoreDetailed_Dialogs.BonusesList[131];
+			return Language.ReportsMoreDetailed_Dialogs.BonusesList[131];
 		case ReportBonusType.HeroMonstrDefenceDecrease:
-			return (string)Language.Hero_Skills.Name[41];
+			return Language.Hero_Skills.Name[41];
 		case ReportBonusType.HeroRestoreSpellPower:
-			return (string)Language.Hero_Skills.Name[42];
+			return Language.Hero_Skills.Name[42];
 		case ReportBonusType.HeroConsumptionSpellPower:
-			return (string)Language.Hero_Skills.Name[43];
+			return Language.Hero_Skills.Name[43];
 		case ReportBonusType.HeroAttackIncreaseMonstr:
-			return (string)Language.Hero_Skills.Name[44];
+			return Language.Hero_Skills.Name[44];
 		case ReportBonusType.HeroMaximumSpellPower:
-			return (string)Language.Hero_Skills.Name[45];
+			return Language.Hero_Skills.Name[45];
 		case ReportBonusType.HeroAttackSeriesCount:
-			return (string)Language.Hero_Skills.Name[46];
+			return Language.Hero_Skills.Name[46];
 		default:
 			return string.Empty;
 		}
@@ -309,37 +309,37 @@ public class LanguageHelper
 		switch (type)
 		{
 		case DictionaryInfo.BuildingBonusType.UnitsTrainingSpeedUp:
-			return (string)Language.Stronghold_Statistics_BonusesOfBuildings_Screen.Statistic_MilitaryBlock[1];
+			return Language.Stronghold_Statistics_BonusesOfBuildings_Screen.Statistic_MilitaryBlock[1];
 		case DictionaryInfo.BuildingBonusType.NumberOfUnitsInTraining:
-			return (string)Language.Stronghold_Statistics_BonusesOfBuildings_Screen.Statistic_MilitaryBlock[2];
+			return Language.Stronghold_Statistics_BonusesOfBuildings_Screen.Statistic_MilitaryBlock[2];
 		case DictionaryInfo.BuildingBonusType.UnitsInMarch:
-			return (string)Language.Stronghold_Statistics_BonusesOfBuildings_Screen.Statistic_MilitaryBlock[3];
+			return Language.Stronghold_Statistics_BonusesOfBuildings_Screen.Statistic_MilitaryBlock[3];
 		case DictionaryInfo.BuildingBonusType.MarchesNumber:
-			return (string)Language.Stronghold_Statistics_BonusesOfBuildings_Screen.Statistic_MilitaryBlock[4];
+			return Language.Stronghold_Statistics_BonusesOfBuildings_Screen.Statistic_MilitaryBlock[4];
 		case DictionaryInfo.BuildingBonusType.HospitalCapacity:
-			return (string)Language.Stronghold_Statistics_BonusesOfBuildings_Screen.Statistic_MilitaryBlock[5];
+			return Language.Stronghold_Statistics_BonusesOfBuildings_Screen.Statistic_MilitaryBlock[5];
 		case DictionaryInfo.BuildingBonusType.MaxNumberOfReinforcements:
-			return (string)Language.Stronghold_Statistics_BonusesOfBuildings_Screen.Statistic_MilitaryBlock[6];
+			return Language.Stronghold_Statistics_BonusesOfBuildings_Screen.Statistic_MilitaryBlock[6];
 		case DictionaryInfo.BuildingBonusType.DefenceCityBonus:
-			return (string)Language.Stronghold_Statistics_BonusesOfBuildings_Screen.Statistic_MilitaryBlock[7];
+			return Language.Stronghold_Statistics_BonusesOfBuildings_Screen.Statistic_MilitaryBlock[7];
 		case DictionaryInfo.BuildingBonusType.IncreasedRadarRange:
-			return (string)Language.Stronghold_Statistics_BonusesOfBuildings_Screen.Statistic_MilitaryBlock[8];
+			return Language.Stronghold_Statistics_BonusesOfBuildings_Screen.Statistic_MilitaryBlock[8];
 		case DictionaryInfo.BuildingBonusType.MaxSizeOfResourcesHelp:
-			return (string)Language.Stronghold_Statistics_BonusesOfBuildings_Screen.Statistics_ConvoysBlock[1];
+			return Language.Stronghold_Statistics_BonusesOfBuildings_Screen.Statistics_ConvoysBlock[1];
 		case DictionaryInfo.BuildingBonusType.MarchSpeedup:
-			return (string)Language.Stronghold_Statistics_BonusesOfBuildings_Screen.Statistics_ConvoysBlock[2];
+			return Language.Stronghold_Statistics_BonusesOfBuildings_Screen.Statistics_ConvoysBlock[2];
 		case DictionaryInfo.BuildingBonusType.DecreaseOfMarketFee:
-			return (string)Language.Stronghold_Statistics_BonusesOfBuildings_Screen.Statistics_ConvoysBlock[3];
+			return Language.Stronghold_Statistics_BonusesOfBuildings_Screen.Statistics_ConvoysBlock[3];
 		case DictionaryInfo.BuildingBonusType.CraftSpeed:
-			return (string)Language.Stronghold_Statistics_BonusesOfBuildings_Screen.Statistic_CommonBlock[1];
+			return Language.Stronghold_Statistics_BonusesOfBuildings_Screen.Statistic_CommonBlock[1];
 		case DictionaryInfo.BuildingBonusType.ResearchSpeed:
-			return (string)Language.Stronghold_Statistics_BonusesOfBuildings_Screen.Statistic_CommonBlock[2];
+			return Language.Stronghold_Statistics_BonusesOfBuildings_Screen.Statistic_CommonBlock[2];
 		case DictionaryInfo.BuildingBonusType.HeroXpGainBonus:
-			return (string)Language.Stronghold_Statistics_BonusesOfBuildings_Screen.Statistic_CommonBlock[3];
+			return Language.Stronghold_Statistics_BonusesOfBuildings_Screen.Statistic_CommonBlock[3];
 		case DictionaryInfo.BuildingBonusType.JewelryMaxQuality:
-			return (string)Language.Stronghold_Statistics_BonusesOfBuildings_Screen.Statistic_CommonBlock[4];
+			return Language.Stronghold_Statistics_BonusesOfBuildings_Screen.Statistic_CommonBlock[4];
 		case DictionaryInfo.BuildingBonusType.JewelryGemFusingSpeed:
-			return (string)Language.Stronghold_Statistics_BonusesOfBuildings_Screen.Statistic_CommonBlock[5];
+			return Language.Stronghold_Statistics_BonusesOfBuildings_Screen.Statistic_CommonBlock[5];
 		default:
 			// An unmapped type comes back as "@Name@", so a missing translation shows up on screen
 			// instead of as blank text.

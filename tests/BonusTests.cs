@@ -85,7 +85,7 @@ namespace Tests
 		{
 			Boot(_server.Url);
 			Run("click BottomPanel OpenItems", "click InventoryItem Use 8", "click ChestBlock GetPrizeClick");
-			Assert.Contains(Screen(), l => l.Contains("AchievementUnlockedContent") && l.Contains((string)Language.GooglePlay_Dialog.Achievements_Name[0]));
+			Assert.Contains(Screen(), l => l.Contains("AchievementUnlockedContent") && l.Contains(Language.GooglePlay_Dialog.Achievements_Name[0]));
 			Run("click AchievementUnlockedContent Close", "click ChestPanel Close", "click InventoryItem Use 8", "click ChestBlock GetPrizeClick");
 			Assert.Equal(0, Owned(202));
 			Assert.Equal(260 + 50, Resource("gold"));

@@ -24,7 +24,7 @@ namespace Tests
 
 		private static string Name(int nameId)
 		{
-			return (string)Language.DailyCompetitions_Dialog.TasksForCompetitionName[nameId];
+			return Language.DailyCompetitions_Dialog.TasksForCompetitionName[nameId];
 		}
 
 		/// <summary>Whether a shown control of the type holds each of the parts.</summary>
@@ -60,7 +60,7 @@ namespace Tests
 			Assert.True(Shows("CompetitionImageControl", "Title=" + Name(0)));
 			Assert.True(Shows("TextMessageBlock", "Text=" + LanguageHelper.GetCompetitionRuleType((CompetitionRuleType)3) + ": 25"));
 			Assert.True(Shows("CompetitionPlaceAwardBlock", "Caption=" + Language.DailyCompetitions_Dialog.PlaceInRating + " 3"));
-			string league = (string)Language.DailyCompetitions_Dialog.LeagueName[2];
+			string league = Language.DailyCompetitions_Dialog.LeagueName[2];
 			Assert.True(Shows("CompetitionLeaguesListControl", "LeagueName=" + league, "IsFull=False"));
 			Assert.Single(Lines("CompetitionLeagueInfoContent"));
 			Run("click CompetitionLeaguesListControl ShowFullList");

@@ -42,7 +42,7 @@ namespace Tests
 			Run("click CraftItemsCategory Open 1");
 			Assert.True(Shows("CraftItemsBlock", "Caption=" + Language.Forge_Dialog.SeparatorInvadersItem));
 			Run("click CraftArmorItem Open 1");
-			Assert.True(Shows("CraftArmorPanel", "Caption=" + (string)Language.Items.Name[1]));
+			Assert.True(Shows("CraftArmorPanel", "Caption=" + Language.Items.Name[1]));
 			Assert.True(Shows("TextMessageBlock", Chance(MaterialClassType.Simple, 100)));
 			Run("click CraftArmorSelectMaterialBlock SelectSlot1", "click MaterialTile Select 2");
 			Assert.True(Shows("TextMessageBlock", Chance(MaterialClassType.Usual, 50)));
@@ -63,7 +63,7 @@ namespace Tests
 			Assert.Empty(CoreBase.Game.User.CraftQueue);
 			Assert.False(Shows("CraftProgressLayer"));
 			Run("click CraftArmorPanel Close");
-			Assert.Equal(2, Screen().Count(l => l.TrimStart().StartsWith("StorehouseArmorButtonsBlock ") && l.Contains("Name=" + (string)Language.Items.Name[1])));
+			Assert.Equal(2, Screen().Count(l => l.TrimStart().StartsWith("StorehouseArmorButtonsBlock ") && l.Contains("Name=" + Language.Items.Name[1])));
 		}
 
 		[Fact]
@@ -94,7 +94,7 @@ namespace Tests
 		{
 			Run("send Building_3 OnClick", "click CraftItemsCategory Open 3", "click CraftArmorItem Open 1");
 			Assert.True(Shows("CraftArmorImproveBlock", "ClassName=" + CraftActions.ClassName(MaterialClassType.Simple)));
-			Assert.True(Shows("LevelErrorBlock", (string)Language.Jewellery_Dialog.StoneClassType[(int)MaterialClassType.Usual]));
+			Assert.True(Shows("LevelErrorBlock", Language.Jewellery_Dialog.StoneClassType[(int)MaterialClassType.Usual]));
 			Run("click CraftArmorImproveBlock Improve");
 			Assert.Equal("Usual", (string)Armor(3)["class"]);
 			Assert.Equal(1, (long)Held(1, "Usual")["count"]);

@@ -46,7 +46,7 @@ namespace Tests
 			OpenHero();
 			Assert.True(Shows("HeroContent", "Name=Eirik", "Level=4", "SkillPoints=1", "Energy=20/100"));
 			Assert.True(Shows("HeroExpBarControl", "ExpText=350/600", "IsMaxLevel=False"));
-			Assert.True(Shows("TextMessageBlock", "Text=" + Language.Forge_Dialog.SubTab_Helmets + ": " + (string)Language.Items.Name[1]));
+			Assert.True(Shows("TextMessageBlock", "Text=" + Language.Forge_Dialog.SubTab_Helmets + ": " + Language.Items.Name[1]));
 			Run("click HeroEquipmentBlock Characteristics");
 			Assert.True(Shows("TextMessageBlock", Characteristic(HeroSkillsType.IncreaseAllDamage, 4)));
 			Assert.True(Shows("TextMessageBlock", Characteristic(HeroSkillsType.WoodGainBonus, 4)));

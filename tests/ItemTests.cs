@@ -59,7 +59,7 @@ namespace Tests
 			Run("click BoostButton Open", "click BuyableBoostItem Use 1");
 			Assert.Empty(CoreBase.Game.User.Boosts.Where(b => b.Type == Braredex.Vikings.Server.API.Dictionary.BoostType.AttackIncrease));
 			Run("click ActivateBoostContent Activate");
-			Assert.Contains(Screen(), l => l.Contains("BoostItem Name=" + (string)Language.Boosts.BoostsName[0]) && l.Contains("Active=True"));
+			Assert.Contains(Screen(), l => l.Contains("BoostItem Name=" + Language.Boosts.BoostsName[0]) && l.Contains("Active=True"));
 			Assert.Equal(0, Owned(38));
 			Run("click BuyableBoostItem Buy 2", "click BuyableBoostItem Use 2");
 			Assert.NotNull(PanelManager.Instance.GetPanel<NotEnoughPowerPanel>());

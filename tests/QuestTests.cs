@@ -34,8 +34,8 @@ namespace Tests
 			Run("click BottomPanel OpenMenu");
 			Choose(Language.Menu_Dialog.Tasks);
 			Assert.True(Shows("TasksByClassContent", "Caption=" + Language.Tasks_Dialog.Tab_Alliance));
-			Assert.True(Shows("TaskBlock", "Title=" + (string)Language.Tasks.Title[0], "ShowAwardButton=True", "ArrowEnable=False", "Icon=quest_ok_icon"));
-			Assert.True(Shows("TaskBlock", "Title=" + (string)Language.Tasks.Title[1], "ShowAwardButton=False", "Progress=2/3"));
+			Assert.True(Shows("TaskBlock", "Title=" + Language.Tasks.Title[0], "ShowAwardButton=True", "ArrowEnable=False", "Icon=quest_ok_icon"));
+			Assert.True(Shows("TaskBlock", "Title=" + Language.Tasks.Title[1], "ShowAwardButton=False", "Progress=2/3"));
 			Run("click TaskBlock ExpandClick 1");
 			Assert.True(Shows("TaskAwardBonusBlock", "Name=" + Language.Common.Wood, "Count=+500"));
 			Assert.True(Shows("TaskAwardBonusSeparator"));
@@ -44,7 +44,7 @@ namespace Tests
 			Assert.Equal(5700, CoreBase.Game.User.CurrentCity.Resources["wood"]);
 			Assert.Equal(4, CoreBase.Game.User.Items[101]);
 			Assert.True((bool)Task("forge3")["taken"]);
-			Assert.True(Shows("TaskBlock", "Title=" + (string)Language.Tasks.Title[0], "Status=" + Language.Tasks_Dialog.TaskIsDone, "ShowAwardButton=False"));
+			Assert.True(Shows("TaskBlock", "Title=" + Language.Tasks.Title[0], "Status=" + Language.Tasks_Dialog.TaskIsDone, "ShowAwardButton=False"));
 			Run("click TaskBlock Take 4");
 			Assert.Equal(3500, Resource("stone"));
 			Assert.True(Shows("TaskMessageBlock", "Text=" + Language.Tasks_Dialog.NoAvailableTasks));
@@ -60,7 +60,7 @@ namespace Tests
 			Assert.Contains(Screen(), l => l.Trim() == "QuestButton Position=(0, 0, 0)");
 			Assert.Equal(4, Ngui.gui.LeftPanel.QuestsDone);
 			Run("click LeftPanel OpenQuests");
-			Assert.True(Shows("TaskBlock", "Title=" + (string)Language.Tasks.Title[1], "ShowAwardButton=True", "Progress=3/3"));
+			Assert.True(Shows("TaskBlock", "Title=" + Language.Tasks.Title[1], "ShowAwardButton=True", "Progress=3/3"));
 			Run("click TaskBlock Take 2");
 			Assert.Equal(8300 - 300 + 300, Resource("food"));
 			Assert.Equal(3, Ngui.gui.LeftPanel.QuestsDone);

@@ -19,7 +19,7 @@ namespace Veltelix
             // The localized text must contain {0}; the item name goes there in brown.
             ItemBlockText = string.Format(
                 "[461e1a]" + Language.Alliance_PlayerIn_Dialog.WithHelpOfItemChangeClanEmblemYouCanChangeYourClanEmblem + "[-]",
-                "[6b3005]" + (string)Language.Items.Name[_dictionaryItem.Id] + "[-]");
+                "[6b3005]" + Language.Items.Name[_dictionaryItem.Id] + "[-]");
         }
     }
 }

@@ -39,7 +39,7 @@ namespace Veltelix
         {
             // Shows the item name and its count with a thousands separator, for example
             // "(x1,234)".
-            ItemNameLabel = "[461e1a]" + (string)Language.Items.Name[HistoryData.ItemId] + " [6B3005](x" + Helper.FormatNumberWithSeparator(HistoryData.Count, 0, ",", false) + ")[-][-]";
+            ItemNameLabel = "[461e1a]" + Language.Items.Name[HistoryData.ItemId] + " [6B3005](x" + Helper.FormatNumberWithSeparator(HistoryData.Count, 0, ",", false) + ")[-][-]";
         }
     }
 }

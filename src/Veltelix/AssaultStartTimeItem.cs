@@ -12,7 +12,7 @@ namespace Veltelix
             base.SetIsActive(value);
             // The label is rebuilt after every activation change. The trailing colour is left open
             // for any text appended later.
-            TimeName = "[6b3005]" + (string)Language.Locations_Dialog.Timing[_timeIndex] + "[8e0802]";
+            TimeName = "[6b3005]" + Language.Locations_Dialog.Timing[_timeIndex] + "[8e0802]";
         }
     }
 }

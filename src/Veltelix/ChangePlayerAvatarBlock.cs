@@ -58,7 +58,7 @@ namespace Veltelix
 			Count = Language.Items_Store_Dialog.PlayerHas2 + " x" + Helper.FormatNumberWithSeparator(count, 0, ",");
 			Price = changeAvatar.RealMoney;
 			// The item name is bold and coloured inside the rename-coloured sentence.
-			ChangeAvatarItemDescription = ChangePlayerNameBlockConst.RenameColor + string.Format(Language.Stronghold_Dialog.WithHelpOfItemNYouAtAnyMomentCanChangeYourIcon,ChangePlayerNameBlockConst.NamePrefix + (string)Language.Items.Name[changeAvatar.Id] + ChangePlayerNameBlockConst.NameSuffix) + "[-]";
+			ChangeAvatarItemDescription = ChangePlayerNameBlockConst.RenameColor + string.Format(Language.Stronghold_Dialog.WithHelpOfItemNYouAtAnyMomentCanChangeYourIcon,ChangePlayerNameBlockConst.NamePrefix + Language.Items.Name[changeAvatar.Id] + ChangePlayerNameBlockConst.NameSuffix) + "[-]";
 		}
 
 		private void ItemSelectedHandler(int id, string url)

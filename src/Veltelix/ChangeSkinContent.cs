@@ -26,7 +26,7 @@ namespace Veltelix
 												WithHelpOfItemChangingAppearanceYouAtAnyTimeCanChangeLookOfYourHero,
 										"[C6C2C2]" +
 										"[b]" +
-										(string) Language.Items.Name[(int) ItemType.HeroSkinItem] +
+										Language.Items.Name[(int) ItemType.HeroSkinItem] +
 										"[/b]" +
 										"[-]") + "[-]";
 		}

@@ -12,8 +12,8 @@ namespace Veltelix
 		{
 			// The stone name is brown, followed by the class colour and the class name in
 			// parentheses.
-			OutputMaterialName = "[6b3005]" + (string)Language.Jewellery_Dialog.StoneName[type] + "[6b3005]"
-								 + GetColorByMaterialClass(output) + " (" + (string)Language.Forge_Dialog.Material_Types[(int)output] + ")";
+			OutputMaterialName = "[6b3005]" + Language.Jewellery_Dialog.StoneName[type] + "[6b3005]"
+								 + GetColorByMaterialClass(output) + " (" + Language.Forge_Dialog.Material_Types[(int)output] + ")";
 		}
 	}
 }

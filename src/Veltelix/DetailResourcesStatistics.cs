@@ -39,7 +39,7 @@ namespace Veltelix
         {
             // The gain is rounded to 0 decimals and shown in dark colour tags, and so is the
             // level.
-            this.CreateBuildingTile(groupType, (string)Language.Buildings.Name[building.Id], "[461e1a]" + Helper.FormatNumberWithSeparator(gain, 0, ",", false) + "[-]", "[461e1a]" + buildingData.Level + "[-]", false);
+            this.CreateBuildingTile(groupType, Language.Buildings.Name[building.Id], "[461e1a]" + Helper.FormatNumberWithSeparator(gain, 0, ",", false) + "[-]", "[461e1a]" + buildingData.Level + "[-]", false);
         }
 
         /// <inheritdoc />

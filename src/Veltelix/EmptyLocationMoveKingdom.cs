@@ -17,7 +17,7 @@ namespace Veltelix
         protected override void SetCannotUseItemText(DictionaryInfo.Item item)
         {
             // The item name, in bold, is placed into the {0} slot of the localized message.
-            Text = string.Format("[dca563]" + Language.KingdomsWar.YouCannotUseItemWhileAnotherKingdom + "[-]", "[ffe49c][b]" + (string)Language.Items.Name[item.Id] + "[/b][-]");
+            Text = string.Format("[dca563]" + Language.KingdomsWar.YouCannotUseItemWhileAnotherKingdom + "[-]", "[ffe49c][b]" + Language.Items.Name[item.Id] + "[/b][-]");
         }
     }
 }

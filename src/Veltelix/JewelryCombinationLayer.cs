@@ -12,7 +12,7 @@ namespace Veltelix
 
 		protected override void SetResultClassName()
 		{
-			ResultClassName = GetColorByMaterialClass(_classType) + (string)Language.Forge_Dialog.Material_Types[(int)_classType];
+			ResultClassName = GetColorByMaterialClass(_classType) + Language.Forge_Dialog.Material_Types[(int)_classType];
 		}
 
 		/// <summary>

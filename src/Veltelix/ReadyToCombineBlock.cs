@@ -32,10 +32,10 @@ namespace Veltelix
 		/// </summary>
 		protected override void SetMaterialsName(int type, MaterialClassType input, MaterialClassType output)
 		{
-			InputMaterialName = "[6B3005]" + (string)Language.Jewellery_Dialog.StoneName[type] + "[6B3005]"
-								+ GetColorByMaterialClass(input) + GetTextBetweenNameAndQuality() + "(" + (string)Language.Forge_Dialog.Material_Types[(int)input] + ")";
-			OutputMaterialName = "[6B3005]" + (string)Language.Jewellery_Dialog.StoneName[type] + "[6B3005]"
-								 + GetColorByMaterialClass(output) + GetTextBetweenNameAndQuality() + "(" + (string)Language.Forge_Dialog.Material_Types[(int)output] + ")";
+			InputMaterialName = "[6B3005]" + Language.Jewellery_Dialog.StoneName[type] + "[6B3005]"
+								+ GetColorByMaterialClass(input) + GetTextBetweenNameAndQuality() + "(" + Language.Forge_Dialog.Material_Types[(int)input] + ")";
+			OutputMaterialName = "[6B3005]" + Language.Jewellery_Dialog.StoneName[type] + "[6B3005]"
+								 + GetColorByMaterialClass(output) + GetTextBetweenNameAndQuality() + "(" + Language.Forge_Dialog.Material_Types[(int)output] + ")";
 		}
 	}
 }

@@ -11,7 +11,7 @@ namespace Veltelix
 			// The bold, coloured item name is placed inside the rename sentence.
 			ItemDescription = "[461e1a]" + string.Format(
 					Language.PalaceWarrior_Dialog.WithHelpOfItemRenamingHeroYouCanAtAnyMomentChangeNameOfYourHero,
-					"[6b3005]" + "[b]" + (string) Language.Items.Name[item.Id] + "[/b]" + "[-]") + "[-]";
+					"[6b3005]" + "[b]" + Language.Items.Name[item.Id] + "[/b]" + "[-]") + "[-]";
 		}
 	}
 }

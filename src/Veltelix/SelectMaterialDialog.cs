@@ -128,12 +128,12 @@ namespace Veltelix {
         /// </summary>
         protected override void CreateControls() {
             base.CreateControls();
-            TaskType0 = (string)Language.Forge_Dialog.Material_Types[1];
-            TaskType1 = (string)Language.Forge_Dialog.Material_Types[2];
-            TaskType2 = (string)Language.Forge_Dialog.Material_Types[3];
-            TaskType3 = (string)Language.Forge_Dialog.Material_Types[4];
-            TaskType4 = (string)Language.Forge_Dialog.Material_Types[5];
-            TaskType5 = (string)Language.Forge_Dialog.Material_Types[6];
+            TaskType0 = Language.Forge_Dialog.Material_Types[1];
+            TaskType1 = Language.Forge_Dialog.Material_Types[2];
+            TaskType2 = Language.Forge_Dialog.Material_Types[3];
+            TaskType3 = Language.Forge_Dialog.Material_Types[4];
+            TaskType4 = Language.Forge_Dialog.Material_Types[5];
+            TaskType5 = Language.Forge_Dialog.Material_Types[6];
         }
 
         /// <summary>

@@ -29,7 +29,7 @@ namespace Veltelix
         protected override void FillInfo()
         {
             InfoBlockTitle = Language.Tasks_Dialog.YouCanRefreshListOfAvailableTasksUsingItemN;
-            ItemNameTitle = (string)Language.Items.Name[_dictionaryItem.Id];
+            ItemNameTitle = Language.Items.Name[_dictionaryItem.Id];
         }
     }
 }

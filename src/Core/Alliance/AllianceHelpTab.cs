@@ -57,7 +57,7 @@ public abstract class AllianceHelpTab : DynamicControl
 		{
 			if (Shows(help))
 			{
-				_scroll.AddChild(new TextMessageBlock(help.UserName + ": " + (string)Language.Buildings.Name[help.BuildingId] + " " + help.Level + ", " + help.Helps + "/" + help.MaxHelps + ", " + ((double)help.Time).SecondsToString()));
+				_scroll.AddChild(new TextMessageBlock(help.UserName + ": " + Language.Buildings.Name[help.BuildingId] + " " + help.Level + ", " + help.Helps + "/" + help.MaxHelps + ", " + ((double)help.Time).SecondsToString()));
 			}
 		}
 		if (_scroll.ChildCount == 0)

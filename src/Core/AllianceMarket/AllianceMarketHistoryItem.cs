@@ -91,6 +91,6 @@ public class AllianceMarketHistoryItem : DynamicControl
 
 	protected virtual void SetItemName()
 	{
-		ItemNameLabel = (string)Language.Items.Name[HistoryData.ItemId] + " (x" + Helper.FormatNumberWithSeparator(HistoryData.Count) + ")";
+		ItemNameLabel = Language.Items.Name[HistoryData.ItemId] + " (x" + Helper.FormatNumberWithSeparator(HistoryData.Count) + ")";
 	}
 }

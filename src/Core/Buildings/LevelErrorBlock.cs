@@ -34,7 +34,7 @@ public class LevelErrorBlock : DynamicControl
 		MaterialClassType? materialClass = Data.Get<MaterialClassType?>("materialClass");
 		if (materialClass != null)
 		{
-			text += GetColorByMaterialClass(materialClass.Value) + (string)Language.Jewellery_Dialog.StoneClassType[(int)materialClass.Value] + "[-]";
+			text += GetColorByMaterialClass(materialClass.Value) + Language.Jewellery_Dialog.StoneClassType[(int)materialClass.Value] + "[-]";
 		}
 		Text = MainTextColor() + text + "[-]";
 	}

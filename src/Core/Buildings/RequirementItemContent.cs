@@ -41,7 +41,7 @@ public class RequirementItemContent : DynamicControl
 	/// <summary>The building and level needed, e.g. "Manor Level 7".</summary>
 	public static string Describe(Requirement requirement)
 	{
-		return (string)Language.Buildings.Name[requirement.BuildingId] + " " + string.Format(Language.BuildingInfo.LevelBulding, requirement.Level);
+		return Language.Buildings.Name[requirement.BuildingId] + " " + string.Format(Language.BuildingInfo.LevelBulding, requirement.Level);
 	}
 
 	protected override void CreateControls()

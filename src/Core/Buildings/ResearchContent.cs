@@ -17,7 +17,7 @@ public class ResearchContent : DynamicControl, ITabProgressContent
 		get
 		{
 			Data.WorkData work = CoreBase.Game.User.ResearchQueue.Count > 0 ? CoreBase.Game.User.ResearchQueue[0] : null;
-			return work == null ? "" : Language.Researches_Dialog.ResearchInProgress + " " + (string)Language.Researches.Name[(int)work.Key];
+			return work == null ? "" : Language.Researches_Dialog.ResearchInProgress + " " + Language.Researches.Name[(int)work.Key];
 		}
 	}
 

@@ -29,7 +29,7 @@ public class SentinelItemContent : DynamicControl
 		List<string> units = new List<string>();
 		foreach (KeyValuePair<int, int> unit in march.Units)
 		{
-			units.Add((string)Language.Units.Name[unit.Key] + " x" + Helper.FormatNumberWithSeparator(unit.Value));
+			units.Add(Language.Units.Name[unit.Key] + " x" + Helper.FormatNumberWithSeparator(unit.Value));
 		}
 		Units = level >= UnitsLevel ? string.Join(", ", units) : Language.Message.Unknown;
 	}

@@ -46,7 +46,7 @@ public class HospitalUnderProgressBlock : DynamicControl
 	public void Show(RecoveryData entry)
 	{
 		Data = new PanelData { CityId = CoreBase.Game.User.CurrentCity.Id, QueueKey = entry.Key };
-		Text = GetRecoveringWarriorsColor() + Language.Lazaret_Dialog.RecoveringWarriors + "[-] " + GetRecoveryQueueColor() + (string)Language.Units.Name[entry.UnitId] + " x" + Helper.FormatNumberWithSeparator(entry.Count) + "[-]";
+		Text = GetRecoveringWarriorsColor() + Language.Lazaret_Dialog.RecoveringWarriors + "[-] " + GetRecoveryQueueColor() + Language.Units.Name[entry.UnitId] + " x" + Helper.FormatNumberWithSeparator(entry.Count) + "[-]";
 		UpdateEachFrame(() => TimeLeft = Helper.SecondsToString(entry.EndTime - UnityEngine.Time.time));
 	}
 

@@ -141,7 +141,7 @@ public class DignityListItem : DynamicControl
 	protected override void CreateControls()
 	{
 		Name = Language.PlaceOfPower_Title_Dialog.Titles_Name[_dignity.Id - 1];
-		Description = BoostColor + (string)Language.PlaceOfPower_Title_Dialog.Titles_Description[_dignity.Id - 1];
+		Description = BoostColor + Language.PlaceOfPower_Title_Dialog.Titles_Description[_dignity.Id - 1];
 		Bonus = (_dignity.Value < 0 ? NegativeSign : PositiveSign) + Math.Abs(_dignity.Value) + "%";
 		UserVisible = _dignityData != null && _dignityData.User != null;
 		AssignVisible = !_fullList;

@@ -53,7 +53,7 @@ public class WorldMonsterLocationNotHasResearchOrClanBlock : WorldLocationBlock
 	/// <summary>The research monsters of the level need, with that level.</summary>
 	protected string GetResearchName(int level)
 	{
-		return (string)Language.Researches.Name[ResearchId] + " " + level;
+		return Language.Researches.Name[ResearchId] + " " + level;
 	}
 
 	private static int ResearchId

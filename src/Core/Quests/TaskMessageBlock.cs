@@ -103,6 +103,6 @@ public class TaskMessageBlock : DynamicControl
 	/// <summary>Names the item that refreshes the list of tasks.</summary>
 	protected virtual void FillInfo()
 	{
-		InfoBlockTitle = Language.Tasks_Dialog.YouCanRefreshListOfAvailableTasksUsingItemN + " " + (string)Language.Items.Name[_dictionaryItem.Id];
+		InfoBlockTitle = Language.Tasks_Dialog.YouCanRefreshListOfAvailableTasksUsingItemN + " " + Language.Items.Name[_dictionaryItem.Id];
 	}
 }

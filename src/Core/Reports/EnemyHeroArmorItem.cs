@@ -12,7 +12,7 @@ public class EnemyHeroArmorItem : DynamicControl
 		: base("EnemyHeroArmorItem")
 	{
 		_armor = armor;
-		Text = HeroActions.SlotName(CoreBase.Game.Dictionary.Armors[armor.Id].Slot) + ": " + (string)Language.Items.Name[armor.Id];
+		Text = HeroActions.SlotName(CoreBase.Game.Dictionary.Armors[armor.Id].Slot) + ": " + Language.Items.Name[armor.Id];
 	}
 
 	public Property<string> TextProperty

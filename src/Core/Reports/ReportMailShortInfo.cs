@@ -50,7 +50,7 @@ public class ReportMailShortInfo : ReportBlock
 	{
 		Caption = ReportMailDialog.GetTitle(Mail);
 		Time = MailManager.FormatTime(Mail.Time);
-		Place = (string)Language.Locations.Name[(int)Mail.LocationType] + (Mail.Point == null ? string.Empty : " (" + Mail.Point.X + ":" + Mail.Point.Y + ")");
+		Place = Language.Locations.Name[(int)Mail.LocationType] + (Mail.Point == null ? string.Empty : " (" + Mail.Point.X + ":" + Mail.Point.Y + ")");
 		ReportIcon = (int)Mail.Type;
 		if (Mail.Type == MailType.ResourceGain)
 		{

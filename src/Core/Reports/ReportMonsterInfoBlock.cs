@@ -25,7 +25,7 @@ public class ReportMonsterInfoBlock : ReportBlock
 	protected override void CreateControls()
 	{
 		MonsterData monster = Mail.Monster;
-		Caption = (string)Language.Locations.Name[(int)Mail.LocationType] + " " + Language.ReportsMoreDetailed_Dialogs.Level + " " + monster.Level;
+		Caption = Language.Locations.Name[(int)Mail.LocationType] + " " + Language.ReportsMoreDetailed_Dialogs.Level + " " + monster.Level;
 		Hp = string.Format(GetHpFormat("-"), monster.Hp, monster.HpLost);
 	}
 
