@@ -23,7 +23,7 @@ namespace Tests
 			Assert.Contains(Screen(), l => l.Contains("MainMenuBlock Caption=" + Language.Menu_Dialog.News));
 			Run("click MainMenuBlock Open 2", "click NewsItemBlock Read 2");
 			Assert.Contains(Screen(), l => l.Contains("NewsDetailsBlock Title=New kingdom"));
-			Assert.True(((NewsPanel)PanelManager.Instance.GetPanel<NewsPanel>()).Back());
+			Assert.True(PanelManager.Instance.GetPanel<NewsPanel>().Back());
 			Run("click NewsPanel Back", "click MainMenuBlock Open 6", "set ChangePlayerNamePanel Name Astrid", "click ChangePlayerNamePanel Save");
 			Assert.Equal("Astrid", CoreBase.Game.User.Name);
 			Assert.Equal("Astrid", (string)_server.State["user"]["name"]);

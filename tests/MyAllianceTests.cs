@@ -163,9 +163,9 @@ namespace Tests
 			Assert.Equal(1, (long)Member(5)["role"]);
 			Assert.Equal(4, (long)Member(6)["role"]);
 
-			AllianceMemberData leader = new AllianceMemberData { Id = 5, Role = 1 };
-			AllianceMemberData marshal = new AllianceMemberData { Id = 1, Role = 2 };
-			AllianceMemberData karl = new AllianceMemberData { Id = 6, Role = 5 };
+			AllianceMemberData leader = new AllianceMemberData { Id = 5, Role = (int)AllianceMemberRoleType.Leader };
+			AllianceMemberData marshal = new AllianceMemberData { Id = 1, Role = (int)AllianceMemberRoleType.Marshal };
+			AllianceMemberData karl = new AllianceMemberData { Id = 6, Role = (int)AllianceMemberRoleType.Karl };
 			Assert.True(AllianceRoles.CanChangeRole(leader, marshal, AllianceMemberRoleType.Veteran));
 			Assert.False(AllianceRoles.CanChangeRole(leader, karl, AllianceMemberRoleType.Leader));
 			Assert.False(AllianceRoles.CanChangeRole(marshal, karl, AllianceMemberRoleType.Karl));

@@ -27,8 +27,7 @@ namespace GameServer
 
 		private JToken AllianceInfo(JObject body)
 		{
-			long allianceId = Number(body, "allianceId");
-			return Alliance(allianceId);
+			return Alliance(Number(body, "allianceId"));
 		}
 
 		/// <summary>A new alliance of a free name and tag with the user as its leader; the user's requests are dropped.</summary>

@@ -149,7 +149,7 @@ namespace UnityEngine
 					int count = method.GetParameters().Length;
 					if (method.Name == methodName && (count == 0 || (count == 1 && value != null)))
 					{
-						method.Invoke(component, count == 0 ? null : new object[1] { value });
+						method.Invoke(component, count == 0 ? null : new object[] { value });
 						received = true;
 						break;
 					}
