@@ -20,8 +20,7 @@ public class XCommon
 	/// <summary>
 	/// Every getter here follows the same rule. The key is a fixed literal that has to match a key
 	/// in the loaded language table. The looked-up value is converted to a string, so a stored
-	/// null comes back as null, and any stored value that is not a string throws
-	/// InvalidCastException at the call site.
+	/// null comes back as null.
 	/// </summary>
 	public string Done
 	{
