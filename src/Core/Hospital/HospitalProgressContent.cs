@@ -32,7 +32,7 @@ public class HospitalProgressContent : DynamicControl
 		_nextBlocks.Clear();
 		for (int i = 0; i < city.RecoveryQueue.Count; i++)
 		{
-			HospitalUnderProgressBlock block = i == 0 ? _hospitalUnderProgressBlock : (HospitalUnderProgressBlock)AddChild(IoCSetup.Resolve<HospitalUnderProgressBlock>());
+			HospitalUnderProgressBlock block = i == 0 ? _hospitalUnderProgressBlock : AddChild<HospitalUnderProgressBlock>();
 			block.Show(city.RecoveryQueue[i]);
 			if (i > 0)
 			{
@@ -44,7 +44,7 @@ public class HospitalProgressContent : DynamicControl
 
 	protected override void CreateControls()
 	{
-		_hospitalUnderProgressBlock = (HospitalUnderProgressBlock)AddChild(IoCSetup.Resolve<HospitalUnderProgressBlock>());
+		_hospitalUnderProgressBlock = AddChild<HospitalUnderProgressBlock>();
 		UpdateVisibility();
 	}
 }
