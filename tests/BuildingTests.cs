@@ -88,7 +88,9 @@ namespace Tests
 		[Fact]
 		public void DeletingWithATorchRemovesTheBuildingAfterItsConfirm()
 		{
-			Run("send Building_4 OnClick", "click BuildingPanel Delete", "click DeleteBuildingDestroyBlock ApplyDestroyItemClick");
+			Run("send Building_4 OnClick", "click BuildingPanel Delete");
+			Assert.Contains(Screen(), l => l.Contains("DescriptionDestroy=Use Torch to destroy building immediately"));
+			Run("click DeleteBuildingDestroyBlock ApplyDestroyItemClick");
 			Assert.NotNull(Building(4));
 			Run("click AlertDialog Yes");
 			Assert.Null(Building(4));

@@ -15,5 +15,10 @@ namespace SimpleJson
 			get { return _value; }
 			set { _value = value; }
 		}
+
+		public override string ToString()
+		{
+			return _value;
+		}
 	}
 }
